@@ -1,0 +1,16 @@
+namespace MellaRio
+{
+    /// <summary>
+    /// Holds the general configuration block used by FAPDataModel.
+    /// </summary>
+    public class Data_Configurazione : FAPConfigParam
+    {
+        public AlvoTix.AppEngine.DataTypes.Configurazione Data { get; set; }
+
+
+        public Data_Configurazione()
+        {
+            Data = new AlvoTix.AppEngine.DataTypes.Configurazione();
+        }
+    }
+}

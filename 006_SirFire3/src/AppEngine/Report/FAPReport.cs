@@ -1,0 +1,86 @@
+using MigraDoc.DocumentObjectModel;
+using PdfSharp.Pdf;
+using MigraDoc.Rendering;
+using MigraDoc.DocumentObjectModel.Shapes;
+using SirFire3.Theme;
+using MigraDoc.DocumentObjectModel.Tables;
+
+namespace SirFire3.AppEngine.Report
+{
+    /// <summary>
+    /// Base class for PDF reports; subclasses supply the header text, brand type and content.
+    /// </summary>
+    public abstract class FAPReport
+    {
+        public string Filename { get; protected set; }
+        protected string Header;
+        protected Section MySection;
+        protected Document MyDocument;
+        protected Style MyStyle;
+        int brandType;
+
+        protected abstract void SetReportHeader();
+        protected abstract int GetBrandType();
+        protected abstract Document FillReport();
+
+        public FAPReport()
+        {
+            MyDocument = new Document();
+            MySection = new Section();
+            // Called from the constructor before subclass constructors run, so overrides must not
+            // rely on subclass fields.
+            SetReportHeader();
+            brandType = GetBrandType();
+            // InitReport needs Header, so it must run after SetReportHeader.
+            InitReport();
+            // This section is replaced inside InitReport, so the margin applies to the section
+            // that was added to the document.
+            MySection.PageSetup.TopMargin = "4cm";
+        }
+
+        protected virtual void InitReport()
+        {
+            // Definisce uno stile di default per il documento
+            MyStyle = MyDocument.Styles["Normal"];
+            MyStyle.Document.DefaultPageSetup.LeftMargin = "0.75cm";
+            MyStyle.Font.Name = "Verdana";
+
+            Section section = MyDocument.AddSection();
+            Image image = new Image();
+            ISirFireTheme theme = SirFireTheme.ActiveTheme;
+            // The logo sits in the primary header; WrapStyle.Through lets the title paragraph
+            // overlap it instead of flowing below it.
+            image = section.Headers.Primary.AddImage(theme.GetLogoFileName());
+            image.Height = "2.5cm";
+            image.LockAspectRatio = true;
+            image.RelativeVertical = RelativeVertical.Line;
+            image.RelativeHorizontal = RelativeHorizontal.Margin;
+            image.Top = ShapePosition.Top;
+            image.Left = ShapePosition.Left;
+            image.WrapFormat.Style = WrapStyle.Through;
+
+            Paragraph paragraph = section.AddParagraph();
+            paragraph.Format.Font.Size = 32;
+            paragraph.Format.Alignment = ParagraphAlignment.Center;
+            paragraph.AddFormattedText(Header);
+
+            // From here on MySection is the section actually in MyDocument, so subclasses add
+            // content there.
+            MySection = section;
+        }
+
+        public virtual PdfDocument GetPDF()
+        {
+            // Renderizza il tutto
+            PdfDocumentRenderer renderer = new PdfDocumentRenderer(true);
+            PdfDocument pdfDocument;
+            Document document = FillReport();
+
+            renderer.Document = document;
+            renderer.RenderDocument();
+            pdfDocument = renderer.PdfDocument;
+
+            return pdfDocument;
+        }
+    }
+}

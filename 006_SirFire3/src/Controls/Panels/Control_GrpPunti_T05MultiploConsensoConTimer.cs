@@ -1,0 +1,99 @@
+using System;
+using System.Windows.Forms;
+using SirFire3.AppEngine.DataTypes;
+using SirFire3.GUI.Controls;
+using SirFire3.GUI.Panels;
+
+namespace SirFire3.Controls.Panels
+{
+	/// <summary>
+	/// Editor for a technical group in multiple-consent mode with timer: both delays plus the
+	/// weight sum.
+	/// </summary>
+	public class Control_GrpPunti_T05MultiploConsensoConTimer : Control_GrpoPunti
+	{
+		#region constructor & Init Control
+		Panel_GrpPunti_T05MultiploConsensoConTimer MyView;
+		GrpPunti_02Tecnologico MyData;
+		private bool ForceSave { get; set; }
+
+		public Control_GrpPunti_T05MultiploConsensoConTimer(Panel panel) : base(panel)
+		{
+			view = new Panel_GrpPunti_T05MultiploConsensoConTimer();
+			MyView = (Panel_GrpPunti_T05MultiploConsensoConTimer)view;
+			MyData = new GrpPunti_02Tecnologico(0);
+
+			MyView.Dock = DockStyle.Fill;
+
+			MyView.GrpPuntiForm_Esclusa.Click += delegate
+			{
+				Control_GrpPunti.SelectedGrpPuntiSave();
+			};
+
+			ApplyLanguage();
+			ApplyTheme(MyView);
+
+			MyView.Descrizione_TB.Leave += OnDescriptionChanged;
+		}
+		#endregion
+
+		public override void ApplyLanguage()
+		{
+			base.ApplyLanguage(MyView);
+		}
+
+		#region Control Methods
+		public override void SetParamToView(GrpPunti param)
+		{
+			// Shallow copy keeps edits off the caller's object until they are read back.
+			MyData = (GrpPunti_02Tecnologico)param.ShallowCopy();
+
+			MyView.Descrizione_TB.Text = MyData.Descrizione;
+			MyView.GrpPuntiForm_Esclusa.Checked = MyData.Escluso;
+			MyView.GrpPuntiForm_Segnalazioni.Checked = !MyData.Segnalazione;
+			// Each value must lie within its NumericUpDown's range, or the assignment throws
+			// ArgumentOutOfRangeException.
+			MyView.GrpPuntiForm_RitardoSens_NUD.Value = MyData.RitardoSensore;
+			MyView.GrpPuntiForm_RitardoPuls_NUD.Value = MyData.RitardoPulsante;
+			MyView.GrpPuntiForm_SommaPesi_NUD.Value = MyData.Peso;
+			ForceSave = true;
+		}
+
+		public override GrpPunti GetParamsFromView()
+		{
+			// Readback disables description autosave until the next load.
+			ForceSave = false;
+			// During project load the stored values are returned without reading the view.
+			if (!Control_GrpPunti.IsLoadProject)
+			{
+				MyData.Descrizione = MyView.Descrizione_TB.Text;
+				MyData.Escluso = MyView.GrpPuntiForm_Esclusa.Checked;
+				MyData.Tipo = GrpPunti.Tipo_e._02_Tecnologico;
+				MyData.Modo = GrpPunti.Modo_e.MultiploConsensoConTimer;
+				MyData.Segnalazione = !MyView.GrpPuntiForm_Segnalazioni.Checked;
+				// Casts truncate the decimal values to int.
+				MyData.RitardoSensore = (int)MyView.GrpPuntiForm_RitardoSens_NUD.Value;
+				MyData.RitardoPulsante = (int)MyView.GrpPuntiForm_RitardoPuls_NUD.Value;
+				MyData.Peso = (int)MyView.GrpPuntiForm_SommaPesi_NUD.Value;
+			}
+
+			return MyData;
+		}
+		#endregion
+
+		#region Control Handlers
+
+		private void OnDescriptionChanged(object sender, EventArgs e)
+		{
+			TextBoxNoSpecialChars tb = (TextBoxNoSpecialChars)sender;
+			// Leave events only push an update after a load and before readback.
+			if (ForceSave)
+			{
+				MyData.Descrizione = tb.Text;
+				Control_GrpPunti.ForceUpdateGrpPunti((object)sender, e);
+			}
+		}
+
+		#endregion
+	}
+}

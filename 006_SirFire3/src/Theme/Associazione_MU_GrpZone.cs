@@ -1,0 +1,15 @@
+using System.Drawing;
+
+namespace SirFire3.Theme
+{
+    /// <summary>
+    /// Unset fields stay Color.Empty, which is transparent.
+    /// </summary>
+    public class Associazione_MU_GrpZone
+    {
+        public Color NotAssociated;
+        public Color CurrentGrpZone;
+        public Color MultipleGrpZone;
+        public Color OtherGrpZone;
+    }
+}

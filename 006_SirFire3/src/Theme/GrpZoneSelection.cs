@@ -1,0 +1,16 @@
+using System.Drawing;
+
+namespace SirFire3.Theme
+{
+    /// <summary>
+    /// Unset fields stay Color.Empty, which is transparent.
+    /// </summary>
+    public class GrpZoneSelection
+    {
+        public Color Selection;
+        public Color Default;
+        public Color Antincendio;
+        public Color Tecnologica;
+        public Color Escluso;
+    }
+}

@@ -1,26 +1,48 @@
 using NLog;
+using NLog.Config;
+using NLog.Targets;
 using System;
 
-namespace LibELDALORLogger
+namespace LibFAPLogger
 {
     /// <summary>
     /// Routes messages to three NLog loggers named "App", "Proto" and "ProtoRaw", each gated by its
     /// own flag and then by a per-type filter.
     /// </summary>
-    public static class ELDALORLog
+    public static class FAPLog
     {
         public enum Destination
         {
             App,
             Proto,
-            ProtoRaw
+            ProtoRaw,
+            // uscite: abilitano le tre destinazioni verso il file di log o la console
+            File,
+            Console,
+            ConsoleOut,
+            // log generale dell'applicazione, scritto su App
+            Logs
         }
 
         public enum Type
         {
             Info,
             Warn,
-            Debug
+            Debug,
+            Default,
+            INFO,
+            NOTICE,
+            Comm,
+            TX_Decoded,
+            Warning,
+            NOT_YET_IMPLEMENTED,
+            Error,
+            ERROR,
+            ERRORE,
+            Failure,
+            CodeError,
+            Fatal,
+            FatalError
         }
 
         public static bool AppLogEnabled;
@@ -47,16 +69,23 @@ namespace LibELDALORLogger
         static Logger _App;
         static Logger _Proto;
         static Logger _ProtoRaw;
+        static Logger _Api;
+
+        /// <summary>
+        /// File di log scritto dalla destinazione File (cartella Logs accanto al programma).
+        /// </summary>
+        public static readonly string LogFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Logs", "FAPLog.log");
 
         /// <summary>
         /// Everything starts switched off and NLog is suspended, so nothing is written until Enable
         /// is called. The Info, Warn and Debug filters start open.
         /// </summary>
-        static ELDALORLog()
+        static FAPLog()
             {
             _App = LogManager.GetLogger("App");
             _Proto = LogManager.GetLogger("Proto");
             _ProtoRaw = LogManager.GetLogger("ProtoRaw");
+            _Api = LogManager.GetLogger("Api");
             AppLogEnabled = false;
             ProtoLogEnabled = false;
             ProtoRawEnabled = false;
@@ -88,6 +117,15 @@ namespace LibELDALORLogger
             }
 
         /// <summary>
+        /// Chiamate verso le API esterne: seguono il flag di App.
+        /// </summary>
+        public static void Api(string Msg, Type t = Type.Info)
+            {
+            if (AppLogEnabled)
+                WriteLog(_Api, t, Msg);
+            }
+
+        /// <summary>
         /// Destination values outside the enum are ignored.
         /// </summary>
         public static void Log(Destination dest, string Msg, Type t)
@@ -95,6 +133,7 @@ namespace LibELDALORLogger
             switch (dest)
                 {
                 case Destination.App:
+                case Destination.Logs:
                     App(Msg, t);
                     break;
                 case Destination.Proto:
@@ -140,9 +179,33 @@ namespace LibELDALORLogger
                         ProtoRawEnabled = true;
                         }
                     break;
+                case Destination.File:
+                    AddTarget(new FileTarget("File") { FileName = LogFile, Layout = "${longdate} ${logger} ${level:uppercase=true} ${message}" });
+                    break;
+                case Destination.Console:
+                case Destination.ConsoleOut:
+                    AddTarget(new ConsoleTarget("Console") { Layout = "${time} ${logger} ${level:uppercase=true} ${message}" });
+                    break;
                 default:
                     break;
                 }
+            }
+
+        /// <summary>
+        /// La configurazione di NLog e' costruita qui (non c'e' NLog.config): ogni uscita riceve
+        /// i messaggi di tutte e tre le destinazioni, che vengono quindi abilitate.
+        /// </summary>
+        static private void AddTarget(Target target)
+            {
+            LoggingConfiguration config = LogManager.Configuration ?? new LoggingConfiguration();
+            if (config.FindTargetByName(target.Name) == null)
+                {
+                config.AddRule(LogLevel.Trace, LogLevel.Fatal, target);
+                LogManager.Configuration = config;
+                }
+            Enable(Destination.App);
+            Enable(Destination.Proto);
+            Enable(Destination.ProtoRaw);
             }
 
         /// <summary>
@@ -266,13 +329,19 @@ namespace LibELDALORLogger
             }
 
         /// <summary>
-        /// Type values outside the enum are dropped.
+        /// Ogni tipo va al livello NLog corrispondente; Info, Warn e Debug seguono i loro filtri,
+        /// errori e fatali passano sempre. Type values outside the enum are dropped.
         /// </summary>
         static private void WriteLog(Logger Dest, Type t, string Msg)
             {
             switch (t)
                 {
                 case Type.Info:
+                case Type.Default:
+                case Type.INFO:
+                case Type.NOTICE:
+                case Type.Comm:
+                case Type.TX_Decoded:
                     if (InfoEnabled == true)
                         Dest.Info(Msg);
                     break;
@@ -281,8 +350,21 @@ namespace LibELDALORLogger
                         Dest.Debug(Msg);
                     break;
                 case Type.Warn:
+                case Type.Warning:
+                case Type.NOT_YET_IMPLEMENTED:
                     if (WarnEnabled == true)
                         Dest.Warn(Msg);
+                    break;
+                case Type.Error:
+                case Type.ERROR:
+                case Type.ERRORE:
+                case Type.Failure:
+                case Type.CodeError:
+                    Dest.Error(Msg);
+                    break;
+                case Type.Fatal:
+                case Type.FatalError:
+                    Dest.Fatal(Msg);
                     break;
                 default:
                     break;

@@ -1,15 +1,15 @@
-using LibELDALORComm.Command;
-using LibELDALORComm.DataLink;
+using LibFAPComm.Command;
+using LibFAPComm.DataLink;
 using System;
 using System.Linq;
 
-namespace LibELDALORComm
+namespace LibFAPComm
 {
     #region Public Data Structures
     /// <summary>
     /// Answers sent by the T56M device
     /// </summary>
-    public enum ELDALORAnswers : byte
+    public enum FAPAnswers : byte
     {
         /// <summary>
         /// Device is busy. Commands can't be serviced
@@ -115,7 +115,7 @@ namespace LibELDALORComm
     /// Returns bool. The value's meaning is not used by the shown code, since the callback overload
     /// throws NotSupportedException.
     /// </summary>
-    public delegate bool AnswerToCommandCallback(ELDALORCommand cmd, ELDALORCommandAnswerData ans);
+    public delegate bool AnswerToCommandCallback(FAPCommand cmd, FAPCommandAnswerData ans);
 
     /// <summary>
     /// Provides command level communications with the T56M device
@@ -134,31 +134,31 @@ namespace LibELDALORComm
         /// answer, for example, when USB is used to reprogram the T56M via
         /// ethernet, and the relevant status is send in messages
         /// </summary>
-        event EventHandler<ELDALORFrameANS> AnswerFromDevice;
+        event EventHandler<FAPFrameANS> AnswerFromDevice;
 
         /// <summary>
         /// Generated when command answer timeout expires
         /// </summary>
-        event EventHandler<ELDALORFrameCMD> AnswerTimeout;
+        event EventHandler<FAPFrameCMD> AnswerTimeout;
 
         /// <summary>
         /// Generated when we received a corrupted frame
         /// </summary>
-        event EventHandler<ELDALORFrameANS> AnswerCorrupted;
+        event EventHandler<FAPFrameANS> AnswerCorrupted;
 
         /// <summary>
         /// Send a command and process no answer
         /// </summary>
         /// <param name="cmd"></param>
         /// <returns></returns>
-        bool SendCommandNoAnswer(ELDALORCommand cmd);
+        bool SendCommandNoAnswer(FAPCommand cmd);
 
         /// <summary>
         /// Send a command to the device and process the answer asynchronously
         /// </summary>
         /// <param name="cmd">Command to be sent</param>
         /// <returns>False on error while sending the command</returns>
-        bool SendCommand(ELDALORCommand cmd);
+        bool SendCommand(FAPCommand cmd);
 
         /// <summary>
         /// Send a command and execute the supplied callback on answer
@@ -166,14 +166,14 @@ namespace LibELDALORComm
         /// <param name="cmd">command</param>
         /// <param name="callback">callback to execute</param>
         /// <returns></returns>
-        bool SendCommand(ELDALORCommand cmd, AnswerToCommandCallback callback);
+        bool SendCommand(FAPCommand cmd, AnswerToCommandCallback callback);
 
         /// <summary>
         /// Receive an answer on this command
         /// </summary>
         /// <param name="ans"></param>
         /// <returns></returns>
-        bool ReceiveAnswer(out ELDALORCommandAnswerData ans);
+        bool ReceiveAnswer(out FAPCommandAnswerData ans);
 
         /// <summary>
         /// Send a command and process the answer synchronously
@@ -181,7 +181,7 @@ namespace LibELDALORComm
         /// <param name="cmd"></param>
         /// <param name="ans"></param>
         /// <returns></returns>
-        bool SendCommandGetAnswer(ELDALORCommand cmd, out ELDALORCommandAnswerData ans);
+        bool SendCommandGetAnswer(FAPCommand cmd, out FAPCommandAnswerData ans);
 
         /// <summary>
         /// Whenever a do not want to close a bucle in SendCommandGetAnswer

@@ -1,4 +1,4 @@
-namespace LibELDALORComm
+namespace LibFAPComm
 {
     /// <summary>
     /// Passes raw modem/GPRS bytes through the device over USB.

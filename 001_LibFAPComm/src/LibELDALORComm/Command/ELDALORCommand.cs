@@ -1,12 +1,12 @@
 using System;
 using System.Text;
 
-namespace LibELDALORComm.Command
+namespace LibFAPComm.Command
 {
     /// <summary>
     /// ELDALOR Command frame. This is the kind of frame to be sent to the T56M
     /// </summary>
-    public class ELDALORCommand:IFAPCommand
+    public class FAPCommand:IFAPCommand
     {
         /// <summary>
         /// Maximum length of the data frame
@@ -47,7 +47,7 @@ namespace LibELDALORComm.Command
         /// <summary>
         /// Command R/W type
         /// </summary>
-        public ELDALORCommand.ReadWrite RW { get; protected set; }
+        public FAPCommand.ReadWrite RW { get; protected set; }
 
         /// <summary>
         /// Is command a protected command (only for CFG)
@@ -398,7 +398,7 @@ namespace LibELDALORComm.Command
         /// <summary>
         /// Constructor
         /// </summary>
-        public ELDALORCommand()
+        public FAPCommand()
         {
             // 0xFF is the ID used when none is given. Description is the runtime type name.
             ID = 0xFF;
@@ -412,7 +412,7 @@ namespace LibELDALORComm.Command
         /// Constructor
         /// </summary>
         /// <param name="id"></param>
-        public ELDALORCommand(byte id)
+        public FAPCommand(byte id)
         {
             ID = id;
             Description = "Custom";
@@ -426,7 +426,7 @@ namespace LibELDALORComm.Command
         /// </summary>
         /// <param name="id"></param>
         /// <param name="Params"></param>
-        public ELDALORCommand(byte id, byte[] Params)
+        public FAPCommand(byte id, byte[] Params)
         {
             ID = id;
             this.Params = new byte[Params.Length];
@@ -443,7 +443,7 @@ namespace LibELDALORComm.Command
         /// Constructor by raw payload
         /// </summary>
         /// <param name="Payload"></param>
-        public ELDALORCommand(byte[] Payload)
+        public FAPCommand(byte[] Payload)
         {
             ID = Payload[0];
             // The first byte is the ID and the rest are the params, so a payload must hold at
@@ -473,5 +473,5 @@ namespace LibELDALORComm.Command
 
             return s;
         }// ToString
-    }// ELDALORCommand
+    }// FAPCommand
 }

@@ -1,16 +1,16 @@
-using LibELDALORComm.DataLink;
-using LibELDALORLogger;
+using LibFAPComm.DataLink;
+using LibFAPLogger;
 using System;
 using System.Linq;
 using System.Threading;
 
-namespace LibELDALORComm.Command
+namespace LibFAPComm.Command
 {
     /// <summary>
     /// Runs one SendCommandGetAnswer at a time. Answers and timeouts come from data-link events and
     /// wake the waiting caller through Sem.
     /// </summary>
-    public class ELDALORCommandComm : IFAPCommandComm
+    public class FAPCommandComm : IFAPCommandComm
     {
 
         #region Datalink
@@ -28,17 +28,17 @@ namespace LibELDALORComm.Command
         /// <summary>
         /// Command used to reach the answer
         /// </summary>
-        private ELDALORCommand MyCmd;
+        private FAPCommand MyCmd;
 
         /// <summary>
         /// Last received answer
         /// </summary>
-        private ELDALORFrameANS answerFrame;
+        private FAPFrameANS answerFrame;
 
         /// <summary>
         /// What we'll get when the answer arives
         /// </summary>
-        private ELDALORCommandAnswerData eldalorCommandAnswerData;
+        private FAPCommandAnswerData eldalorCommandAnswerData;
 
         /// <summary>
         /// Did whe receive the answer on timeout?
@@ -55,18 +55,18 @@ namespace LibELDALORComm.Command
         /// <summary>
         /// Generated when command answer timeout expires
         /// </summary>
-        public event EventHandler<ELDALORFrameCMD> AnswerTimeout;
+        public event EventHandler<FAPFrameCMD> AnswerTimeout;
 
         /// <summary>
         /// Generated when we receive a corrupted frame
         /// </summary>
-        public event EventHandler<ELDALORFrameANS> AnswerCorrupted;
+        public event EventHandler<FAPFrameANS> AnswerCorrupted;
 
         /// <summary>
         /// Generated when we receive a frame from the device. This is not
         /// necessarily an answer from a previously sent command
         /// </summary>
-        public event EventHandler<ELDALORFrameANS> AnswerFromDevice;
+        public event EventHandler<FAPFrameANS> AnswerFromDevice;
         #endregion
 
         #region Main Methods
@@ -74,13 +74,13 @@ namespace LibELDALORComm.Command
         /// Constructor
         /// </summary>
         /// <param name="dataLink">Data link to be used</param>
-        public ELDALORCommandComm(IFAPDataLink dataLink)
+        public FAPCommandComm(IFAPDataLink dataLink)
         {
             ELDALORDataLink = dataLink;
-            answerFrame = new ELDALORFrameANS();
+            answerFrame = new FAPFrameANS();
             Mtx = new Mutex();
             Mtx2 = new Mutex();
-            eldalorCommandAnswerData = new ELDALORCommandAnswerData();
+            eldalorCommandAnswerData = new FAPCommandAnswerData();
             // Sem starts at 0 with a maximum of 1. Each answer or timeout releases it once to end
             // one wait.
             Sem = new Semaphore(0, 1);
@@ -95,7 +95,7 @@ namespace LibELDALORComm.Command
         /// </summary>
         /// <param name="cmd"></param>
         /// <returns></returns>
-        public bool SendCommand(ELDALORCommand cmd)
+        public bool SendCommand(FAPCommand cmd)
         {
             // Sends the ID and params separately, leaving the data link to build the frame.
             // SendCommandNoAnswer passes the whole payload instead.
@@ -107,7 +107,7 @@ namespace LibELDALORComm.Command
         /// </summary>
         /// <param name="cmd"></param>
         /// <returns></returns>
-        public bool SendCommandNoAnswer(ELDALORCommand cmd)
+        public bool SendCommandNoAnswer(FAPCommand cmd)
         {
             return ELDALORDataLink.SendFrame(cmd.Payload);
 
@@ -117,14 +117,14 @@ namespace LibELDALORComm.Command
         /// Receive an answer from the data link
         /// </summary>
         /// <returns></returns>
-        public bool ReceiveAnswer(out ELDALORCommandAnswerData ans)
+        public bool ReceiveAnswer(out FAPCommandAnswerData ans)
         {
-            ELDALORFrameANS rxFrame = new ELDALORFrameANS();
+            FAPFrameANS rxFrame = new FAPFrameANS();
             bool res = ELDALORDataLink.GetFrame(ref rxFrame);
 
             if (res)
             {
-                ans = new ELDALORCommandAnswerData(new ELDALORCommand(rxFrame.GetCommand()),
+                ans = new FAPCommandAnswerData(new FAPCommand(rxFrame.GetCommand()),
                                                 false,
                                                 rxFrame.GetAnswer(),
                                                 rxFrame.GetParams());
@@ -145,12 +145,12 @@ namespace LibELDALORComm.Command
         /// <param name="cmd"></param>
         /// <param name="ans"></param>
         /// <returns></returns>
-        public bool SendCommandGetAnswer(ELDALORCommand cmd, out ELDALORCommandAnswerData ans)
+        public bool SendCommandGetAnswer(FAPCommand cmd, out FAPCommandAnswerData ans)
         {
             bool res = false;
 
             // Reset reception data
-            eldalorCommandAnswerData.ans = ELDALORAnswers.SEND_ERROR;
+            eldalorCommandAnswerData.ans = FAPAnswers.SEND_ERROR;
             // This resets the shared answer object. A response that arrives before the next send
             // replaces it, so the defaults do not carry over.
             eldalorCommandAnswerData.data = null;
@@ -197,7 +197,7 @@ namespace LibELDALORComm.Command
                 else
                 {
 
-                    ans = new ELDALORCommandAnswerData();
+                    ans = new FAPCommandAnswerData();
                     ans.cmd = this.MyCmd;
                     res = false; ;
                 }
@@ -205,19 +205,19 @@ namespace LibELDALORComm.Command
 
                 if (res)
                 {
-                    ELDALORLog.Proto("CMD : " + cmd.ToString(), ELDALORLog.Type.INFO);
-                    ELDALORLog.Proto("ANS : " + ans.ToString(), ELDALORLog.Type.INFO);
+                    FAPLog.Proto("CMD : " + cmd.ToString(), FAPLog.Type.INFO);
+                    FAPLog.Proto("ANS : " + ans.ToString(), FAPLog.Type.INFO);
                 }
                 else
                 {
-                    ELDALORLog.Proto("CMD : " + cmd.ToString(), ELDALORLog.Type.INFO);
-                    ELDALORLog.Proto("ANS : " + ans.ToString(), ELDALORLog.Type.INFO);
+                    FAPLog.Proto("CMD : " + cmd.ToString(), FAPLog.Type.INFO);
+                    FAPLog.Proto("ANS : " + ans.ToString(), FAPLog.Type.INFO);
                 }
 
 
                 // The call succeeds only when the length check passes and the device answered
                 // PC_COM_OK. Any other answer code counts as a failure.
-                if (res && ans.ans == ELDALORAnswers.PC_COM_OK)
+                if (res && ans.ans == FAPAnswers.PC_COM_OK)
                 {
                     res = true;
                 }
@@ -225,9 +225,9 @@ namespace LibELDALORComm.Command
                 {
                     res = false;
 
-                    ELDALORLog.Proto("Negative response", ELDALORLog.Type.INFO);
-                    ELDALORLog.Proto("CMD : " + cmd.ToString(), ELDALORLog.Type.INFO);
-                    ELDALORLog.Proto("ANS : " + ans.ToString(), ELDALORLog.Type.INFO);
+                    FAPLog.Proto("Negative response", FAPLog.Type.INFO);
+                    FAPLog.Proto("CMD : " + cmd.ToString(), FAPLog.Type.INFO);
+                    FAPLog.Proto("ANS : " + ans.ToString(), FAPLog.Type.INFO);
                 }
             }
             else
@@ -266,7 +266,7 @@ namespace LibELDALORComm.Command
         /// </summary>
         /// <param name="cmd">Command</param>
         /// <param name="callback">Callback</param>
-        public bool SendCommand(ELDALORCommand cmd, AnswerToCommandCallback callback)
+        public bool SendCommand(FAPCommand cmd, AnswerToCommandCallback callback)
         {
             throw new NotSupportedException();
         }
@@ -277,7 +277,7 @@ namespace LibELDALORComm.Command
         /// This method is generated when our answer is received (or timeout if we don't get the answer)
         /// </summary>
         /// <param name="ansData">Data of the received answer</param>
-        private void GotAnswer(ELDALORCommand cmd, ELDALORCommandAnswerData ansData)
+        private void GotAnswer(FAPCommand cmd, FAPCommandAnswerData ansData)
         {
             Mtx2.WaitOne();
             this.eldalorCommandAnswerData = ansData;
@@ -286,7 +286,7 @@ namespace LibELDALORComm.Command
             Sem.Release();
         }
 
-        private void OnSendCommandGetAnswer(Object sender, ELDALORFrameANS rxFrame)
+        private void OnSendCommandGetAnswer(Object sender, FAPFrameANS rxFrame)
         {
 
             // Frames arriving while no command was ever sent are ignored.
@@ -301,7 +301,7 @@ namespace LibELDALORComm.Command
                     // Recepcion correcta
                     // Generar Evento y salir
 
-                    ELDALORCommandAnswerData ansData = new ELDALORCommandAnswerData(MyCmd, false, rxFrame.GetAnswer(), rxFrame.GetParams());
+                    FAPCommandAnswerData ansData = new FAPCommandAnswerData(MyCmd, false, rxFrame.GetAnswer(), rxFrame.GetParams());
                     // A corrupted frame here means the data link passed on a frame it should have
                     // held back, so this throws on the event thread.
                     if (rxFrame.IsCorrupted())
@@ -333,10 +333,10 @@ namespace LibELDALORComm.Command
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        protected virtual void OnFrameFromDevice(Object sender, ELDALORFrameANS ans)
+        protected virtual void OnFrameFromDevice(Object sender, FAPFrameANS ans)
         {
             Mtx.WaitOne();
-            answerFrame = new ELDALORFrameANS(ans);
+            answerFrame = new FAPFrameANS(ans);
             Mtx.ReleaseMutex();
 
             if (AnswerFromDevice != null)
@@ -345,7 +345,7 @@ namespace LibELDALORComm.Command
                 // answerFrame but not raised.
                 switch (ans.GetAnswer())
                 {
-                    case ELDALORAnswers.PC_COM_OK:
+                    case FAPAnswers.PC_COM_OK:
                         AnswerFromDevice.Invoke(this, answerFrame);
                         break;
                     default:
@@ -362,7 +362,7 @@ namespace LibELDALORComm.Command
             }
         }
 
-        protected virtual void OnFrameTimeout(Object sender, ELDALORFrameCMD cmd)
+        protected virtual void OnFrameTimeout(Object sender, FAPFrameCMD cmd)
         {
             Mtx2.WaitOne();
             // The flag is set before the semaphore is released, so the woken caller sees the
@@ -377,7 +377,7 @@ namespace LibELDALORComm.Command
             }
         }
 
-        protected virtual void OnFrameCorrupted(Object sender, ELDALORFrameANS ans)
+        protected virtual void OnFrameCorrupted(Object sender, FAPFrameANS ans)
         {
             if (AnswerCorrupted != null)
             {

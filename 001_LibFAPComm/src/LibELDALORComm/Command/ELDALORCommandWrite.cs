@@ -1,17 +1,17 @@
-namespace LibELDALORComm.Command
+namespace LibFAPComm.Command
 {
     /// <summary>
     /// ELDALOR Command Write abstract type
     /// </summary>
-    public abstract class ELDALORCommandWrite :ELDALORCommand
+    public abstract class FAPCommandWrite :FAPCommand
     {
         /// <summary>
         /// Constructor
         /// </summary>
-        public ELDALORCommandWrite()
+        public FAPCommandWrite()
         {
             // All write commands are protected commands.
-            this.RW = ELDALORCommand.ReadWrite.Write;
+            this.RW = FAPCommand.ReadWrite.Write;
             this.IsProtected = true;
         }
     }

@@ -1,7 +1,7 @@
-namespace LibELDALORComm.Command
+namespace LibFAPComm.Command
 {
     /// <summary>
-    /// Internal, so it is usable only inside this assembly. ELDALORCommand implements it.
+    /// Internal, so it is usable only inside this assembly. FAPCommand implements it.
     /// </summary>
     interface IFAPCommand
     {

@@ -1,8 +1,8 @@
-using LibELDALORComm.Command;
+using LibFAPComm.Command;
 using System;
 using System.Linq;
 
-namespace LibELDALORComm.DataLink
+namespace LibFAPComm.DataLink
 {
     /// <summary>
     /// Provides protocol level communications with the T56M device
@@ -19,22 +19,22 @@ namespace LibELDALORComm.DataLink
         /// Generated when the hardware sends a frame that's not an answer
         /// (PC_OK_KO / WOK)
         /// </summary>
-        event EventHandler<ELDALORFrameANS> FrameFromDevice;
+        event EventHandler<FAPFrameANS> FrameFromDevice;
 
         /// <summary>
         /// Generated when the hardware doesn't send an answer to the command
         /// </summary>
-        event EventHandler<ELDALORFrameCMD> FrameAnswerTimeout;
+        event EventHandler<FAPFrameCMD> FrameAnswerTimeout;
 
         /// <summary>
         /// Generated when a frame is sent to the T56M device
         /// </summary>
-        event EventHandler<ELDALORFrameCMD> FrameToDevice;
+        event EventHandler<FAPFrameCMD> FrameToDevice;
 
         /// <summary>
         /// Generated when a wrong frame is received from the device
         /// </summary>
-        event EventHandler<ELDALORFrameANS> FrameCorrupted;
+        event EventHandler<FAPFrameANS> FrameCorrupted;
         #endregion
 
 
@@ -60,7 +60,7 @@ namespace LibELDALORComm.DataLink
         /// </summary>
         /// <param name="ans">Received data</param>
         /// <returns>true if succeeds</returns>
-        bool GetFrame(ref ELDALORFrameANS ans);
+        bool GetFrame(ref FAPFrameANS ans);
 
         /// <summary>
         /// Stop sending a command

@@ -1,4 +1,4 @@
-namespace LibELDALORComm.DataLink
+namespace LibFAPComm.DataLink
 {
     /// <summary>
     /// Internal frame accessors. GetLength, GetCounter and GetCRC return single bytes, so each fits
@@ -21,7 +21,7 @@ namespace LibELDALORComm.DataLink
         byte GetCommand();
         void SetCommand(byte commandID);
 
-        ELDALORAnswers GetAnswer();
+        FAPAnswers GetAnswer();
 
         byte[] GetParams();
         /// <summary>

@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 
-namespace LibELDALORComm.Physical
+namespace LibFAPComm.Physical
 {
     /// <summary>
     /// Interface for devices which can be connected/disconnected.

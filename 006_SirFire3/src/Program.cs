@@ -33,7 +33,7 @@ namespace SirFire3
                     using (Control_MainWindow MainWindowController = new Control_MainWindow( MainGUI ))
                         Application.Run( MainGUI );
                 }
-                catch ( Exception e )
+                catch ( System.Exception e )
                 {
                     FAPLog.App(e.Message, FAPLog.Type.FatalError);
                     Application.Exit();

@@ -179,7 +179,7 @@ namespace SirFire3
         }
 
         //#################################################################
-        public static string GetIP(byte[] ip, bool EmptyEnabled = true)
+        public static string GetIP(this byte[] ip, bool EmptyEnabled = true)
         {
             string rtn = null;
 
@@ -286,7 +286,7 @@ namespace SirFire3
         }
 
         //#################################################################
-        public static bool IPValid(byte[] ip)
+        public static bool IPValid(this byte[] ip)
         {
             bool rtn = false;
 
@@ -386,7 +386,7 @@ namespace SirFire3
         }
 
         //#################################################################
-        public static string ConvertFromBinaryCodedDecimal(byte[] bytes, bool isLittleEndian = true)
+        public static string ConvertFromBinaryCodedDecimal(this byte[] bytes, bool isLittleEndian = true)
         {
             // With little-endian order the last byte holds the most significant digits. Each byte
             // puts its high nibble before its low nibble, and any nibble above 9 (such as the 0xF
@@ -428,7 +428,7 @@ namespace SirFire3
         }
 
         //#################################################################
-        public static byte[] ConvertToBinaryCodedDecimal(string bcdString, bool isLittleEndian = true)
+        public static byte[] ConvertToBinaryCodedDecimal(this string bcdString, bool isLittleEndian = true)
         {
             bool ok = true;
             ok = ok && !string.IsNullOrEmpty(bcdString);

@@ -44,7 +44,7 @@ namespace SirFire3.Conf
         public static string GetEXEPath()
         {
             var assembly_path = Assembly.GetExecutingAssembly().Location;
-            var dir_exe = System.IO.Path.GetDirectoryName(assembly_path) + "\\";
+            var dir_exe = System.IO.Path.GetDirectoryName(assembly_path) + "/";
              return dir_exe;
         }
 
@@ -172,6 +172,6 @@ namespace SirFire3.Conf
         }
 
         public static string ApplicationData =
-            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"\Sirfire3\";
+            Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData) + @"/Sirfire3/";
     }
 }

@@ -5,8 +5,6 @@ using System.Threading;
 using System.Windows.Forms;
 using LibFAPLogger;
 
-using SirFire3.AppEngine.Comm;
-using SirFire3.AppEngine.CommFraming;
 
 using SirFire3.AppEngine.DataModel;
 
@@ -285,7 +283,7 @@ namespace SirFire3.Controls
                 {
                     b = GetFolder(out folder, Environment.GetFolderPath(Environment.SpecialFolder.Personal));
 
-                    FileName = folder + "\\" + FileName;
+                    FileName = folder + "/" + FileName;
 
                     CurrentFileName = FileName;
                 }
@@ -1781,8 +1779,9 @@ namespace SirFire3.Controls
             // Cambio del estado.
             MainControl_FSM(Event.CLOSE);
             
-            // Cierre global ordenado de la aplicacion.
-            Application.Exit();
+            // Cierre global ordenado de la aplicacion (on FormClosing the window is closing already).
+            if (!(e is FormClosingEventArgs))
+                Application.Exit();
         }
 
         #region Export_Dbs
@@ -1804,7 +1803,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {
@@ -1844,7 +1843,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {
@@ -1891,7 +1890,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {
@@ -1938,7 +1937,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {
@@ -1985,7 +1984,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {
@@ -2033,7 +2032,7 @@ namespace SirFire3.Controls
 
                     if (b)
                     {
-                        file = folder + "\\" + file;
+                        file = folder + "/" + file;
                     }
                     else
                     {

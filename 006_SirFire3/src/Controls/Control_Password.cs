@@ -20,6 +20,11 @@ namespace SirFire3.Controls
         private AppEngine.Auth.Authenticator auth = null;
 
         /// <summary>
+        /// Vero quando la password viene cambiata (dopo il login): la nuova password va impostata
+        /// </summary>
+        private bool ChangePassword = false;
+
+        /// <summary>
         /// Costruttore che gestisce le eventuali eccezioni
         /// </summary>
         /// <param name="view">Riferimento</param>
@@ -31,6 +36,7 @@ namespace SirFire3.Controls
             {
                 //Salvo il riferimento
                 this.MyView = view;
+                this.ChangePassword = ChangePassword;
 
                 //Imposto il titolo
                 this.MyView.Text = Lang.Language.GetString("PasswordTitle");
@@ -103,8 +109,8 @@ namespace SirFire3.Controls
             //Estraggo la password
             string pwd = this.MyView.Password_TB.Text;
 
-            //Verifico uso l'authenticator pulito
-            if(this.auth.IsNew())
+            //Verifico uso l'authenticator pulito, o se sto cambiando la password
+            if(this.auth.IsNew() || this.ChangePassword)
             {
                 // With no stored password, whatever is typed, even empty text, becomes the
                 // password and the dialog is accepted.

@@ -508,7 +508,6 @@ namespace SirFire3.GUI
             this.Controls.Add(this.SplitPanels);
             this.Controls.Add(this.StatusStrip);
             this.Controls.Add(this.MenuStrip);
-            this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
             this.Margin = new System.Windows.Forms.Padding(4);
             this.MinimumSize = new System.Drawing.Size(1350, 800);
             this.Name = "MainWindow";

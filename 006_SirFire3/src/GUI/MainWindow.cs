@@ -1,5 +1,4 @@
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.Creator;
 using SirFire3.Conf;
 using SirFire3.Controls;
 using SirFire3.Lang;
@@ -380,8 +379,12 @@ namespace SirFire3.GUI
                 // the window can be dragged by its menu strip. Mouse capture is released first
                 // because the strip captured the mouse on mouse down, and the system move loop
                 // needs that capture.
-                ReleaseCapture();
-                SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+                try
+                {
+                    ReleaseCapture();
+                    SendMessage(this.Handle, WM_NCLBUTTONDOWN, HT_CAPTION, 0);
+                }
+                catch (TypeLoadException) { } // no user32 (Mono on Linux): no drag by the menu
             }
         }
 

@@ -15,7 +15,7 @@ namespace SirFire3.Lang
         /// <summary>
         /// File CSV con le stringhe di tutte le lingue
         /// </summary>
-        public const string LanguageCSV = @"Lang\Language.csv";
+        public const string LanguageCSV = @"Lang/Language.csv";
         /// <summary>
         /// Used when the saved language is not recognised; GetSettingsLanguage falls back to
         /// English in its default branch.

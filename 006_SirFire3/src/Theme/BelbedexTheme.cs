@@ -21,16 +21,16 @@ namespace SirFire3.Theme
         /// These image, icon and font paths are relative, so they resolve against the working
         /// directory, not the executable's folder.
         /// </summary>
-        public static readonly string LogoFileName = @"Resources\Logos\Belbedex_Logo.png";
+        public static readonly string LogoFileName = @"Resources/Logos/Belbedex_Logo.png";
 
-        public static readonly string UploadImageFileName = @"Resources\Belbedex_Upload.png";
-        public static readonly string DownloadImageFileName = @"Resources\Belbedex_Download.png";
+        public static readonly string UploadImageFileName = @"Resources/Belbedex_Upload.png";
+        public static readonly string DownloadImageFileName = @"Resources/Belbedex_Download.png";
 
-        public static readonly string UploadImageFileName21 = @"Resources\Belbedex21_Upload.png";
-        public static readonly string DownloadImageFileName21 = @"Resources\Belbedex21_Download.png";
+        public static readonly string UploadImageFileName21 = @"Resources/Belbedex21_Upload.png";
+        public static readonly string DownloadImageFileName21 = @"Resources/Belbedex21_Download.png";
 
-        public static readonly string AppIconFileName = @"Resources\Icons\Belbedex_App.ico";
-        public static readonly string FontFile = @"Resources\Fonts\MyDosis-Medium.ttf";
+        public static readonly string AppIconFileName = @"Resources/Icons/Belbedex_App.ico";
+        public static readonly string FontFile = @"Resources/Fonts/MyDosis-Medium.ttf";
 
         public static class BelbedexColors
         {

@@ -22,13 +22,13 @@ namespace SirFire3.Theme
 
         public static readonly int SizeControlDefault = 240;
         public static readonly int FontDefaultSize = 14;
-        public static readonly string LogoFileName = @"Resources\Logos\Mibeza_Logo.png";
-        public static readonly string UploadImageFileName = @"Resources\Mibeza_Upload.png";
-        public static readonly string DownloadImageFileName = @"Resources\Mibeza_Download.png";
-        public static readonly string UploadImageFileName541 = @"Resources\Mibeza541_Upload.png";
-        public static readonly string DownloadImageFileName541 = @"Resources\Mibeza541_Download.png";
-        public static readonly string AppIconFileName = @"Resources\Icons\Mibeza_App.ico";
-        public static readonly string FontFile = @"Resources\Fonts\MyDosis-Medium.ttf";
+        public static readonly string LogoFileName = @"Resources/Logos/Mibeza_Logo.png";
+        public static readonly string UploadImageFileName = @"Resources/Mibeza_Upload.png";
+        public static readonly string DownloadImageFileName = @"Resources/Mibeza_Download.png";
+        public static readonly string UploadImageFileName541 = @"Resources/Mibeza541_Upload.png";
+        public static readonly string DownloadImageFileName541 = @"Resources/Mibeza541_Download.png";
+        public static readonly string AppIconFileName = @"Resources/Icons/Mibeza_App.ico";
+        public static readonly string FontFile = @"Resources/Fonts/MyDosis-Medium.ttf";
 
         public MibezaTheme()
         {

@@ -1,15 +1,15 @@
-using AlvoTix.AppEngine.DataModel;
-using AlvoTix.GUI;
+using SirFire3.AppEngine.DataModel;
+using SirFire3.GUI;
 using System;
 using System.Windows.Forms;
-using AlvoTix.Theme;
-using AlvoTix.Lang;
+using SirFire3.Theme;
+using SirFire3.Lang;
 using System.Runtime.InteropServices;
 using System.Drawing;
-using AlvoTix.Controls;
-using AlvoTix.GUI.Controls;
+using SirFire3.Controls;
+using SirFire3.GUI.Controls;
 
-namespace AlvoTix.Controls
+namespace SirFire3.Controls
 {
     /// <summary>
     /// Base for tree nodes that own a settings view. The constructor registers the node's init,
@@ -48,7 +48,7 @@ namespace AlvoTix.Controls
             Label = "Default label";
             FAPDataModel MyData = FAPDataModel.GetInstance();
 
-            BraviTorTheme.Apply(this, false);
+            SirFireTheme.Apply(this, false);
             Control_MainWindow.AddoToInitList(new InitParameter(InitParams));
             Control_MainWindow.AddToLoadList(new LoadParameter(RestoreParams));
             Control_MainWindow.AddToSaveList(new SaveParameter(StoreParams));
@@ -94,12 +94,14 @@ namespace AlvoTix.Controls
 
         public static void SuspendDrawing(Control parent)
         {
-            SendMessage(parent.Handle, WM_SETREDRAW, false, 0);
+            try { SendMessage(parent.Handle, WM_SETREDRAW, false, 0); }
+            catch (TypeLoadException) { } // no user32 (Mono on Linux): drawing is not suspended
         }
 
         public static void ResumeDrawing(Control parent)
         {
-            SendMessage(parent.Handle, WM_SETREDRAW, true, 0);
+            try { SendMessage(parent.Handle, WM_SETREDRAW, true, 0); }
+            catch (TypeLoadException) { }
             // Re-enabling redraw does not repaint what changed meanwhile, so a Refresh is forced.
             parent.Refresh();
         }
@@ -113,7 +115,7 @@ namespace AlvoTix.Controls
         // Apply Theme to given Item 
         public virtual void ApplyTheme(Object Item)
         {
-            BraviTorTheme.ApplyTheme(Item);
+            SirFireTheme.ApplyTheme(Item);
         }
 
         /// <summary>

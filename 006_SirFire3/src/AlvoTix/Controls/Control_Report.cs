@@ -1,8 +1,8 @@
-using AlvoTix.GUI;
-using AlvoTix.AppEngine.Report;
+using SirFire3.GUI;
+using SirFire3.AppEngine.Report;
 using System.Windows.Forms;
 
-namespace AlvoTix.Controls
+namespace SirFire3.Controls
 {
     public class Control_Report
     {

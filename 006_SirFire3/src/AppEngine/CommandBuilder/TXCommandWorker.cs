@@ -167,7 +167,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             // The IP communicator command is sent only from revision 20, and the GSM/LTE one only
             // from revision 21.
-            if (Properties.FirmwareVersion.GetTargetRevision() >= 20)
+            if (FirmwareVersion.GetTargetRevision() >= 20)
             {
                 // The two communicator commands differ only in the third header byte (0x00 here,
                 // 0x01 for GSM/LTE). State Presente is sent as 1, Esclusa as 3, and any other
@@ -197,7 +197,7 @@ namespace SirFire3.AppEngine.CommandBuilder
                 listOfCommands.Add(IP543IPComunicatorHandlerCommand);
             }
 
-            if (Properties.FirmwareVersion.GetTargetRevision() >= 21)
+            if (FirmwareVersion.GetTargetRevision() >= 21)
             {
                 LTEGSMIPComunicatorHandlerCommand.SetBytes(new byte[] { 0xFF, 0x80, 0x01 }, (byte)0);
 
@@ -250,7 +250,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             // From revision 23, index 0 of the custom information carries the description text for
             // the power supply.
-            if (Properties.FirmwareVersion.GetTargetRevision() >= 23)
+            if (FirmwareVersion.GetTargetRevision() >= 23)
             {
                 FAPCommand fAPCommand = new _7F_CustomInformation_Write();
 
@@ -295,7 +295,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             // From revision 20, the UNI11224 maintenance records are sent. Older firmware gets the
             // day/night timer command instead.
-            if (Properties.FirmwareVersion.GetTargetRevision() >= 20)
+            if (FirmwareVersion.GetTargetRevision() >= 20)
             {
                 FAPCommand maintenanceUNI11224WriteCommand_4 = new _4B_MaintenanceUNI11224_Write();
 
@@ -357,7 +357,7 @@ namespace SirFire3.AppEngine.CommandBuilder
                 }
 
                 // Record 4, holding the month count, is sent only from revision 25.
-                if (Properties.FirmwareVersion.GetTargetRevision() >= 25)
+                if (FirmwareVersion.GetTargetRevision() >= 25)
                 {
 
                     maintenanceUNI11224WriteCommand_4.SetByte(4, (byte)0);
@@ -457,7 +457,7 @@ namespace SirFire3.AppEngine.CommandBuilder
             // Before revision 25, slaves use the 0xA3 layout. From revision 25 they use 0xA1,
             // which adds the master zone (2 bytes LE at offset 5) and the firmware version at
             // offset 7.
-            if (Properties.FirmwareVersion.GetTargetRevision() < 25)
+            if (FirmwareVersion.GetTargetRevision() < 25)
             {
                 FAPCommand[] slaveCentralConfigInMasterWriteCommand = new _A3_SlaveCentralConfigInMaster_Write[32];
                 FAPCommand[] slaveCentralNameInMasterWriteCommand = new _A5_SlaveCentralNameInMaster_Write[32];
@@ -574,7 +574,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             // UART2 speed is sent here only for revisions 11 to 22. From revision 23 it is sent
             // with the remote panels instead, so it goes out exactly once.
-            if ((Properties.FirmwareVersion.GetTargetRevision() > 10) && (Properties.FirmwareVersion.GetTargetRevision() < 23))
+            if ((FirmwareVersion.GetTargetRevision() > 10) && (FirmwareVersion.GetTargetRevision() < 23))
             {
                 FAPCommand uart2BaudRateWriteCommand = new _67_UART2BaudRate_Write();
                 uart2BaudRateWriteCommand.SetByte(dataCentrale.ParametriComunicazione.UART2_Speed, (byte)0);
@@ -723,7 +723,7 @@ namespace SirFire3.AppEngine.CommandBuilder
                 // configured there.
                 for (devInLoop = 0; devInLoop < 128; devInLoop++)
                 {
-                    if (Properties.FirmwareVersion.GetTargetRevision() < 20)
+                    if (FirmwareVersion.GetTargetRevision() < 20)
                     {
                         deviceConfigurationWriteCommand = new _07_DeviceConfiguration_Write();
 
@@ -761,7 +761,7 @@ namespace SirFire3.AppEngine.CommandBuilder
                     {
                         // From revision 20, the 0x17 layout adds the firmware code (2 bytes LE) at
                         // offset 16 and the module version at offset 18.
-                        if (Properties.FirmwareVersion.GetTargetRevision() >= 20)
+                        if (FirmwareVersion.GetTargetRevision() >= 20)
                         {
                             deviceConfigurationWriteCommand.SetBytes(Utils.ShortToLittleEndian((ushort)dataPunti.Punti[devInLine, devInLoop].CodiceFirmware), (byte)16);
                             deviceConfigurationWriteCommand.SetByte(dataPunti.Punti[devInLine, devInLoop].ModuleFirmwareVersion, (byte)18);
@@ -905,7 +905,7 @@ namespace SirFire3.AppEngine.CommandBuilder
         {
             List<FAPCommand> listOfCommands = new List<FAPCommand>();
             Data_Zone dataZone = FAPDataModel.GetInstance().Zone;
-            if (Properties.FirmwareVersion.GetTargetRevision() < 25)
+            if (FirmwareVersion.GetTargetRevision() < 25)
             {
                 byte currentCmdData = 0;
 
@@ -1132,8 +1132,8 @@ namespace SirFire3.AppEngine.CommandBuilder
 
                         for (int j = 0; j < ptList.Count; j++)
                         {
-                            // Points with type Nessuno are skipped entirely and use no slot.
-                            if (ptList[j].Tipo.Value != Punto.Tipo_e.Nessuno)
+                            // Points with type _00_Non_presente are skipped entirely and use no slot.
+                            if (ptList[j].Tipo.Value != Punto.Tipo_e._00_Non_presente)
                             {
                                 lineSelected = ptList[j].Linea;
                                 deviceInLoopSelected = ptList[j].ID - 1;
@@ -1379,7 +1379,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             // From revision 23, UART2 speed goes out with the remote panel commands, not with the
             // network parameters.
-            if (Properties.FirmwareVersion.GetTargetRevision() >= 23)
+            if (FirmwareVersion.GetTargetRevision() >= 23)
             {
                 FAPCommand uart2BaudRateWriteCommand = new _67_UART2BaudRate_Write();
                 uart2BaudRateWriteCommand.SetByte(DataModel.FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed, (byte)0);
@@ -1397,7 +1397,7 @@ namespace SirFire3.AppEngine.CommandBuilder
 
             Zona[] zone = FAPDataModel.GetInstance().Zone.Zone;
 
-            if (Properties.FirmwareVersion.GetTargetRevision() < 25)
+            if (FirmwareVersion.GetTargetRevision() < 25)
             {
 	            byte[] cmdData = new byte[50];
                 for (int i = 0; i < cmdData.Length; i++)

@@ -360,7 +360,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         break;
                     case (byte)FAPCommand._FAPCOMM_ID._FAPCOMM_FIRMWARE_REVISION:
                         // The revision is taken from byte 1 of the answer, and byte 0 is not used.
-                        _Centrale.Generale.FirmwareRevision = (int)ans.data[1];
+                        _Centrale.Generale.FirmwareRevision = ans.data[1];
                         break;
                     case (byte)FAPCommand._FAPCOMM_ID._FAPCOMM_READ_HADWARE_STATUS:
                         // From revision 21 on, data[3] says which communicator the answer
@@ -842,10 +842,10 @@ namespace SirFire3.AppEngine.CommandWorker
             // them apart.
             if (FirmwareVersion.GetTargetRevision() < 25)
             {
-                var MasterConfig = new _A2_SlaveCentralConfigInMaster_Read[DataModel.Data_Centrale.MaxNumSlaves];
-                var SlaveName = new _A4_SlaveCentralNameInMaster_Read[DataModel.Data_Centrale.MaxNumSlaves];
+                var MasterConfig = new _A2_SlaveCentralConfigInMaster_Read[Centrale_MasterSlave.Master_Number];
+                var SlaveName = new _A4_SlaveCentralNameInMaster_Read[Centrale_MasterSlave.Master_Number];
 
-                for (int i = 0; i < DataModel.Data_Centrale.MaxNumSlaves; i++)
+                for (int i = 0; i < Centrale_MasterSlave.Master_Number; i++)
                 {
                     MasterConfig[i] = new _A2_SlaveCentralConfigInMaster_Read();
                     SlaveName[i] = new _A4_SlaveCentralNameInMaster_Read();
@@ -857,10 +857,10 @@ namespace SirFire3.AppEngine.CommandWorker
             }
             else
             {
-                var MasterConfig = new _A0_SlaveConfigInMaster_Read[DataModel.Data_Centrale.MaxNumSlaves];
-                var SlaveName = new _A4_SlaveCentralNameInMaster_Read[DataModel.Data_Centrale.MaxNumSlaves];
+                var MasterConfig = new _A0_SlaveConfigInMaster_Read[Centrale_MasterSlave.Master_Number];
+                var SlaveName = new _A4_SlaveCentralNameInMaster_Read[Centrale_MasterSlave.Master_Number];
 
-                for (int i = 0; i < DataModel.Data_Centrale.MaxNumSlaves; i++)
+                for (int i = 0; i < Centrale_MasterSlave.Master_Number; i++)
                 {
                     MasterConfig[i] = new _A0_SlaveConfigInMaster_Read();
                     SlaveName[i] = new _A4_SlaveCentralNameInMaster_Read();
@@ -882,7 +882,7 @@ namespace SirFire3.AppEngine.CommandWorker
                 int index = cmd.Params[0];
                 // The slot index comes from the request parameter, and any value outside the slave
                 // table only raises "Wrong idx".
-                if (index >= 0 && index < DataModel.Data_Centrale.MaxNumSlaves)
+                if (index >= 0 && index < Centrale_MasterSlave.Master_Number)
                 {
                     switch (cmd.ID)
                     {
@@ -1075,7 +1075,7 @@ namespace SirFire3.AppEngine.CommandWorker
                     case (byte)FAPCommand._FAPCOMM_ID._FAPCOMM_LINE_STATUS:
                         byte ID_l = cmd.Params[0];
                         _Linee.Linee[ID_l].Stato = ans.data[0];
-                        _Linee.Linee[ID_l].Bitmap = (UInt32)ans.data[2];
+                        _Linee.Linee[ID_l].Bitmap = ans.data[2];
                         break;
                     case (byte)FAPCommand._FAPCOMM_ID._FAPCOMM_LINE_FIRMWARE_CODE:
                         byte ID_lnn = cmd.Params[0];
@@ -1083,7 +1083,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         // and byte 2 is the revision.
                         UInt16 CodFw = (UInt16)Utils.LittleEndianToShort(ans.data[0], ans.data[1]);
                         _Linee.Linee[ID_lnn].CodiceFirmware = (FirmwareVersion.CodiceFW_e)CodFw;
-                        _Linee.Linee[ID_lnn].RevisioneFirmware = (UInt32)ans.data[2];
+                        _Linee.Linee[ID_lnn].RevisioneFirmware = ans.data[2];
                         break;
                     default:
                         Notify("UNHANDLED COMMAND");
@@ -1153,9 +1153,9 @@ namespace SirFire3.AppEngine.CommandWorker
                         byte ID = (byte)(ID_p + 1);
 
                         Punto.Tipo_e TipoPunto;
-                        // Type codes from _15_Modulo_Ingresso_Uscita upward are stored as a point
+                        // Type codes from _99_ERROR upward are stored as a point
                         // that is not present, instead of being cast to an enum value.
-                        if (ans.data[0] >= (byte)Punto.Tipo_e._15_Modulo_Ingresso_Uscita)
+                        if (ans.data[0] >= (byte)Punto.Tipo_e._99_ERROR)
                         {
                             TipoPunto = Punto.Tipo_e._00_Non_presente;
                         }
@@ -1241,7 +1241,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         byte _ID = (byte)(ID_p + 1);
                         Punto.Tipo_e _TipoPunto;
 
-                        if (ans.data[0] >= (byte)Punto.Tipo_e._15_Modulo_Ingresso_Uscita)
+                        if (ans.data[0] >= (byte)Punto.Tipo_e._99_ERROR)
                         {
                             _TipoPunto = Punto.Tipo_e._00_Non_presente;
                         }
@@ -1317,7 +1317,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+            for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
             {
                 //121
                 var CFG_cmd = new _0E_ZoneConfiguration_Read();
@@ -1351,7 +1351,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         Zona.Tipo_e TipoZona;
                         // Zone types and modes at or above the "not defined" code fall back to the
                         // fire type and Alarm1. Group handlers below apply the same rule.
-                        if (ans.data[0] >= (byte)Zona.Tipo_e._03_Non_Definita)
+                        if (ans.data[0] >= (byte)Zona.Tipo_e._99_ERROR)
                         {
                             TipoZona = Zona.Tipo_e._01_Antincendio;
                         }
@@ -1363,7 +1363,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         byte Abilitato = ans.data[1];
 
                         Zona.Modo_e Modo;
-                        if (ans.data[2] >= (byte)Zona.Modo_e.Not_defined)
+                        if (ans.data[2] >= (byte)Zona.Modo_e._99_ERROR)
                         {
                             Modo = Zona.Modo_e.Alarm1;
                         }
@@ -1401,7 +1401,7 @@ namespace SirFire3.AppEngine.CommandWorker
                             // index 4 matches ZoneMaster 5. This only finds matches if the master
                             // data was read before the zones, which the order in
                             // ReadFullConfiguration provides.
-                            for (int i = 0; i < Data_Centrale.MaxNumSlaves; i++)
+                            for (int i = 0; i < Centrale_MasterSlave.Master_Number; i++)
                             {
                                 if (_Centrale.MasterSlave.Masters[i].ZoneMaster == (ID + 1))
                                 {
@@ -1432,7 +1432,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (int i = 0; i < Data_GrpPunti.CONST_NGRPPUNTI; i++)
+            for (int i = 0; i < Data_GrpPunti.GrpPunti_NumberMax; i++)
             {
                 //081
                 var CFG_cmd = new _19_DeviceGroupConfiguration_Read();
@@ -1464,7 +1464,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         int ID = cmd.Params[0] + 1;
 
                         GrpPunti.Tipo_e TipoGrpPunti;
-                        if (ans.data[0] >= (byte)GrpPunti.Tipo_e._03_Non_Definito)
+                        if (ans.data[0] >= (byte)GrpPunti.Tipo_e._99_ERROR)
                         {
                             TipoGrpPunti = GrpPunti.Tipo_e._01_Antincendio;
                         }
@@ -1476,7 +1476,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         byte Abilitato = ans.data[1];
 
                         GrpPunti.Modo_e Modo;
-                        if (ans.data[2] >= (byte)GrpPunti.Modo_e.Not_defined)
+                        if (ans.data[2] >= (byte)GrpPunti.Modo_e._99_ERROR)
                         {
                             Modo = GrpPunti.Modo_e.Alarm1;
                         }
@@ -1534,7 +1534,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (int i = 0; i < Data_GrpZone.CONST_NGRPZONE; i++)
+            for (int i = 0; i < Data_GrpZone.GrpZone_NumberMax; i++)
             {
                 //131
                 var CFG_cmd = new _28_ZoneGroupConfiguration_Read();
@@ -1564,7 +1564,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         int ID = cmd.Params[0] + 1;
 
                         GrpZone.Tipo_e TipoGrpZone;
-                        if (ans.data[0] >= (byte)GrpZone.Tipo_e._03_Non_Definito)
+                        if (ans.data[0] >= (byte)GrpZone.Tipo_e._99_ERROR)
                         {
                             TipoGrpZone = GrpZone.Tipo_e._01_Antincendio;
                         }
@@ -1575,7 +1575,7 @@ namespace SirFire3.AppEngine.CommandWorker
                         byte Abilitato = ans.data[1];
 
                         GrpZone.Modo_e Modo;
-                        if (ans.data[2] >= (byte)GrpZone.Modo_e.Not_defined)
+                        if (ans.data[2] >= (byte)GrpZone.Modo_e._99_ERROR)
                         {
                             Modo = GrpZone.Modo_e.Alarm1;
                         }
@@ -1632,7 +1632,7 @@ namespace SirFire3.AppEngine.CommandWorker
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
             if (FirmwareVersion.GetTargetRevision() < 25)
             {
-                for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+                for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
                 {
                     //141
                     var Moduli_0_24_cmd = new _12_ActuatorsAssociation0_24_Read();
@@ -1647,7 +1647,7 @@ namespace SirFire3.AppEngine.CommandWorker
             }
             else
             {
-                for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+                for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
                 {
 
                     var AssoModuli_CMDMin_cmd = new _25_ActuatorsAssociation_Read();
@@ -1782,7 +1782,7 @@ namespace SirFire3.AppEngine.CommandWorker
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
             if (FirmwareVersion.GetTargetRevision() < 25)
             {
-                for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+                for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
                 {
                     //151
                     var Moduli_0_24_cmd = new _B2_OutputModules0_24Temporized_Read();
@@ -1797,7 +1797,7 @@ namespace SirFire3.AppEngine.CommandWorker
             }
             else
             {
-                for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+                for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
                 {
                     var Moduli_cmdMin = new _43_OutputModulesTemporized_Read();
                     var Moduli_cmdMin26 = new _43_OutputModulesTemporized_Read();
@@ -2038,7 +2038,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (UInt16 i = 0; i < Zona.CONST_NZONE; i++)
+            for (UInt16 i = 0; i < Data_Zone.Zone_NumberMax; i++)
             {
                 //153
                 var cmd1 = new _B6_TemporizedData_Read();
@@ -2086,7 +2086,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (byte i = 0; i < Data_GrpPunti.CONST_NGRPPUNTI; i++)
+            for (byte i = 0; i < Data_GrpPunti.GrpPunti_NumberMax; i++)
             {
                 //161
 
@@ -2100,7 +2100,7 @@ namespace SirFire3.AppEngine.CommandWorker
                 Commands_read.Add(AssoPunti_024_Max_CMD, OnRead_Ass_Punti_GrpPunti);
             }
 
-            for (byte i = 0; i < Data_GrpPunti.CONST_NGRPPUNTI; i++)
+            for (byte i = 0; i < Data_GrpPunti.GrpPunti_NumberMax; i++)
             {
                 //162
 
@@ -2204,7 +2204,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (byte i = 0; i < Data_GrpZone.CONST_NGRPZONE; i++)
+            for (byte i = 0; i < Data_GrpZone.GrpZone_NumberMax; i++)
             {
                 //171
 
@@ -2238,7 +2238,7 @@ namespace SirFire3.AppEngine.CommandWorker
                             // Zone numbers here are little-endian 16-bit values. Values of
                             // CONST_NZONE or above, such as an unused 0xFFFF slot, are skipped.
                             UInt16 ID_zona = Utils.LittleEndianToShort(ans.data[i], ans.data[i + 1]);
-                            if (ID_zona >= 0 && ID_zona < Zona.CONST_NZONE)
+                            if (ID_zona >= 0 && ID_zona < Data_Zone.Zone_NumberMax)
                             {
                                 _Zones.Zone[ID_zona].GrpZone.Add(IDGrpZone);
                             }
@@ -2261,7 +2261,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (byte i = 0; i < Data_GrpZone.CONST_NGRPZONE; i++)
+            for (byte i = 0; i < Data_GrpZone.GrpZone_NumberMax; i++)
             {
                 //181
 
@@ -2333,7 +2333,7 @@ namespace SirFire3.AppEngine.CommandWorker
         {
             Dictionary<FAPCommand, AnswerToCommandCallback> Commands_read = new Dictionary<FAPCommand, AnswerToCommandCallback>();
 
-            for (int i = 0; i < DataModel.Data_PannelliRemoti.MaxPannelliRemoti; i++)
+            for (int i = 0; i < DataModel.Data_PannelliRemoti.PannelliRemoti_NumberMax; i++)
             {
                 //191
                 var Info = new _70_RemotePanelData_Read();
@@ -2398,7 +2398,7 @@ namespace SirFire3.AppEngine.CommandWorker
         private List<Punto_03ModuloUscita> GetModuliUscita(int Zona_IDX)
         {
             List<Punto_03ModuloUscita> Res = new List<Punto_03ModuloUscita>();
-            if (Zona_IDX < Zona.CONST_NZONE)
+            if (Zona_IDX < Data_Zone.Zone_NumberMax)
             {
                 Punto[,] Punti = _Punti.Punti;
                 int upperbound0 = Punti.GetUpperBound(0);

@@ -11,7 +11,6 @@ using LibFAPComm.Physical;
 using LibFAPComm.Command;
 using LibFAPComm.DataLink;
 
-using SirFire3.Settings;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.CommandBuilder;
@@ -19,8 +18,6 @@ using SirFire3.AppEngine.CommandWorker;
 using SirFire3.AppEngine.Engine.Chronological;
 using SirFire3.Lang;
 using SirFire3.Exception;
-using SirFire3.AppEngine.Communication._100K;
-using SirFire3.AppEngine.Communication._20K;
 
 namespace SirFire3.AppEngine.Communication
 {
@@ -1671,7 +1668,7 @@ namespace SirFire3.AppEngine.Communication
 
             // These two entries must match the two extra command groups that ReadFullConfiguration
             // returns for VER20. rxMsg is indexed in the same order as those groups.
-            if (FirmwareVersion.GetRevision() >= DataTypes.Centrale.Version_e.VER20)
+            if (FirmwareVersion.GetRevision() >= (int)FirmwareVersion.Revision_type.Rev20)
             {
                 rxMsg.Add(Language.GetString("Download_TemporizzazioniMU"));
                 rxMsg.Add(Language.GetString("Download_TemporizzazioniZone"));
@@ -1995,19 +1992,19 @@ namespace SirFire3.AppEngine.Communication
 
             switch(FirmwareVersion.GetRevision())
             {
-                case DataTypes.Centrale.Version_e.VER10:
+                case (int)FirmwareVersion.Revision_type.Rev10:
                     GetChronologicalVer10();
                     break;
-                case DataTypes.Centrale.Version_e.VER11:
+                case (int)FirmwareVersion.Revision_type.Rev11:
                     GetChronologicalVer11();
                     break;
-                case DataTypes.Centrale.Version_e.VER12:
+                case (int)FirmwareVersion.Revision_type.Rev12:
                     GetChronologicalVer12();
                     break;
-                case DataTypes.Centrale.Version_e.VER13:
+                case (int)FirmwareVersion.Revision_type.Rev13:
                     GetChronologicalVer13();
                     break;
-                case DataTypes.Centrale.Version_e.VER14:
+                case (int)FirmwareVersion.Revision_type.Rev14:
                     GetChronologicalVer14();
                     break;
                 default:
@@ -2423,7 +2420,7 @@ namespace SirFire3.AppEngine.Communication
             txWorkers.Add(Upload_GrpZone, Language.GetString("Upload_Grp_Zone"));
             txWorkers.Add(Upload_Associazioni_MU_Zone, Language.GetString("Upload_Ass_Pti_Zone"));
 
-            if (FirmwareVersion.GetRevision() >= DataTypes.Centrale.Version_e.VER20)
+            if (FirmwareVersion.GetRevision() >= (int)FirmwareVersion.Revision_type.Rev20)
             {
                 txWorkers.Add(Upload_TemporizzazioniMU, Language.GetString("Upload_TemporizzazioniMU"));
                 txWorkers.Add(Upload_TemporizzazioniZone, Language.GetString("Upload_TemporizzazioniZone"));
@@ -2898,7 +2895,7 @@ namespace SirFire3.AppEngine.Communication
                 {
                     // The software-version block depends on the target revision, while the timing
                     // blocks check the current revision.
-                    if (FirmwareVersion.GetTargetRevision() >= DataTypes.Centrale.Version_e.VER20)
+                    if (FirmwareVersion.GetTargetRevision() >= (int)FirmwareVersion.Revision_type.Rev20)
                     {
                         if (TxParamList.Contains(Communicator.TxParams.SoftwareVersion))
                             txWorkers.Add(Upload_SWVersion, Language.GetString("Upload_VersioneSoftware"));
@@ -2943,7 +2940,7 @@ namespace SirFire3.AppEngine.Communication
 
                         // The timing blocks are sent only together with the zone associations, and
                         // only when the firmware is at VER20 or above.
-                        if (FirmwareVersion.GetRevision() >= DataTypes.Centrale.Version_e.VER20)
+                        if (FirmwareVersion.GetRevision() >= (int)FirmwareVersion.Revision_type.Rev20)
                         {
                             txWorkers.Add(Upload_TemporizzazioniMU, Language.GetString("Upload_TemporizzazioniMU"));
                             txWorkers.Add(Upload_TemporizzazioniZone, Language.GetString("Upload_TemporizzazioniZone"));

@@ -8,7 +8,6 @@ using System.IO;
 using System.Linq;
 using System.Security.Cryptography;
 using System.Text;
-using static SirFire3.AppEngine.DataTypes.Zona.ZONA;
 
 namespace SirFire3.AppEngine.DataModel
 {
@@ -433,7 +432,7 @@ namespace SirFire3.AppEngine.DataModel
 
         private static void CheckTypeNames(string json)
         {
-            foreach (Newtonsoft.Json.Linq.JProperty prop in Newtonsoft.Json.Linq.JToken.Parse(json).Descendants().OfType<Newtonsoft.Json.Linq.JProperty>())
+            foreach (Newtonsoft.Json.Linq.JProperty prop in ((Newtonsoft.Json.Linq.JContainer)Newtonsoft.Json.Linq.JToken.Parse(json)).Descendants().OfType<Newtonsoft.Json.Linq.JProperty>())
             {
                 if (prop.Name != "$type")
                 {

@@ -168,7 +168,7 @@ namespace SirFire3.AppEngine.DataQueries
                 for (int b = points.GetLowerBound(1); b <= points.GetUpperBound(1); b++)
                 {
                     Punto punto = points[a, b];
-                    if (punto.Tipo.Value != Punto.Tipo_e._00_Non_Presente && punto.Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
+                    if (punto.Tipo.Value != Punto.Tipo_e._00_Non_presente && punto.Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
                     {
                         if (punto.GrpPunti.Contains(GrpPunti_IDX))
                         {
@@ -301,7 +301,7 @@ namespace SirFire3.AppEngine.DataQueries
                     }
                     else
                     {
-                        if (punto.Tipo.Value != Tipo_e._00_Non_Presente)
+                        if (punto.Tipo.Value != Tipo_e._00_Non_presente)
                         {
                             if (punto.Zona == Zona_IDX)
                             { 

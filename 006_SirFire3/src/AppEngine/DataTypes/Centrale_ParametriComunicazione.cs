@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Linq;
 using System.Security.Cryptography;
-using SirFire3.Comm;
 using System.Xml.Serialization;
 
 namespace SirFire3.AppEngine.DataTypes

@@ -1,4 +1,4 @@
-using CentraleGsmLTEConfig;
+using static SirFire3.AppEngine.DataTypes.CentraleGsmLTEConfig;
 using SirFire3.Lang;
 
 namespace SirFire3.AppEngine.DataTypes

@@ -39,35 +39,35 @@ public class Configurazione
 	private static readonly Dictionary<Centrale.Version_e, string> VersionString = new Dictionary<Centrale.Version_e, string>
 	{
 		{
-			Centrale.Version_e.Ver25,
+			Centrale.Version_e.VER25,
 			"FW Ver. 25"
 		},
 		{
-			Centrale.Version_e.Ver24,
+			Centrale.Version_e.VER24,
 			"FW Ver. 24"
 		},
 		{
-			Centrale.Version_e.Ver23,
+			Centrale.Version_e.VER23,
 			"FW Ver. 23"
 		},
 		{
-			Centrale.Version_e.Ver22,
+			Centrale.Version_e.VER22,
 			"FW Ver. 22"
 		},
 		{
-			Centrale.Version_e.Ver21,
+			Centrale.Version_e.VER21,
 			"FW Ver. 21"
 		},
 		{
-			Centrale.Version_e.Ver20,
+			Centrale.Version_e.POST20,
 			"FW Ver. 20"
 		},
 		{
-			Centrale.Version_e.Ver15,
+			Centrale.Version_e.VER15,
 			"FW Ver. 15"
 		},
 		{
-			Centrale.Version_e.Ver14,
+			Centrale.Version_e.PRE14,
 			"FW Ver. 14"
 		}
 	};
@@ -323,8 +323,8 @@ public class CronologicoType : EnumLocalized<Cronologico.Tipo_e>
 		// order.
 		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.Generale, Language.GetString("Chrono_General"));
 		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.Manutenzione, Language.GetString("Chrono_Maintenance"));
-		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.Sensore, Language.GetString("Chrono_Sensor"));
-		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.Service, Language.GetString("Chrono_Service"));
+		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.StatoSensori, Language.GetString("Chrono_Sensor"));
+		EnumLocalized<Cronologico.Tipo_e>.MyDictionary.Add(Cronologico.Tipo_e.Servizio, Language.GetString("Chrono_Service"));
 	}
 
 	/// <summary>

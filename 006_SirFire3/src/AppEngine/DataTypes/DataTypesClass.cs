@@ -147,7 +147,7 @@ namespace SirFire3.AppEngine.DataTypes
         public override void FillDictonary()
         {
             MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Allarme, Lang.Language.GetString("EventCategory_Allarme"));
-            MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Guasto_Campo, Lang.Language.GetString("EventCategory_Guasto_di_Campo"));
+            MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Guasto_di_Campo, Lang.Language.GetString("EventCategory_Guasto_di_Campo"));
             MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Guasto_Generale, Lang.Language.GetString("EventCategory_Guasto_Generale"));
             MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Inclusione_Esclusione, Lang.Language.GetString("EventCategory_Inclusione_Esclusione"));
             MyDictionary.Add(CentraleGsmLTERubrica.PhoneContact.EventCategory_e.Generico, Lang.Language.GetString("EventCategory_Generico"));
@@ -190,9 +190,9 @@ namespace SirFire3.AppEngine.DataTypes
             MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.Reactive_Siren, Lang.Language.GetString("InputEventType_Reactive_Siren"));
             MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.More_Delay, Lang.Language.GetString("InputEventType_More_Delay"));
             MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.Reset_Delay, Lang.Language.GetString("InputEventType_Reset_Delay"));
-            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.General_Routing_1, Lang.Language.GetString("InputEventType_General_Routing_1"));
-            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.General_Routing_2, Lang.Language.GetString("InputEventType_General_Routing_2"));
-            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.General_Routing_3, Lang.Language.GetString("InputEventType_General_Routing_3"));
+            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.Routing_1, Lang.Language.GetString("InputEventType_General_Routing_1"));
+            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.Routing_2, Lang.Language.GetString("InputEventType_General_Routing_2"));
+            MyDictionary.Add(CentraleGsmLTEInputOutput.InputCfg.InputEventType_e.Routing_3, Lang.Language.GetString("InputEventType_General_Routing_3"));
             
             
         }

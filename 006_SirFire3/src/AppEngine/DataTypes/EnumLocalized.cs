@@ -17,8 +17,8 @@ namespace SirFire3.AppEngine.DataTypes
 
         public override void FillDictonary()
         {
-            MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Preallarme, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Preall"));
-            MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Allarme, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Alarm"));
+            MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Allarme1, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Preall"));
+            MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Allarme2, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Alarm"));
             MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Guasto, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Guasto"));
             MyDictionary.Add(Punto_03ModuloUscita.Attivazione_e.Manutenzione, Lang.Language.GetString("PuntiForm_GruppoD_Mode_Manut"));
         }
@@ -35,7 +35,7 @@ namespace SirFire3.AppEngine.DataTypes
 
         public override void FillDictonary()
         {
-            MyDictionary.Add(Punto_03ModuloUscita.ModoAcustico_e.Spento, Lang.Language.GetString("PuntiForm_GruppoD_ModoAcSpento"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoAcustico_e.Sweep, Lang.Language.GetString("PuntiForm_GruppoD_ModoAcSpento"));
             MyDictionary.Add(Punto_03ModuloUscita.ModoAcustico_e.Bitonale, Lang.Language.GetString("PuntiForm_GruppoD_ModoAcBitonale"));
             MyDictionary.Add(Punto_03ModuloUscita.ModoAcustico_e.Intermittente, Lang.Language.GetString("PuntiForm_GruppoD_ModoAcIntermitt"));
             MyDictionary.Add(Punto_03ModuloUscita.ModoAcustico_e.Continuo, Lang.Language.GetString("PuntiForm_GruppoD_ModoAcContinuo"));
@@ -54,24 +54,25 @@ namespace SirFire3.AppEngine.DataTypes
 
         public override void FillDictonary()
         {
-            // Only the off entry has its own text key; the rest use numbered keys 01 to 15 in the
-            // same order as the enum names, so inserting a value means renumbering the keys.
+            // Only the off entry has its own text key; the rest use numbered keys 01 to 15, the key
+            // number being the enum value sent to the module, so inserting a value means
+            // renumbering the keys.
             MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Spento, Lang.Language.GetString("PuntiForm_ModoOttico_Spento"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_100_1, Lang.Language.GetString("PuntiForm_ModoOttico_01"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_100_2, Lang.Language.GetString("PuntiForm_ModoOttico_02"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_200_1, Lang.Language.GetString("PuntiForm_ModoOttico_03"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_200_2, Lang.Language.GetString("PuntiForm_ModoOttico_04"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_1, Lang.Language.GetString("PuntiForm_ModoOttico_05"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_2, Lang.Language.GetString("PuntiForm_ModoOttico_06"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_3, Lang.Language.GetString("PuntiForm_ModoOttico_07"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_4, Lang.Language.GetString("PuntiForm_ModoOttico_08"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_5, Lang.Language.GetString("PuntiForm_ModoOttico_09"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_300_1, Lang.Language.GetString("PuntiForm_ModoOttico_10"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_400_1, Lang.Language.GetString("PuntiForm_ModoOttico_11"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_400_2, Lang.Language.GetString("PuntiForm_ModoOttico_12"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_500_1, Lang.Language.GetString("PuntiForm_ModoOttico_13"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_500_2, Lang.Language.GetString("PuntiForm_ModoOttico_14"));
-            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_1000, Lang.Language.GetString("PuntiForm_ModoOttico_15"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Soff_50_1, Lang.Language.GetString("PuntiForm_ModoOttico_01"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Soff_50_2, Lang.Language.GetString("PuntiForm_ModoOttico_02"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Soff_100_1, Lang.Language.GetString("PuntiForm_ModoOttico_03"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Soff_100_2, Lang.Language.GetString("PuntiForm_ModoOttico_04"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Soff_150_2, Lang.Language.GetString("PuntiForm_ModoOttico_05"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_50_1, Lang.Language.GetString("PuntiForm_ModoOttico_06"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_50_2, Lang.Language.GetString("PuntiForm_ModoOttico_07"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_100_1, Lang.Language.GetString("PuntiForm_ModoOttico_08"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_100_2, Lang.Language.GetString("PuntiForm_ModoOttico_09"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_150_2, Lang.Language.GetString("PuntiForm_ModoOttico_10"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_200_2, Lang.Language.GetString("PuntiForm_ModoOttico_11"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_250_2, Lang.Language.GetString("PuntiForm_ModoOttico_12"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Par_300_2, Lang.Language.GetString("PuntiForm_ModoOttico_13"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Spento_14, Lang.Language.GetString("PuntiForm_ModoOttico_14"));
+            MyDictionary.Add(Punto_03ModuloUscita.ModoOttica_e.Spento_15, Lang.Language.GetString("PuntiForm_ModoOttico_15"));
         }
     }
     /// <summary>

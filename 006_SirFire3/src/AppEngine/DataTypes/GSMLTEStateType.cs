@@ -1,4 +1,4 @@
-using Centrale_Generale;
+using static SirFire3.AppEngine.DataTypes.Centrale_Generale;
 using SirFire3.Lang;
 using System;
 
@@ -21,10 +21,10 @@ namespace SirFire3.AppEngine.DataTypes
         /// </summary>
         public override void FillDictonary()
         {
-            MyDictionary.Add(GSMLTEState_e.Escluso, Language.GetString("Report_Escluso"));
-            MyDictionary.Add(GSMLTEState_e.TipoNonPresente, Language.GetString("PuntiForm_TipoNonPresente"));
-            // Operativo is shown with a report column text.
-            MyDictionary.Add(GSMLTEState_e.Operativo, Language.GetString("Report_Linee_Colonna2"));
+            MyDictionary.Add(GSMLTEState_e.Esclusa, Language.GetString("Report_Escluso"));
+            MyDictionary.Add(GSMLTEState_e.NonPresente, Language.GetString("PuntiForm_TipoNonPresente"));
+            // Presente is shown with a report column text.
+            MyDictionary.Add(GSMLTEState_e.Presente, Language.GetString("Report_Linee_Colonna2"));
         }
 
         /// <summary>

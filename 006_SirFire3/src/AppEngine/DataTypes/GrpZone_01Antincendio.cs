@@ -2,7 +2,6 @@ using Newtonsoft.Json;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using FAP;
 
 using SirFire3.Lang;
 
@@ -24,7 +23,7 @@ namespace SirFire3.AppEngine.DataTypes
         {
             get
             {
-                byte ret = FAP.Utils.GetByte(this.MasterAlarm, 
+                byte ret = Utils.GetByte(this.MasterAlarm, 
                                               false,
                                               false,
                                               false,
@@ -37,7 +36,7 @@ namespace SirFire3.AppEngine.DataTypes
             }
             set
             {
-                this.MasterAlarm = FAP.Utils.IsBitSet(value, 0);
+                this.MasterAlarm = Utils.IsBitSet(value, 0);
             }
         }
 

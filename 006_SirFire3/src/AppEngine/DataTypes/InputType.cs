@@ -1,4 +1,4 @@
-using CentraleGsmLTEInputOutput;
+using static SirFire3.AppEngine.DataTypes.CentraleGsmLTEInputOutput;
 using SirFire3.Lang;
 
 namespace SirFire3.AppEngine.DataTypes

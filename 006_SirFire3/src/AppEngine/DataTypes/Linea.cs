@@ -7,9 +7,7 @@ using SirFire3.AppEngine.DataModel;
 using SirFire3.Conf;
 using SirFire3.Exception;
 using SirFire3.Lang;
-using SirFire3.Hardware;
 
-using FAP;
 
 namespace SirFire3.AppEngine.DataTypes
 {

@@ -5,7 +5,6 @@ using System;
 using System.Linq;
 using System.Windows.Forms;
 
-using SirFire3.Hardware;
 
 namespace SirFire3.AppEngine.DataTypes
 {
@@ -117,11 +116,11 @@ namespace SirFire3.AppEngine.DataTypes
         public void SetBitmap(Byte bmp)
         {
             this.Bitmap = bmp;
-            this.ExtintionFlag      = FAP.Utils.IsBitSet(bmp, 0);
-            this.ReleAlmFlag        = FAP.Utils.IsBitSet(bmp, 1);
-            this.AckFlag            = FAP.Utils.IsBitSet(bmp, 2);
-            this.ColorDisplayFlag   = FAP.Utils.IsBitSet(bmp, 3);
-            this.GenAlarmFlag       = FAP.Utils.IsBitSet(bmp, 4);
+            this.ExtintionFlag      = Utils.IsBitSet(bmp, 0);
+            this.ReleAlmFlag        = Utils.IsBitSet(bmp, 1);
+            this.AckFlag            = Utils.IsBitSet(bmp, 2);
+            this.ColorDisplayFlag   = Utils.IsBitSet(bmp, 3);
+            this.GenAlarmFlag       = Utils.IsBitSet(bmp, 4);
         }
 
         /// <summary>
@@ -131,7 +130,7 @@ namespace SirFire3.AppEngine.DataTypes
         public Byte GetBitmap()
         {
             Byte bmp = 0;
-            bmp = FAP.Utils.GetByte( this.ExtintionFlag, 
+            bmp = Utils.GetByte( this.ExtintionFlag, 
                                      this.ReleAlmFlag, 
                                      this.AckFlag,
                                      this.ColorDisplayFlag, 

@@ -1,4 +1,4 @@
-using Centrale_Manutenzione;
+using static SirFire3.AppEngine.DataTypes.Centrale_Manutenzione;
 using SirFire3.Lang;
 
 namespace SirFire3.AppEngine.DataTypes

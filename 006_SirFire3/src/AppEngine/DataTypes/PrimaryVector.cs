@@ -1,4 +1,4 @@
-using CentraleGsmLTERubrica;
+using static SirFire3.AppEngine.DataTypes.CentraleGsmLTERubrica;
 using SirFire3.Lang;
 
 namespace SirFire3.AppEngine.DataTypes

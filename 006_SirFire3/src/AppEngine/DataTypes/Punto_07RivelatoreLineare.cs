@@ -1,7 +1,5 @@
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.PuntoCollections;
 using SirFire3.Controls;
-using SirFire3.Crypto;
 using SirFire3.Lang;
 using System;
 using System.Collections.Generic;

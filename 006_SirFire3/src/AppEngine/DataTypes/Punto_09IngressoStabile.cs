@@ -1,8 +1,6 @@
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.PuntoCollections;
 using SirFire3.AppEngine.Engine.Punti.Types;
 using SirFire3.Controls;
-using SirFire3.Crypto;
 using SirFire3.Lang;
 using System;
 using System.Collections.Generic;

@@ -1,7 +1,6 @@
 using System;
 using SirFire3;
 using SirFire3.Conf;
-using SirFire3.Comm;
 using SirFire3.Lang;
 using System.Collections.Generic;
 using System.Data;

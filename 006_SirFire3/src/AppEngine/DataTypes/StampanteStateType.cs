@@ -1,4 +1,4 @@
-using Centrale_Generale;
+using static SirFire3.AppEngine.DataTypes.Centrale_Generale;
 using SirFire3.Lang;
 using System;
 
@@ -22,9 +22,9 @@ namespace SirFire3.AppEngine.DataTypes
         public override void FillDictonary()
         {
             MyDictionary.Add(StampanteState_e.Esclusa, Language.GetString("Report_Esclusa"));
-            MyDictionary.Add(StampanteState_e.TipoNonPresente, Language.GetString("PuntiForm_TipoNonPresente"));
-            // ConSegnalazione is shown with a report column text.
-            MyDictionary.Add(StampanteState_e.ConSegnalazione, Language.GetString("Report_Linee_Colonna2"));
+            MyDictionary.Add(StampanteState_e.NonPresente, Language.GetString("PuntiForm_TipoNonPresente"));
+            // Presente is shown with a report column text.
+            MyDictionary.Add(StampanteState_e.Presente, Language.GetString("Report_Linee_Colonna2"));
         }
 
         /// <summary>

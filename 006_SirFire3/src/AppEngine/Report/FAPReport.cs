@@ -1,9 +1,10 @@
-using MigraDoc.DocumentObjectModel;
-using PdfSharp.Pdf;
-using MigraDoc.Rendering;
-using MigraDoc.DocumentObjectModel.Shapes;
+using MigraDocCore.DocumentObjectModel;
+using PdfSharpCore.Pdf;
+using MigraDocCore.Rendering;
+using MigraDocCore.DocumentObjectModel.Shapes;
 using SirFire3.Theme;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
 
 namespace SirFire3.AppEngine.Report
 {
@@ -48,9 +49,12 @@ namespace SirFire3.AppEngine.Report
             Section section = MyDocument.AddSection();
             Image image = new Image();
             ISirFireTheme theme = SirFireTheme.ActiveTheme;
+            // MigraDocCore loads images through ImageSharp
+            if (ImageSource.ImageSourceImpl == null)
+                ImageSource.ImageSourceImpl = new PdfSharpCore.Utils.ImageSharpImageSource<SixLabors.ImageSharp.PixelFormats.Rgba32>();
             // The logo sits in the primary header; WrapStyle.Through lets the title paragraph
             // overlap it instead of flowing below it.
-            image = section.Headers.Primary.AddImage(theme.GetLogoFileName());
+            image = section.Headers.Primary.AddImage(ImageSource.FromFile(theme.GetLogoFileName()));
             image.Height = "2.5cm";
             image.LockAspectRatio = true;
             image.RelativeVertical = RelativeVertical.Line;

@@ -1,7 +1,7 @@
 using System.IO;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.DocumentObjectModel;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using PdfSharpCore.Pdf;
 using SirFire3.Conf;
 using SirFire3.AppEngine.Report.Reports;
 

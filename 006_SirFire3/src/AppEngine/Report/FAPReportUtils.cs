@@ -1,6 +1,6 @@
 using System.Diagnostics;
-using MigraDoc.DocumentObjectModel.Tables;
-using PdfSharp.Pdf;
+using MigraDocCore.DocumentObjectModel.Tables;
+using PdfSharpCore.Pdf;
 
 namespace SirFire3.AppEngine.Report
 {

@@ -1,4 +1,4 @@
-using MigraDoc.DocumentObjectModel.Shapes.Charts;
+using MigraDocCore.DocumentObjectModel.Shapes.Charts;
 
 namespace SirFire3.AppEngine.Report
 {

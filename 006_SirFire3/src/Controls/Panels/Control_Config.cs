@@ -9,7 +9,7 @@ namespace SirFire3.Controls.Panels
     /// Associations tab: it keeps no fields of its own, and the store returns the base data
     /// unchanged.
     /// </summary>
-    internal class Control_Associazioni : Control_ELDALORConfigParam
+    internal class Control_Associazioni : Control_FAPConfigParam
     {
         private Panel_Associazioni MyView;
 
@@ -35,7 +35,7 @@ namespace SirFire3.Controls.Panels
         {
         }
 
-        public override ELDALORConfigParam StoreParams()
+        public override FAPConfigParam StoreParams()
         {
             return MyBaseData;
         }
@@ -45,7 +45,7 @@ namespace SirFire3.Controls.Panels
     /// Control-unit tab: the view is created before applying the language; restore and store do
     /// nothing besides returning the base data.
     /// </summary>
-    internal class Control_Centrale : Control_ELDALORConfigParam
+    internal class Control_Centrale : Control_FAPConfigParam
     {
         private Panel_Centrale MyView;
 
@@ -68,7 +68,7 @@ namespace SirFire3.Controls.Panels
         {
         }
 
-        public override ELDALORConfigParam StoreParams()
+        public override FAPConfigParam StoreParams()
         {
             return MyBaseData;
         }

@@ -98,7 +98,7 @@ namespace SirFire3.Controls.Panels
 			}
 			else
 			{
-				throw new ELDALORException("Null View!", false);
+				throw new FAPException("Null View!", false);
 			}
 		}
 		#endregion
@@ -178,7 +178,7 @@ namespace SirFire3.Controls.Panels
 			}
 			else
 			{
-				throw new ELDALORException("Null grpPunti", false);
+				throw new FAPException("Null grpPunti", false);
 			}
 		}
 

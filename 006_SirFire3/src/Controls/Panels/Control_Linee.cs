@@ -16,7 +16,7 @@ namespace SirFire3.Controls.Panels
     //*********************************************************************
     //**  LINEE
     //*********************************************************************
-    class Control_Linee : Control_ELDALORConfigParam
+    class Control_Linee : Control_FAPConfigParam
     {
         /// <summary>
         /// Shared by every instance: SetLineNumber compares against it, so it must be reset before
@@ -35,7 +35,7 @@ namespace SirFire3.Controls.Panels
             MyBaseView = new Panel_Linee();
 
             /* Get pointer to raw data and cast it */
-            MyBaseData = ELDALORDataModel.GetInstance().Linee;
+            MyBaseData = FAPDataModel.GetInstance().Linee;
 
             /* Cast to GUI object and data structure */
             MyView = (Panel_Linee)MyBaseView;
@@ -174,7 +174,7 @@ namespace SirFire3.Controls.Panels
             // Returns zero-based indexes read straight from the data model, not from this page's
             // view; an empty list means no line is present.
             List<int> v = new List<int>();
-            Data_Linee linee = ELDALORDataModel.GetInstance().Linee;
+            Data_Linee linee = FAPDataModel.GetInstance().Linee;
             for (int i = 0; i < 16; i++)
             {
                 if (linee.Linee[i].Presente)
@@ -197,7 +197,7 @@ namespace SirFire3.Controls.Panels
         public override void RestoreParams()
         {
             /* Restore the data from MyData */
-            MyBaseData = ELDALORDataModel.GetInstance().Linee;
+            MyBaseData = FAPDataModel.GetInstance().Linee;
             MyData = (Data_Linee)MyBaseData;
 
             // Line firmware modules can be chosen only from revision 20 on; below that every
@@ -245,7 +245,7 @@ namespace SirFire3.Controls.Panels
             }
         }
 
-        public override ELDALORConfigParam StoreParams()
+        public override FAPConfigParam StoreParams()
         {
             for (int LOOP1 = 0; LOOP1 < 16; LOOP1++)
             {
@@ -264,7 +264,7 @@ namespace SirFire3.Controls.Panels
         public override void InitParams()
         {
             /* Get pointer to raw data and cast it */
-            MyBaseData = ELDALORDataModel.GetInstance().Linee;
+            MyBaseData = FAPDataModel.GetInstance().Linee;
 
             /* Cast to GUI object and data structure */
             MyData = (Data_Linee)MyBaseData;

@@ -15,7 +15,7 @@ namespace SirFire3.Controls.Panels
     //*********************************************************************
     //**  Pannelli Remoti
     //*********************************************************************
-    class Control_PannelliRemoti : Control_ELDALORConfigParam
+    class Control_PannelliRemoti : Control_FAPConfigParam
     {
         Panel_PannelliRemoti MyView;
         Data_PannelliRemoti MyData;
@@ -25,7 +25,7 @@ namespace SirFire3.Controls.Panels
             MyBaseView = new Panel_PannelliRemoti();
 
             /* Get pointer to raw data and cast it */
-            MyBaseData = ELDALORDataModel.GetInstance().PannelliRemoti;
+            MyBaseData = FAPDataModel.GetInstance().PannelliRemoti;
 
             /* Cast to GUI object and data structure */
             MyView = (Panel_PannelliRemoti)MyBaseView;
@@ -59,13 +59,13 @@ namespace SirFire3.Controls.Panels
         public override void RestoreParams()
         {
             /* Restore the data from MyData */
-            MyBaseData = ELDALORDataModel.GetInstance().PannelliRemoti;
+            MyBaseData = FAPDataModel.GetInstance().PannelliRemoti;
 
             // Byte 2 of the firmware code holds the hardware level; 23 and above means the serial
             // link type and speed can be set.
-            if (ELDALORDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
+            if (FAPDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
             {
-                System.Int32 UART2_Speed = ELDALORDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed;
+                System.Int32 UART2_Speed = FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed;
                 MyView.PannelliForm_PanelSpeedLabel.Visible = true;
                 MyView.PannelliForm_PanelSpeedCbx.Visible = true;
                 // UART2_Speed codes: 0 selects type index 1 with no speed shown; 1 selects type 0
@@ -99,7 +99,7 @@ namespace SirFire3.Controls.Panels
             }
         }
 
-        public override ELDALORConfigParam StoreParams()
+        public override FAPConfigParam StoreParams()
         {
             for (int LOOP1 = 0; LOOP1 < 16; LOOP1++)
             {
@@ -108,7 +108,7 @@ namespace SirFire3.Controls.Panels
             }
 
             /* Firmware hw >= 2.3 */
-            if (ELDALORDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
+            if (FAPDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
             {
                 // Inverse of the mapping in RestoreParams: speed index 0 stores 2, index 1 stores
                 // 1, and type index 1 stores 0.
@@ -117,16 +117,16 @@ namespace SirFire3.Controls.Panels
                     int primo = MyView.PannelliForm_PanelSpeedCbx.SelectedIndex;
                     if(primo==0)
                     {
-                        ELDALORDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 2;
+                        FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 2;
                     }
                     else
                     {
-                        ELDALORDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 1;
+                        FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 1;
                     }
                 }
                 else
                 {
-                    ELDALORDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 0;
+                    FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed = 0;
                 }
             }
 
@@ -143,9 +143,9 @@ namespace SirFire3.Controls.Panels
         {
             // Read before the firmware check but used only inside it; the speed is kept as it is,
             // and only the controls are updated to show it.
-            int UART2_Speed = ELDALORDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed;
+            int UART2_Speed = FAPDataModel.GetInstance().Centrale.ParametriComunicazione.UART2_Speed;
             /* Firmware hw >= 2.3 */
-            if (ELDALORDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
+            if (FAPDataModel.GetInstance().Centrale.Generale.FirmwareCode[2] >= 23)
             {
                 if (UART2_Speed == 0)
                 {
@@ -163,7 +163,7 @@ namespace SirFire3.Controls.Panels
             }
             if (Settings.DefaultLables)
             {
-                MyBaseData = ELDALORDataModel.GetInstance().PannelliRemoti;
+                MyBaseData = FAPDataModel.GetInstance().PannelliRemoti;
 
                 MyData = (Data_PannelliRemoti)MyBaseData;
 

@@ -1,4 +1,4 @@
-using FirmwareVersion;
+using static SirFire3.FirmwareVersion;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.GUI.Controls;
@@ -547,9 +547,9 @@ namespace SirFire3.Controls.Panels
             }
             // The check state always follows the data, even while the box is hidden.
             MyView.IOM500.Checked = MyData.IsIOM500;
-            // The IOM500 box is shown only for panel version NONE or VER15, and then only on
+            // The IOM500 box is shown only for panel version PRE14 or VER15, and then only on
             // points already flagged as IOM500.
-            if (FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.NONE || 
+            if (FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.PRE14 || 
                     FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.VER15)
             {
                 MyView.IOM500.Visible = MyData.IsIOM500;

@@ -219,7 +219,7 @@ namespace SirFire3.Controls.Panels
             MyView.PuntiForm_GruppoC_RestoreTmr_NUD.Value = MyData.TempoRipristino + 60;
 
             MyView.IOM500.Checked = MyData.IsIOM500;
-            if ((FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.UKN) || (FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.VER15))
+            if ((FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.PRE14) || (FAPDataModel.GetInstance().Centrale.Generale.FirmwareVersion_ == Centrale.Version_e.VER15))
             {
                 MyView.IOM500.Visible = MyData.IsIOM500;
             }

@@ -36,7 +36,7 @@ namespace SirFire3.Controls.Panels
                 this.panel = panel;
             }
             else
-                throw new ELDALORException("Null View!", false);
+                throw new FAPException("Null View!", false);
         }
 
         public virtual void Show()
@@ -82,7 +82,7 @@ namespace SirFire3.Controls.Panels
         {
             int sum = 0;
 
-            ELDALORDataModel model = ELDALORDataModel.GetInstance();
+            FAPDataModel model = FAPDataModel.GetInstance();
             for (int i = 0; i < 480; i++)
             {
                 if (model.Zone.Zone[i].HaveVocal)

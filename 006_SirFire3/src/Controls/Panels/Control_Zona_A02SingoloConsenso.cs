@@ -95,7 +95,7 @@ namespace SirFire3.Controls.Panels
             // but its Checked state is loaded either way.
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 if (Centrale.Generale.GSMLTEState.Value != 0)
                 {
@@ -236,7 +236,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
             if ((Centrale.Generale.FirmwareCode[2] >= 21) && MyView.ZonaForm_Vocale.Checked)
             {
                 Centrale.ComGsmLTE.Nomine.IsChanged = true;

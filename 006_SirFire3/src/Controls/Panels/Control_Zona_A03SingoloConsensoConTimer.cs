@@ -85,7 +85,7 @@ namespace SirFire3.Controls.Panels
             // Voice is visible only from revision 21 and only when the GSM/LTE state is nonzero.
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 if (Centrale.Generale.GSMLTEState.Value != 0)
                 {
@@ -230,7 +230,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
             if ((Centrale.Generale.FirmwareCode[2] >= 21) && MyView.ZonaForm_Vocale.Checked)
             {
                 Centrale.ComGsmLTE.Nomine.IsChanged = true;

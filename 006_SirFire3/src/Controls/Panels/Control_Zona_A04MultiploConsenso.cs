@@ -85,7 +85,7 @@ namespace SirFire3.Controls.Panels
             // Voice is shown only with a nonzero GSM/LTE state.
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                 Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+                 Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 if (Centrale.Generale.GSMLTEState.Value != 0)
                 {
@@ -203,7 +203,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
             if ((Centrale.Generale.FirmwareCode[2] >= 21) && MyView.ZonaForm_Vocale.Checked)
             {
                 Centrale.ComGsmLTE.Nomine.IsChanged = true;

@@ -100,7 +100,7 @@ namespace SirFire3.Controls.Panels
             // for GSM LTE
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 // The voice option is offered only when the panel has a GSM or LTE module.
                 if (Centrale.Generale.GSMLTEState.Value != Data_Generale.GsmTypes.NoGsm)
@@ -251,7 +251,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
             // Reads the revision from byte 2 of the firmware code, not from FirmwareVersion.
             if (Centrale.Generale.FirmwareCode[2] >= 21)
             {

@@ -83,7 +83,7 @@ namespace SirFire3.Controls.Panels
             }
             else
             {
-                throw new ELDALORException("Null View!", false);
+                throw new FAPException("Null View!", false);
             }
         }
 
@@ -145,7 +145,7 @@ namespace SirFire3.Controls.Panels
             }
             else
             {
-                throw new ELDALORException("Null zone", false);
+                throw new FAPException("Null zone", false);
             }
         }
 

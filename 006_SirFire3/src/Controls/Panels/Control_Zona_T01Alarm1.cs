@@ -91,7 +91,7 @@ namespace SirFire3.Controls.Panels
             // for GSM LTE
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 // Voice is offered only when a GSM or LTE module is present.
                 if (Centrale.Generale.GSMLTEState.Value != Data_Generale.GsmTypes.NoGsm)
@@ -214,7 +214,7 @@ namespace SirFire3.Controls.Panels
 
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
             // Revision read from byte 2 of FirmwareCode; the voice name list is flagged only from
             // revision 21.
             if (Centrale.Generale.FirmwareCode[2] >= 21)

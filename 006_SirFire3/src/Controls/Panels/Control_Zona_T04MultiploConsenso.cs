@@ -87,7 +87,7 @@ namespace SirFire3.Controls.Panels
             }
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale centrale = FAPDataModel.GetInstance().Centrale;
                 // A GSMLTEState value of 0 means the device is disabled, and then voice is hidden.
                 if (centrale.Generale.GSMLTEState.Value != 0 /*0 != DISPOSITIVO_DISABLE*/)
                 {
@@ -214,7 +214,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetNomineChanged()
         {
-            Data_Centrale Centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
             if ((Centrale.Generale.FirmwareCode[2] >= 21) && (MyView.ZonaForm_Vocale.Checked == true))
             {

@@ -83,7 +83,7 @@ namespace SirFire3.Controls.Panels
 
             if (FirmwareVersion.GetRevision() >= 21)
             {
-                Data_Centrale centrale = ELDALORDataModel.GetInstance().Centrale;
+                Data_Centrale centrale = FAPDataModel.GetInstance().Centrale;
 
                 if (centrale.Generale.GSMLTEState.Value != Data_02Generale.GSMLTEStateType.NonPresente)
                     MyView.ZonaForm_Vocale.Visible = true;
@@ -201,7 +201,7 @@ namespace SirFire3.Controls.Panels
 
         private void SetNomineChanged()
         {
-            Data_Centrale centrale = ELDALORDataModel.GetInstance().Centrale;
+            Data_Centrale centrale = FAPDataModel.GetInstance().Centrale;
             // This checks the firmware code stored in the panel configuration, not
             // FirmwareVersion, and flags nominations only when the zone uses voice.
             if (centrale.Generale.FirmwareCode[2] >= 21)

@@ -16,7 +16,7 @@ namespace SirFire3.Controls.Panels
     /// Modal dialog for the two alarm timing stages of one zone and the timed activation of each
     /// output module associated with it.
     /// </summary>
-    public class Control_Zone_Temporizzazioni : Control_ELDALORConfigParam, IDisposable
+    public class Control_Zone_Temporizzazioni : Control_FAPConfigParam, IDisposable
     {
         private Zone_Temporizzazioni MyView;
 
@@ -43,8 +43,8 @@ namespace SirFire3.Controls.Panels
                 MyAttivazioni = new List<(Punto_03ModuloUscita, AttivazioneTemporizzata_UserControl, AttivazioneTemporizzata_UserControl)>();
                 // These are the model arrays themselves, so writes through them change the live
                 // configuration.
-                MyDataPunti = ELDALORDataModel.GetInstance().Punti.Punti;
-                MyDataZone = ELDALORDataModel.GetInstance().Zone.Zone;
+                MyDataPunti = FAPDataModel.GetInstance().Punti.Punti;
+                MyDataZone = FAPDataModel.GetInstance().Zone.Zone;
                 this.MyZona = MyZona;
                 // Called before the change handlers are attached, so loading the stored times does
                 // not trigger the ordering adjustments.
@@ -71,7 +71,7 @@ namespace SirFire3.Controls.Panels
             }
             else
             {
-                throw new SirFire3.Exception.ELDALORException("null view or wrong Zone_IDX", false);
+                throw new SirFire3.Exception.FAPException("null view or wrong Zone_IDX", false);
             }
         }
 
@@ -205,13 +205,13 @@ namespace SirFire3.Controls.Panels
             }
         }
 
-        public override ELDALORConfigParam StoreParams()
+        public override FAPConfigParam StoreParams()
         {
             List<(Punto_03ModuloUscita, AttivazioneTemporizzata_UserControl, AttivazioneTemporizzata_UserControl)> ToBeDeleted = new List<(Punto_03ModuloUscita, AttivazioneTemporizzata_UserControl, AttivazioneTemporizzata_UserControl)>();
 
             // The point table is fetched again because the model may have been reloaded since the
             // dialog opened.
-            MyDataPunti = ELDALORDataModel.GetInstance().Punti.Punti;
+            MyDataPunti = FAPDataModel.GetInstance().Punti.Punti;
 
             MyZona.T0_Allarme1 = (byte) MyView.T0_All1_NUD.Value;
             MyZona.T1_Allarme1 = (byte) MyView.T1_All1_NUD.Value;

@@ -1,17 +1,17 @@
-using AlvoTix.GUI;
-using AlvoTix.AppEngine.DataModel;
+using SirFire3.GUI;
+using SirFire3.AppEngine.DataModel;
 using System;
 using System.Windows.Forms;
-using AlvoTix.GUI.Panels;
-using AlvoTix.AppEngine.DataTypes;
-using AlvoTix.AppEngine.MessageApp;
-using AlvoTix.Theme;
-using AlvoTix.Lang;
-using AlvoTix.Controls;
+using SirFire3.GUI.Panels;
+using SirFire3.AppEngine.DataTypes;
+using SirFire3.AppEngine.MessageApp;
+using SirFire3.Theme;
+using SirFire3.Lang;
+using SirFire3.Controls;
 using System.Collections.Generic;
-using AlvoTix.GUI.Controls;
+using SirFire3.GUI.Controls;
 
-namespace AlvoTix.Controls.Panels
+namespace SirFire3.Controls.Panels
 {
     class Control_Associazioni_MU_GrpZone : Control_FAPConfigParam
     {
@@ -43,9 +43,9 @@ namespace AlvoTix.Controls.Panels
             MyData_GrpZone = FAPDataModel.GetInstance().GrpZone;
             ControlAssTableLines = new Control_Associazioni_MU_GrpZone_Reports(MyView.panel_Ass_Table_Lines1);
 
-            MyView.ZNonAssegnato_Panel.BackColor = BraviTorTheme.ThemeColors._AssMUToGrpZone.NotAssociated;
-            MyView.ZCorrente_Panel.BackColor = BraviTorTheme.ThemeColors._AssMUToGrpZone.CurrentGrpZone;
-            MyView.ZAltri_Panel.BackColor = BraviTorTheme.ThemeColors._AssMUToGrpZone.OtherGrpZone;
+            MyView.ZNonAssegnato_Panel.BackColor = SirFireTheme.ThemeColors._AssMUToGrpZone.NotAssociated;
+            MyView.ZCorrente_Panel.BackColor = SirFireTheme.ThemeColors._AssMUToGrpZone.CurrentGrpZone;
+            MyView.ZAltri_Panel.BackColor = SirFireTheme.ThemeColors._AssMUToGrpZone.OtherGrpZone;
 
             // One cell per point address on a line, 128 in all; the cell shows the 1-based
             // address.
@@ -440,7 +440,7 @@ namespace AlvoTix.Controls.Panels
                 ApplyLanguage();
                 ApplyTheme(MyView);
 
-                MyView.ShowTables_Btn.BackColor = BraviTorTheme.ThemeColors.Yellow;
+                MyView.ShowTables_Btn.BackColor = SirFireTheme.ThemeColors.Yellow;
                 MyView.ShowTables_Btn.Click += ShowTables;
                 Control_Associazioni_MU_GrpZone.GrpZoneSelected += OnGrpZoneSelected;
             }

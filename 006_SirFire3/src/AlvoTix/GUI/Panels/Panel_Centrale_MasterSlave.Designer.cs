@@ -1,12 +1,12 @@
 using System.Drawing;
 using System.Windows.Forms;
-using AlvoTix.AppEngine;
-using AlvoTix.AppEngine.DataTypes;
-using AlvoTix.GUI.Controls;
+using SirFire3.AppEngine;
+using SirFire3.AppEngine.DataTypes;
+using SirFire3.GUI.Controls;
 using Image = System.Drawing.Image;
 using Control = System.Windows.Forms.Control;
 
-namespace AlvoTix.GUI.Panels
+namespace SirFire3.GUI.Panels
 {
     public class Panel_Centrale_MasterSlave : UserControl
     {
@@ -111,7 +111,7 @@ namespace AlvoTix.GUI.Panels
                 SlaveEnabled_CB [ i ] = new ComboBoxNoScrollWheel {
                     Text = "" ,
                     Anchor = AnchorStyles.Left | AnchorStyles.Top | AnchorStyles.Right,
-                    DataSource = EnumLocalized<AlvoTix.AppEngine.DataTypes.Master.State>.GetDescriptionsList(),
+                    DataSource = EnumLocalized<SirFire3.AppEngine.DataTypes.Master.State>.GetDescriptionsList(),
                     DropDownStyle = ComboBoxStyle.DropDownList
                 };
 

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Lang;
@@ -12,7 +12,7 @@ namespace SirFire3.AppEngine.Report.Reports
     /// Builds one table per device group, listing every active field device that belongs to that
     /// group.
     /// </summary>
-    public class Report_Associazioni_Punti_GrpPunti : ELDALORReport
+    public class Report_Associazioni_Punti_GrpPunti : FAPReport
     {
         private Data_GrpPunti GrpPunti;
         private Data_Punti Punti;
@@ -23,10 +23,10 @@ namespace SirFire3.AppEngine.Report.Reports
         /// </summary>
         public Report_Associazioni_Punti_GrpPunti() : base()
         {
-            GrpPunti = ELDALORDataModel.GetInstance().GrpPunti;
-            Punti = ELDALORDataModel.GetInstance().Punti;
+            GrpPunti = FAPDataModel.GetInstance().GrpPunti;
+            Punti = FAPDataModel.GetInstance().Punti;
 
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
             MySection.PageSetup.TopMargin = "4.0cm";
             MySection.PageSetup.LeftMargin = "1.3cm";
 
@@ -40,7 +40,7 @@ namespace SirFire3.AppEngine.Report.Reports
 
         protected override int GetBrandType()
         {
-            return (byte)ELDALORDataModel.GetInstance().Configurazione.Data.Brand;
+            return (byte)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         protected override Document FillReport()
@@ -114,12 +114,12 @@ namespace SirFire3.AppEngine.Report.Reports
 
                 // The borders are split across the cells so the summary row reads as one box: left
                 // edge on the first cell, right edge on the last, top and bottom on all.
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
 
 
                 row = table.AddRow();
@@ -127,7 +127,7 @@ namespace SirFire3.AppEngine.Report.Reports
                 row.Cells[0].MergeRight = 5;
                 row.Cells[0].Format.Alignment = ParagraphAlignment.Center;
                 row.Cells[0].AddParagraph(Language.GetString("Report_Disp_Title"));
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
 
 
                 row = table.AddRow();
@@ -135,14 +135,14 @@ namespace SirFire3.AppEngine.Report.Reports
                 for (int i = 0; i < 6; ++i)
                 {
                     row.Cells[i].AddParagraph(msgheadrow[i]);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
+                    FAPReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
                 }
 
                 // Scans all 16 lines x 128 addresses, which is 2048 devices, in line-then-address
                 // order. Devices of type Off are never listed.
                 for (int i = 0; i < 16; i++)
                     for (int j = 0; j < 128; j++)
-                        if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e.Off && Punti.Punti[i, j].GrpPunti.Contains(groupIdx))
+                        if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e._00_Non_presente && Punti.Punti[i, j].GrpPunti.Contains(groupIdx))
                         {
                             msgrow = GetPointRow(Punti.Punti[i, j]);
 
@@ -174,7 +174,7 @@ namespace SirFire3.AppEngine.Report.Reports
             int componenti = 0;
             for (int i = 0; i < 16; i++)
                 for (int j = 0; j < 128; j++)
-                    if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e.Off && Punti.Punti[i, j].GrpPunti.Contains(grpIdx))
+                    if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e._00_Non_presente && Punti.Punti[i, j].GrpPunti.Contains(grpIdx))
                         componenti++;
 
             // The group number is shown 1-based: index 0 prints as 1.

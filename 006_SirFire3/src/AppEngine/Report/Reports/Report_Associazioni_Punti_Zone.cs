@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Lang;
@@ -11,17 +11,17 @@ namespace SirFire3.AppEngine.Report.Reports
     /// <summary>
     /// Builds one table per zone, listing the active field devices that belong to that zone.
     /// </summary>
-    public class Report_Associazioni_Punti_Zone : ELDALORReport
+    public class Report_Associazioni_Punti_Zone : FAPReport
     {
         private Data_Zone Zone;
         private Data_Punti Punti;
 
         public Report_Associazioni_Punti_Zone() : base()
         {
-            Zone = ELDALORDataModel.GetInstance().Zone;
-            Punti = ELDALORDataModel.GetInstance().Punti;
+            Zone = FAPDataModel.GetInstance().Zone;
+            Punti = FAPDataModel.GetInstance().Punti;
 
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
             MySection.PageSetup.TopMargin = "4.0cm";
             MySection.PageSetup.LeftMargin = "1.3cm";
 
@@ -35,7 +35,7 @@ namespace SirFire3.AppEngine.Report.Reports
 
         protected override int GetBrandType()
         {
-            return (byte)ELDALORDataModel.GetInstance().Configurazione.Data.Brand;
+            return (byte)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         protected override Document FillReport()
@@ -106,19 +106,19 @@ namespace SirFire3.AppEngine.Report.Reports
 
                 // The row is boxed as a whole: left edge on the first cell, right edge on the
                 // last.
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
 
 
                 row = table.AddRow();
                 row.Cells[0].MergeRight = 5;
                 row.Cells[0].Format.Alignment = ParagraphAlignment.Center;
                 row.Cells[0].AddParagraph(Language.GetString("Report_Disp_Title"));
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
 
 
                 row = table.AddRow();
@@ -126,14 +126,14 @@ namespace SirFire3.AppEngine.Report.Reports
                 for (int i = 0; i < 6; ++i)
                 {
                     row.Cells[i].AddParagraph(msgheadrow[i]);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
+                    FAPReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
                 }
 
                 // Scans 16 lines x 128 addresses and selects devices with isInZone. Devices of
                 // type Off are skipped.
                 for (int i = 0; i < 16; i++)
                     for (int j = 0; j < 128; j++)
-                        if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e.Off && Punti.Punti[i, j].isInZone(groupIdx))
+                        if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e._00_Non_presente && Punti.Punti[i, j].isInZone(groupIdx))
                         {
                             msgrow = GetPointRow(Punti.Punti[i, j]);
 
@@ -165,7 +165,7 @@ namespace SirFire3.AppEngine.Report.Reports
             int componenti = 0;
             for (int i = 0; i < 16; i++)
                 for (int j = 0; j < 128; j++)
-                    if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e.Off && Punti.Punti[i, j].Zona == zoneIdx)
+                    if (Punti.Punti[i, j].Tipo.Value != Punto.Tipo_e._00_Non_presente && Punti.Punti[i, j].Zona == zoneIdx)
                         componenti++;
 
             // The zone number is shown 1-based.

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Lang;
@@ -11,17 +11,17 @@ namespace SirFire3.AppEngine.Report.Reports
     /// <summary>
     /// Builds one table per zone group, listing every zone that belongs to that group.
     /// </summary>
-    public class Report_Associazioni_Zone_GrpZone : ELDALORReport
+    public class Report_Associazioni_Zone_GrpZone : FAPReport
     {
         private Data_Zone Zone;
         private Data_GrpZone GrpZone;
 
         public Report_Associazioni_Zone_GrpZone() : base()
         {
-            Zone = ELDALORDataModel.GetInstance().Zone;
-            GrpZone = ELDALORDataModel.GetInstance().GrpZone;
+            Zone = FAPDataModel.GetInstance().Zone;
+            GrpZone = FAPDataModel.GetInstance().GrpZone;
 
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Landscape;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Landscape;
             MySection.PageSetup.TopMargin = "4.0cm";
             MySection.PageSetup.LeftMargin = "1.3cm";
 
@@ -35,7 +35,7 @@ namespace SirFire3.AppEngine.Report.Reports
 
         protected override int GetBrandType()
         {
-            return (byte)ELDALORDataModel.GetInstance().Configurazione.Data.Brand;
+            return (byte)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         protected override Document FillReport()
@@ -105,19 +105,19 @@ namespace SirFire3.AppEngine.Report.Reports
 
                 // The row is boxed as a whole: left edge on the first cell, right edge on the
                 // last.
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
-                ELDALORReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[1], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[2], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[3], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[4], CellBorder.Top | CellBorder.Bottom);
+                FAPReportUtils.SetCellBorder(row.Cells[5], CellBorder.Top | CellBorder.Bottom | CellBorder.Right);
 
 
                 row = table.AddRow();
                 row.Cells[0].MergeRight = 5;
                 row.Cells[0].Format.Alignment = ParagraphAlignment.Center;
                 row.Cells[0].AddParagraph(Language.GetString("Report_Zone_Title"));
-                ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
+                FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.All);
 
 
                 row = table.AddRow();
@@ -125,7 +125,7 @@ namespace SirFire3.AppEngine.Report.Reports
                 for (int i = 0; i < 6; ++i)
                 {
                     row.Cells[i].AddParagraph(msgheadrow[i]);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
+                    FAPReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
                 }
 
                 // Zones are listed in index order, and each appears at most once per group.

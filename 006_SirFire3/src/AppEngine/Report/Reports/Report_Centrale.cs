@@ -3,13 +3,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.Protocol;
-using SirFire3.Utils;
+using static SirFire3.Utils;
 using SirFire3.Lang;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 
 namespace SirFire3.AppEngine.Report.Reports
 {
@@ -27,7 +26,7 @@ namespace SirFire3.AppEngine.Report.Reports
             // model are only seen if this object holds the same instance.
             Centrale = FAPDataModel.GetInstance().Centrale;
             Filename = "Report_Centrale.Central_General.pdf";
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.LeftMargin = "3cm";
         }
 

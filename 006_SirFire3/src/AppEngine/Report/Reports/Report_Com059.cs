@@ -1,7 +1,7 @@
 using System;
 using System.Linq;
 using System.Text;
-using MigraDoc.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Conf;
@@ -29,7 +29,7 @@ namespace SirFire3.AppEngine.Report.Reports
 
          // This sets portrait orientation and a 3 cm left margin. Together with the 8 cm + 9 cm
          // columns, the table needs about 17 cm of usable width.
-         MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+         MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
          MySection.PageSetup.LeftMargin = "3cm";
       }
 
@@ -56,9 +56,9 @@ namespace SirFire3.AppEngine.Report.Reports
       /// Rows are appended in a fixed order, and that order is the page order. Sections are
       /// separated by rows with empty label and value.
       /// </summary>
-      protected override MigraDoc.DocumentObjectModel.Document FillReport()
+      protected override MigraDocCore.DocumentObjectModel.Document FillReport()
       {
-         MigraDoc.DocumentObjectModel.Tables.Table Table = new MigraDoc.DocumentObjectModel.Tables.Table();
+         MigraDocCore.DocumentObjectModel.Tables.Table Table = new MigraDocCore.DocumentObjectModel.Tables.Table();
 
          // Remove borders
 
@@ -66,13 +66,13 @@ namespace SirFire3.AppEngine.Report.Reports
 
          // Set width of columns
 
-         MigraDoc.DocumentObjectModel.Tables.Column Column = Table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromCentimeter(2));
+         MigraDocCore.DocumentObjectModel.Tables.Column Column = Table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(2));
          // Setting Width here replaces the 2 cm passed to AddColumn, so the label column ends up 8
          // cm wide.
-         Column.Width = MigraDoc.DocumentObjectModel.Unit.FromCentimeter(8);
+         Column.Width = MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(8);
          Column.Format.Alignment = ParagraphAlignment.Left;
          // The value column is 9 cm. Long values such as keys or SSIDs wrap inside it.
-         Table.AddColumn(MigraDoc.DocumentObjectModel.Unit.FromCentimeter(9));
+         Table.AddColumn(MigraDocCore.DocumentObjectModel.Unit.FromCentimeter(9));
 
          // An empty row serves as top spacing before the module line.
          FAPReportUtils.AddRowToTable(Table, "", "");

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.Conf;
 using SirFire3.Lang;
@@ -66,7 +66,7 @@ namespace SirFire3.AppEngine.Report.Reports
         /// Fill Report
         /// </summary>
         /// <returns></returns>
-        protected override MigraDoc.DocumentObjectModel.Document FillReport()
+        protected override MigraDocCore.DocumentObjectModel.Document FillReport()
         {
             Table myTable = new Table();
             myTable.Borders.Color = Colors.White;

@@ -2,13 +2,12 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text;
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.Protocol;
-using SirFire3.Utils;
+using static SirFire3.Utils;
 using SirFire3.Lang;
 
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
-using MigraDoc.Rendering;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
+using MigraDocCore.Rendering;
 using SirFire3.AppEngine.Engine.Chronological;
 
 namespace SirFire3.AppEngine.Report.Reports
@@ -21,7 +20,7 @@ namespace SirFire3.AppEngine.Report.Reports
     {
         public Report_Cronologico_GuastiGenerale()
         {
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.TopMargin = "4cm";
             MySection.PageSetup.LeftMargin = "2cm";
             Filename = "Report_Cronologico_GuastiGenerale.pdf";
@@ -50,7 +49,7 @@ namespace SirFire3.AppEngine.Report.Reports
                                                   Language.GetString("Report_Crono_Colonna3") };
 
             string[] ValueName = new string[3];
-            MigraDoc.DocumentObjectModel.Tables.Table T = new MigraDoc.DocumentObjectModel.Tables.Table();
+            MigraDocCore.DocumentObjectModel.Tables.Table T = new MigraDocCore.DocumentObjectModel.Tables.Table();
             Row row;
             // Column widths add up to 17cm (1.5 + 3.2 + 12.3), which has to fit the portrait page
             // width minus the 2cm left margin set in the constructor.
@@ -112,7 +111,7 @@ namespace SirFire3.AppEngine.Report.Reports
     {
         public Report_Cronologico_GuastiCampo()
         {
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.TopMargin = "4cm";
             MySection.PageSetup.LeftMargin = "2cm";
             Filename = "Report_Cronologico_GuastiCampo.pdf";
@@ -142,7 +141,7 @@ namespace SirFire3.AppEngine.Report.Reports
                                                   Language.GetString("Report_Crono_Colonna3") };
 
             string[] ValueName = new string[3];
-            MigraDoc.DocumentObjectModel.Tables.Table T = new MigraDoc.DocumentObjectModel.Tables.Table();
+            MigraDocCore.DocumentObjectModel.Tables.Table T = new MigraDocCore.DocumentObjectModel.Tables.Table();
             Row row;
             Column[] C1 = new Column[3];
             for (int i = 0; i < C1.Length; i++)
@@ -190,7 +189,7 @@ namespace SirFire3.AppEngine.Report.Reports
     {
         public Report_Cronologico_Allarmi()
         {
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.TopMargin = "4cm";
             MySection.PageSetup.LeftMargin = "2cm";
             Filename = "Report_Cronologico_Allarmi.pdf";
@@ -218,7 +217,7 @@ namespace SirFire3.AppEngine.Report.Reports
                                                   Language.GetString("Report_Crono_Colonna3") };
 
             string[] ValueName = new string[3];
-            MigraDoc.DocumentObjectModel.Tables.Table T = new MigraDoc.DocumentObjectModel.Tables.Table();
+            MigraDocCore.DocumentObjectModel.Tables.Table T = new MigraDocCore.DocumentObjectModel.Tables.Table();
             Row row;
             Column[] C1 = new Column[3];
             for (int i = 0; i < C1.Length; i++)
@@ -267,7 +266,7 @@ namespace SirFire3.AppEngine.Report.Reports
     {
         public Report_Cronologico()
         {
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.TopMargin = "4cm";
             MySection.PageSetup.LeftMargin = "2cm";
             Filename = "Report_Cronologico.pdf";
@@ -295,7 +294,7 @@ namespace SirFire3.AppEngine.Report.Reports
                                                   Language.GetString("Report_Crono_Colonna3") };
 
             string[] ValueName = new string[3];
-            MigraDoc.DocumentObjectModel.Tables.Table T = new MigraDoc.DocumentObjectModel.Tables.Table();
+            MigraDocCore.DocumentObjectModel.Tables.Table T = new MigraDocCore.DocumentObjectModel.Tables.Table();
             Row row;
             Column[] C1 = new Column[3];
             for (int i = 0; i < C1.Length; i++)

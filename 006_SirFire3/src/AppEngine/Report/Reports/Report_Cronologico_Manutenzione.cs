@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.Lang;
 
@@ -8,11 +8,11 @@ namespace SirFire3.AppEngine.Report.Reports
     /// <summary>
     /// Lists maintenance events. The log it reads depends on the firmware revision.
     /// </summary>
-    public class Report_Cronologico_Manutenzione : ELDALORReport
+    public class Report_Cronologico_Manutenzione : FAPReport
     {
         public Report_Cronologico_Manutenzione() : base()
         {
-            MySection.PageSetup.Orientation = MigraDoc.DocumentObjectModel.Orientation.Portrait;
+            MySection.PageSetup.Orientation = MigraDocCore.DocumentObjectModel.Orientation.Portrait;
             MySection.PageSetup.TopMargin = "4.0cm";
             MySection.PageSetup.LeftMargin = "2.0cm";
 
@@ -26,7 +26,7 @@ namespace SirFire3.AppEngine.Report.Reports
 
         protected override int GetBrandType()
         {
-            return (byte)ELDALORDataModel.GetInstance().Configurazione.Data.Brand;
+            return (byte)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         protected override Document FillReport()
@@ -72,7 +72,7 @@ namespace SirFire3.AppEngine.Report.Reports
             for (int i = 0; i < 3; ++i)
             {
                 row.Cells[i].AddParagraph(msgheadrow[i]);
-                ELDALORReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
+                FAPReportUtils.SetCellBorder(row.Cells[i], CellBorder.All);
             }
 
             // Numbering starts at 1 in both branches, whatever the reading direction.
@@ -96,9 +96,9 @@ namespace SirFire3.AppEngine.Report.Reports
                     row.Cells[1].AddParagraph(msgrow[1]);
                     row.Cells[2].AddParagraph(msgrow[2]);
                     // Only vertical borders are set on event rows.
-                    ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Right);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[1], CellBorder.Right);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[2], CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[1], CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[2], CellBorder.Right);
 
                     index++;
                 }
@@ -119,9 +119,9 @@ namespace SirFire3.AppEngine.Report.Reports
                     row.Cells[0].AddParagraph(msgrow[0]);
                     row.Cells[1].AddParagraph(msgrow[1]);
                     row.Cells[2].AddParagraph(msgrow[2]);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Right);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[1], CellBorder.Right);
-                    ELDALORReportUtils.SetCellBorder(row.Cells[2], CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[0], CellBorder.Left | CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[1], CellBorder.Right);
+                    FAPReportUtils.SetCellBorder(row.Cells[2], CellBorder.Right);
 
                     index++;
                 }

@@ -1,6 +1,6 @@
 using System.Collections.Generic;
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.Lang;
 
@@ -46,7 +46,7 @@ namespace SirFire3.AppEngine.Report.Reports
         /// Fill Report
         /// </summary>
         /// <returns></returns>
-        protected override MigraDoc.DocumentObjectModel.Document FillReport()
+        protected override MigraDocCore.DocumentObjectModel.Document FillReport()
         {
             /*    A    |     B
              * ---------------------

@@ -1,5 +1,5 @@
-using MigraDoc.DocumentObjectModel;
-using MigraDoc.DocumentObjectModel.Tables;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.Lang;
 
@@ -49,7 +49,7 @@ namespace SirFire3.AppEngine.Report.Reports
         /// Fill Report
         /// </summary>
         /// <returns></returns>
-        protected override MigraDoc.DocumentObjectModel.Document FillReport()
+        protected override MigraDocCore.DocumentObjectModel.Document FillReport()
         {
                 string[] TitleArray = {Language.GetString("Report_Pannelli_Colonna1"), 
                                        Language.GetString("Report_Pannelli_Colonna2"), 

@@ -4,7 +4,7 @@ using SirFire3.AppEngine.DataModel;
 using SirFire3.GUI.Communications.Chrono;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Exception;
-using SirFire3.AppEngine.DataTypes.Centrale;
+using static SirFire3.AppEngine.DataTypes.Centrale;
 
 namespace SirFire3.Controls.Communications.Chrono
 {

@@ -4,7 +4,6 @@ using LibFAPComm;
 
 using SirFire3.AppEngine;
 using SirFire3.AppEngine.Communication;
-using SirFire3.AppEngine.ConsolleLogic;
 using SirFire3.AppEngine.DataTypes;
 
 using SirFire3.GUI.Communications.RX;

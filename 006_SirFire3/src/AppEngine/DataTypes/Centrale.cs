@@ -1,4 +1,4 @@
-namespace AlvoTix.AppEngine.DataTypes
+namespace SirFire3.AppEngine.DataTypes
 {
     /// <summary>
     /// Identifies a panel by brand, model and line count; fixed after construction.
@@ -22,12 +22,24 @@ namespace AlvoTix.AppEngine.DataTypes
             FAP548 = 5,
             FAP5416 = 6,
             CDS = 7,
-            ERROR = 8
+            ERROR = 8,
+            _1043_550A = 9,
+            _1043_560A = 10,
+            _1043_570A = 11
         }
 
         public enum Version_e : byte
         {
-            PRE20, POST20, ERROR
+            // ordine usato dai confronti (byte)FirmwareVersion_ >= 3: da VER21 in poi
+            PRE14 = 0,
+            VER15 = 1,
+            POST20 = 2,
+            VER21 = 3,
+            VER22 = 4,
+            VER23 = 5,
+            VER24 = 6,
+            VER25 = 7,
+            ERROR = 8
         }
 
         public Brand_e Brand { get; private set; }

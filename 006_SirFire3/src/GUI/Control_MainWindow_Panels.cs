@@ -1,0 +1,149 @@
+using SirFire3.Controls;
+using SirFire3.Controls.Panels;
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace SirFire3.GUI
+{
+    /// <summary>
+    /// Albero delle pagine di configurazione nella finestra principale: crea i nodi (controller
+    /// delle pagine), li mostra alla selezione e salva nel modello la pagina lasciata.
+    /// </summary>
+    public class Control_MainWindow_Panels
+    {
+        /// <summary>
+        /// Nodi che la finestra principale toglie o rinomina secondo firmware e modello.
+        /// </summary>
+        public enum MenuItem_e
+        {
+            MI_Centrale_ComunicatoreIP,
+            MI_Centrale_Comunicatore059,
+            MI_Centrale_LineeVideo,
+            MI_Centrale_Rele
+        }
+
+        public static MainWindow Window { get; private set; }
+
+        /// <summary>
+        /// Ogni nodo con il suo genitore (null per i nodi radice), nell'ordine dell'albero.
+        /// </summary>
+        private readonly List<(TreeNode parent, TreeNode node)> Nodes = new List<(TreeNode, TreeNode)>();
+
+        private readonly Dictionary<MenuItem_e, TreeNode> MenuItems = new Dictionary<MenuItem_e, TreeNode>();
+
+        private Control_FAPConfigParam Selected;
+
+        private bool DontSave;
+
+        public Control_MainWindow_Panels(MainWindow window)
+        {
+            Window = window;
+
+            // I nodi si creano una volta sola: ogni controller si registra presso Control_MainWindow.
+            Control_Centrale centrale = new Control_Centrale();
+            Add(null, centrale);
+
+            Add(null, new Control_Associazioni());
+
+            MenuTree_Full();
+
+            Window.MenuTree.AfterSelect += OnAfterSelect;
+        }
+
+        private void Add(TreeNode parent, TreeNode node)
+        {
+            Nodes.Add((parent, node));
+        }
+
+        private void Add(TreeNode parent, TreeNode node, MenuItem_e item)
+        {
+            Add(parent, node);
+            MenuItems.Add(item, node);
+        }
+
+        private void OnAfterSelect(object sender, TreeViewEventArgs e)
+        {
+            SaveCurrent();
+            Selected = e.Node as Control_FAPConfigParam;
+            Selected?.OnSelected();
+        }
+
+        /// <summary>
+        /// Rimette nell'albero tutti i nodi, anche quelli tolti per firmware o modello.
+        /// </summary>
+        public void MenuTree_Full()
+        {
+            ResetSelection();
+            Window.MenuTree.Nodes.Clear();
+            foreach ((TreeNode parent, TreeNode node) in Nodes)
+            {
+                node.Remove();
+                if (parent == null)
+                    Window.MenuTree.Nodes.Add(node);
+                else
+                    parent.Nodes.Add(node);
+            }
+            Window.MenuTree.ExpandAll();
+        }
+
+        public void MenuTree_Remove(MenuItem_e item)
+        {
+            if (MenuItems.ContainsKey(item))
+            {
+                if (Window.MenuTree.SelectedNode == MenuItems[item])
+                    ResetSelection();
+                MenuItems[item].Remove();
+            }
+        }
+
+        public void MenuTree_Rename(MenuItem_e item, string text)
+        {
+            if (MenuItems.ContainsKey(item))
+                MenuItems[item].Text = text;
+        }
+
+        /// <summary>
+        /// Nessuna pagina selezionata: la pagina mostrata si chiude senza salvarla.
+        /// </summary>
+        public void ResetSelection()
+        {
+            Selected = null;
+            Window.MenuTree.SelectedNode = null;
+            Window.SplitPanels.Panel2.Controls.Clear();
+        }
+
+        /// <summary>
+        /// Salva nel modello i dati della pagina mostrata.
+        /// </summary>
+        public void SaveCurrent()
+        {
+            if (!DontSave)
+                Selected?.OnDeselected();
+        }
+
+        public void DontSaveGUI(bool dontSave)
+        {
+            DontSave = dontSave;
+        }
+
+        /// <summary>
+        /// Ricarica dal modello la pagina mostrata.
+        /// </summary>
+        public void ReloadModels()
+        {
+            Selected?.RestoreParams();
+        }
+
+        public void ModifyPanelCentraleGeneraleLayout(bool hide)
+        {
+        }
+
+        public void ModifyPanelCentraleManutenzioneLayout(bool hide)
+        {
+        }
+
+        public void ModifyPannelliRemotiLayout(bool hide)
+        {
+        }
+    }
+}

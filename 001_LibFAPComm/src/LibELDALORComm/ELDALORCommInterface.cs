@@ -106,6 +106,55 @@ namespace LibFAPComm
         /// Error while sending a command. Returned by send frame
         /// </summary>
         SEND_ERROR = 0xE1,   // (225 )
+
+        /***
+         * NAMES USED BY SIRFIRE3
+         * */
+        /// <summary>
+        /// Same code as PC_COM_OK
+        /// </summary>
+        PositiveResponse = 0xC9,
+
+        /// <summary>
+        /// Same code as SEND_ERROR: set by the caller when the command could not be sent
+        /// </summary>
+        NACK = 0xE1,
+
+        /// <summary>
+        /// Same code as PC_COM_EXEC_ERR: the command can't be executed now and is sent again later.
+        /// The _15e and _d2 names are the same answer. Wait-and-retry codes below 0xC9 never reach
+        /// the caller of SendCommandGetAnswer: the data link resends on them until it times out.
+        /// </summary>
+        NegativeResponseWaitRetry = 0xCC,
+        NegativeResponseWaitRetry_15e = 0xCC,
+        NegativeResponseWaitRetry_d2 = 0xCC,
+
+        /// <summary>
+        /// The Buffer_Answer names are answers read straight from the device (ReceiveAnswer), where
+        /// every code arrives. Same code as PC_COM_WOK: no answer in the buffer yet
+        /// </summary>
+        Buffer_Answer_Empty = 0xC8,
+
+        /// <summary>
+        /// Same code as PC_COM_BUSY
+        /// </summary>
+        Buffer_Answer_HydraInRun = 0xC0,
+
+        /// <summary>
+        /// Same code as NegativeResponseWaitRetry (and its _d2 name)
+        /// </summary>
+        Buffer_Answer_NegativeResponseWaitRetry = 0xCC,
+        Buffer_Answer_NegativeResponseWaitRetry_d2 = 0xCC,
+
+        /// <summary>
+        /// Same code as PC_COM_PARAM_ERR
+        /// </summary>
+        Buffer_Answer_NegativeResponseSyntaxError = 0xCB,
+
+        /// <summary>
+        /// Same code as PC_COM_PROG_SERVICE
+        /// </summary>
+        Buffer_Answer_NegativeResponseCommandTemporarilyNotAvailable = 0xC3,
     };
     #endregion
 

@@ -6,7 +6,7 @@ namespace LibFAPComm.Command
     /// <summary>
     /// ELDALOR Command frame. This is the kind of frame to be sent to the T56M
     /// </summary>
-    public class FAPCommand:IFAPCommand
+    public partial class FAPCommand:IFAPCommand
     {
         /// <summary>
         /// Maximum length of the data frame

@@ -220,7 +220,10 @@ namespace LibFAPComm.DataLink
                         // with the next counter value. The counter wraps from 255 to 0.
                         txFrame.CounterInc();
 
+                        // Under the mutex: SendFrame may add the next command at the same time.
+                        mtx.WaitOne();
                         txCMDQueue.RemoveFirst();
+                        mtx.ReleaseMutex();
                     }
                     else
                     {

@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3.AppEngine.DataTypes;
 using System;
 using System.IO;
 using System.Text;
@@ -50,9 +50,11 @@ namespace MellaRio
             {
                 if (StreamOUT.CanWrite && StreamOUT.CanSeek)
                 {
+                    // Auto, as SirFire3 writes its history: no type names (every object is of its
+                    // declared type), so SirFire3 reads the file.
                     txt = JsonConvert.SerializeObject(this, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
                     {
-                        TypeNameHandling = TypeNameHandling.All
+                        TypeNameHandling = TypeNameHandling.Auto
                     });
 
                     if (txt.Length > 0)

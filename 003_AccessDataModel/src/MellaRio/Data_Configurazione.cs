@@ -5,12 +5,12 @@ namespace MellaRio
     /// </summary>
     public class Data_Configurazione : FAPConfigParam
     {
-        public AlvoTix.AppEngine.DataTypes.Configurazione Data { get; set; }
+        public SirFire3.AppEngine.DataTypes.Configurazione Data { get; set; }
 
 
         public Data_Configurazione()
         {
-            Data = new AlvoTix.AppEngine.DataTypes.Configurazione();
+            Data = new SirFire3.AppEngine.DataTypes.Configurazione();
         }
     }
 }

@@ -1,7 +1,7 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using AlvoTix;
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3;
+using SirFire3.AppEngine.Engine.Chronological;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MellaRio

@@ -1,5 +1,5 @@
 using Newtonsoft.Json.Serialization;
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3.AppEngine.DataTypes;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MellaRio

@@ -1,4 +1,4 @@
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3.AppEngine.DataTypes;
 using System.Runtime.Serialization.Formatters.Binary;
 
 namespace MellaRio

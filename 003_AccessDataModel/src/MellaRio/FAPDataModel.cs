@@ -1,6 +1,6 @@
 using Newtonsoft.Json;
 using Newtonsoft.Json.Serialization;
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3.AppEngine.DataTypes;
 using System;
 using System.IO;
 using System.Linq;
@@ -9,23 +9,38 @@ using System.Text;
 namespace MellaRio
 {
     /// <summary>
-    /// Writes bare type names and, on reading, admits only types from this assembly, primitives,
-    /// enums, strings, decimals, DateTime and generic collections of those.
+    /// Writes and reads the model classes under SirFire3's names (SirFire3.AppEngine.DataModel.X,
+    /// assembly SirFire3), so a file opens in SirFire3 and a file SirFire3 saves loads here; every
+    /// other type keeps its own name. On reading it admits only types of this assembly and of
+    /// SirFire3, primitives, enums, strings, decimals, DateTime and generic collections of those.
     /// </summary>
-    public class MySerializationBinder : ISerializationBinder
+    public class MySerializationBinder : DefaultSerializationBinder
     {
-        public void BindToName(Type serializedtype, out string assemblyName, out string typeName)
+        private const string SirFire3Model = "SirFire3.AppEngine.DataModel.";
+
+        public override void BindToName(Type serializedtype, out string assemblyName, out string typeName)
         {
-            assemblyName = null;
-            typeName = serializedtype.Name;
+            if (serializedtype.Assembly == typeof(MySerializationBinder).Assembly)
+            {
+                assemblyName = "SirFire3";
+                typeName = SirFire3Model + serializedtype.Name;
+            }
+            else
+            {
+                base.BindToName(serializedtype, out assemblyName, out typeName);
+            }
         }
 
-        public Type BindToType(string assemblyName, string typeName)
+        public override Type BindToType(string assemblyName, string typeName)
         {
-            // Bare names resolve only for types in mscorlib or the calling assembly; an unresolved
-            // name returns null and is not rejected here.
-            System.Type type = System.Type.GetType(typeName);
-            if (type != null && !IsModelType(type))
+            // SirFire3's model classes are this assembly's MellaRio classes of the same name; an
+            // unresolved name throws (JsonSerializationException).
+            System.Type type;
+            if (typeName.StartsWith(SirFire3Model))
+                type = typeof(MySerializationBinder).Assembly.GetType("MellaRio." + typeName.Substring(SirFire3Model.Length), true);
+            else
+                type = base.BindToType(assemblyName, typeName);
+            if (!IsModelType(type))
                 throw new JsonSerializationException("Type not allowed in data model: " + typeName);
             return type;
         }
@@ -39,9 +54,11 @@ namespace MellaRio
             if (type.IsGenericType)
             {
                 Type def = type.GetGenericTypeDefinition();
+                // Value tuples hold the timed activations of an output module (SirFire3.MyDictionary).
                 if (def.Assembly != typeof(MySerializationBinder).Assembly
                     && def.Namespace != "System.Collections.Generic"
-                    && def != typeof(Nullable<>))
+                    && def != typeof(Nullable<>)
+                    && def != typeof(ValueTuple<,>))
                     return false;
                 // Every generic argument must pass as well, e.g. a List of a foreign type is
                 // refused.
@@ -49,6 +66,7 @@ namespace MellaRio
             }
 
             return type.Assembly == typeof(MySerializationBinder).Assembly
+                || type.Assembly == typeof(Punto).Assembly
                 || type.IsPrimitive
                 || type.IsEnum
                 || type == typeof(string)
@@ -84,8 +102,9 @@ namespace MellaRio
             DataModelVersion = MyDataModelVersion;
             Centrale = new Data_Centrale();
             Configurazione = new Data_Configurazione();
-            // Must follow the Configurazione construction, since it reads its DefaultZone.
-            Data_Zone.Default_Zone = Configurazione.Data.DefaultZone;
+            // Must follow the Configurazione construction, since it reads its DefaultZone; the data
+            // types (Punto, Zona) read SirFire3's Data_Zone.Default_Zone.
+            Data_Zone.Default_Zone = SirFire3.AppEngine.DataModel.Data_Zone.Default_Zone = Configurazione.Data.DefaultZone;
             GrpPunti = new Data_GrpPunti();
             GrpZone = new Data_GrpZone();
             Linee = new Data_Linee();
@@ -127,14 +146,12 @@ namespace MellaRio
                 {
                     txt = JsonConvert.SerializeObject(this, Newtonsoft.Json.Formatting.Indented, new JsonSerializerSettings
                     {
-                        TypeNameHandling = TypeNameHandling.All
+                        TypeNameHandling = TypeNameHandling.All,
+                        SerializationBinder = new MySerializationBinder()
                     });
 
                     if (txt.Length > 0)
                     {
-                        // Rewrites every occurrence of the text, including inside user strings
-                        // such as descriptions.
-                        txt = txt.Replace("LibFAPDataModel", "AlvoTix");
                         byte[] b = new byte[txt.Length];
                         b = Encoding.Unicode.GetBytes(txt);
 
@@ -188,14 +205,10 @@ namespace MellaRio
                             SerializationBinder = binder
                         });
 
-                        // Newer versions are refused except the 320 to 329 range; older ones are
-                        // accepted.
+                        // Newer versions are refused, as SirFire3 does; older ones are accepted.
                         if(model.DataModelVersion > MyDataModelVersion)
                         {
-                            if((model.DataModelVersion < 320)||(model.DataModelVersion > 329))
-                            {
-                                Err = true;
-                            }
+                            Err = true;
                         }
 
                         // After loading, the model always reports this library's version, so the

@@ -3,7 +3,7 @@ using LibFAPDataModel;
 using ZalriVel.Engine.DataMgrs;
 using ZalriVel.Engine.StateMachine;
 using MellaRio;
-using AlvoTix.AppEngine.DataTypes;
+using SirFire3.AppEngine.DataTypes;
 using System;
 using System.IO;
 using System.Threading;
@@ -95,7 +95,7 @@ namespace ZalriVel.Engine
                 {
                     case InternalCommands.InternalCommand_e.LOAD_DB_CMD:
                         CmdInt_LoadDB loadCmd = (CmdInt_LoadDB)cmd;
-                        if(loadCmd.type == CmdInt_LoadDB.DbType_e.ACCESS)
+                        if(loadCmd.type == InternalMsg.ConversionType_e.ACCESS_2_JSON)
                         {
                             // A non-negative value is passed back to the caller as result_value.
                             // Any negative value is reported only as OP_FAIL, without the value.
@@ -133,7 +133,7 @@ namespace ZalriVel.Engine
                         break;
                     case InternalCommands.InternalCommand_e.CONV_DB_FULL_CMD:
                         CmdInt_ConvertFullDb convFull = (CmdInt_ConvertFullDb)cmd;
-                        if(convFull.type == CmdInt_LoadDB.DbType_e.ACCESS)
+                        if(convFull.type == InternalMsg.ConversionType_e.ACCESS_2_JSON)
                         {
                             if(ManageAccessDBConvert(convFull.GetTargetPath()))
                             {

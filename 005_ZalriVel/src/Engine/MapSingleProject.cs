@@ -1,4 +1,3 @@
-using LibFAPData.FAPDataModel;
 using SirFire3.AppEngine.DataTypes;
 using System;
 using System.Globalization;
@@ -30,11 +29,11 @@ namespace ZalriVel.Engine
             string BrandIn = Settings.Settings.Brand.ToUpper();
             // If no brand name matches the settings text (case ignored), the brand in conf stays
             // unchanged; on several matches the last one wins.
-            foreach (Centrale.Brand_e B in Configurazione.BrandsString.Keys)
+            foreach (string B in Configurazione.GetBrands())
             {
-                if (BrandIn.Equals(Configurazione.BrandsString[B].ToUpper()))
+                if (BrandIn.Equals(B.ToUpper()))
                 {
-                    conf.Configurazione.Data.Brand = B;
+                    conf.Configurazione.Data.Brand = Configurazione.GetBrand(B);
                 }
             }
 
@@ -75,15 +74,15 @@ namespace ZalriVel.Engine
 
             if (!sourceProject.Centrale[0].PrnPresente)
             {
-                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.NOT_PRESENT;
+                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.NonPresente;
             }
             else if (sourceProject.Centrale[0].PrnEsclusa)
             {
-                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.PRESENT_EXCLUDED;
+                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.Esclusa;
             }
             else
             {
-                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.PRESENT_NON_EXCLUDED;
+                conf.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.Presente;
             }
             // The model is derived from the line count and brand, so it must come after
             // NumeroLinee is set, and after MapConfigurationDataModel has set the brand.
@@ -143,7 +142,7 @@ namespace ZalriVel.Engine
             {
                 if (Slave.Numero < 32)
                 {
-                    conf.Centrale.MasterSlave.Masters[Slave.Numero].SlaveState.Value = (Slave.Abilitata) ? (SirFire3.AppEngine.DataTypes.Master.State.ABILITATA) : (SirFire3.AppEngine.DataTypes.Master.State.NON_ABILITATA);
+                    conf.Centrale.MasterSlave.Masters[Slave.Numero].SlaveState.Value = (Slave.Abilitata) ? (SirFire3.AppEngine.DataTypes.Master.State.Presente) : (SirFire3.AppEngine.DataTypes.Master.State.NonPresente);
                     // An identifier of 255 is stored as address 0.
                     conf.Centrale.MasterSlave.Masters[Slave.Numero].SlaveIndirizzo = (Slave.Identificatore == 255) ? ((byte)0) : (Slave.Identificatore);
                     conf.Centrale.MasterSlave.Masters[Slave.Numero].SlaveDescrizione = Utils.CopyStringSafe(Slave.Descrizione);
@@ -174,15 +173,15 @@ namespace ZalriVel.Engine
                 // absent.
                 if (sourceProject.Centrale[0].MdmPresente)
                 {
-                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.NON_ESCLUSO;
+                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.PresentNotConnected;
                 }
                 else
                 {
-                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.NON_PRESENTE;
+                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.NonPresent;
                 }
                 if (sourceProject.Centrale[0].MdmEscluso)
                 {
-                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.ESCLUSO;
+                    conf.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.ModemExcluded;
                 }
             }
             catch
@@ -245,6 +244,42 @@ namespace ZalriVel.Engine
             return valid;
         }
 
+        /// <summary>
+        /// Each device row becomes the point at its line and number (both from 0), built from the
+        /// raw fields as a point received from the panel; output modules also take their hold-off
+        /// and feedback times. A row of an unknown type leaves its point not present and makes the
+        /// result false. Zone and group links come later, from the zone and group tables.
+        /// </summary>
+        public bool MapPuntiDataModel(MellaRio.FAPDataModel conf)
+        {
+            bool valid = true;
+            foreach (var L in sourceProject.Centrale[0].Linee)
+            {
+                foreach (var P in L.Punti)
+                {
+                    try
+                    {
+                        // The point ID is its number from 1; the firmware code is not in the table
+                        // (0xFF: not defined).
+                        Punto p = Punto.Create(P.NumeroPunto + 1, (byte)P.NumeroLinea, (Punto.Tipo_e)P.Tipo, (byte)P.Status, (ushort)P.Zona, (byte)P.Config, (byte)P.Peso,
+                                               (byte)P.Bitmap0, (byte)P.Bitmap1, (byte)P.ModoAttivazione, 0, (byte)P.Misura1, (byte)P.Misura2, (byte)P.Misura3Tmr1, (byte)P.Timer2, 0xFF, 0xFF);
+                        p.Descrizione = Utils.CopyStringSafe(P.Nome);
+                        if (p is SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)
+                        {
+                            ((SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)p).TempoHoldOff = (byte)P.HoldOff_T;
+                            ((SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)p).TempoFeedback = (byte)P.Feedback_T;
+                        }
+                        conf.Punti.Punti[P.NumeroLinea, P.NumeroPunto] = p;
+                    }
+                    catch (SirFire3.Exception.FAPException)
+                    {
+                        valid = false;
+                    }
+                }
+            }
+            return valid;
+        }
+
         public bool MapZoneDataModel(MellaRio.FAPDataModel conf)
         {
             bool valid = true;
@@ -286,10 +321,9 @@ namespace ZalriVel.Engine
                     errors++;
                 }
                 // Each actuator entry is four hex characters: two for the line, two for the
-                // address; "0A1F" means line 10, address 31. The bound stops one entry early, so
-                // when the text is an exact multiple of four the last entry is never read; "0A1F"
-                // alone yields no link.
-                for (int j = 0; j < (attuatori.Length - 4); j += 4)
+                // address; "0A1F" means line 10, address 31. Every whole entry is read, the last
+                // one too.
+                for (int j = 0; j <= (attuatori.Length - 4); j += 4)
                 {
                     string ln = attuatori.Substring(j + 0, 2);
                     string ind = attuatori.Substring(j + 2, 2);
@@ -304,7 +338,7 @@ namespace ZalriVel.Engine
                     {
                         // Only output modules take a zone link here; an entry naming any other
                         // point type is ignored.
-                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e.MODULO_USCITA)
+                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita)
                         {
                             ((SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)conf.Punti.Punti[(int)Ln, (int)Ind]).Zone.Add(n);
                         }
@@ -343,7 +377,7 @@ namespace ZalriVel.Engine
                 string dispositivi = Utils.CopyStringSafe(G.Dispositivi);
                 string attuatori = Utils.CopyStringSafe(G.Attuatori);
 
-                for (int j = 0; j < (attuatori.Length - 4); j += 4)
+                for (int j = 0; j <= (attuatori.Length - 4); j += 4)
                 {
                     string ln = attuatori.Substring(j + 0, 2);
                     string ind = attuatori.Substring(j + 2, 2);
@@ -351,7 +385,7 @@ namespace ZalriVel.Engine
                     uint Ind = uint.Parse(ind, System.Globalization.NumberStyles.HexNumber);
                     if (Ln < conf.Centrale.Generale.NumeroLinee && Ind < 128)
                     {
-                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e.MODULO_USCITA)
+                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita)
                         {
                             ((SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)conf.Punti.Punti[(int)Ln, (int)Ind]).GrpPunti.Add(n);
                         }
@@ -360,7 +394,7 @@ namespace ZalriVel.Engine
 
                 // Devices run the opposite filter to actuators: only points that are not output
                 // modules join the point group.
-                for (int j = 0; j < (dispositivi.Length - 4); j += 4)
+                for (int j = 0; j <= (dispositivi.Length - 4); j += 4)
                 {
                     string ln = dispositivi.Substring(j + 0, 2);
                     string ind = dispositivi.Substring(j + 2, 2);
@@ -368,7 +402,7 @@ namespace ZalriVel.Engine
                     uint Ind = uint.Parse(ind, System.Globalization.NumberStyles.HexNumber);
                     if (Ln < conf.Centrale.Generale.NumeroLinee && Ind < 128)
                     {
-                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value != Punto.Tipo_e.MODULO_USCITA)
+                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
                         {
                             conf.Punti.Punti[(int)Ln, (int)Ind].GrpPunti.Add(n);
                         }
@@ -400,7 +434,7 @@ namespace ZalriVel.Engine
                 string zone = Utils.CopyStringSafe(G.ZONE);
                 string attuatori = Utils.CopyStringSafe(G.ATTUATORI);
 
-                for (int j = 0; j < (attuatori.Length - 4); j += 4)
+                for (int j = 0; j <= (attuatori.Length - 4); j += 4)
                 {
                     string ln = attuatori.Substring(j + 0, 2);
                     string ind = attuatori.Substring(j + 2, 2);
@@ -408,16 +442,16 @@ namespace ZalriVel.Engine
                     uint Ind = uint.Parse(ind, System.Globalization.NumberStyles.HexNumber);
                     if (Ln < conf.Centrale.Generale.NumeroLinee && Ind < 128)
                     {
-                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e.MODULO_USCITA)
+                        if (conf.Punti.Punti[(int)Ln, (int)Ind].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita)
                         {
                             ((SirFire3.AppEngine.DataTypes.Punto_03ModuloUscita)conf.Punti.Punti[(int)Ln, (int)Ind]).GrpZone.Add(n);
                         }
                     }
                 }
 
-                // Zone references are four hex characters each, with the same early stop as the
-                // actuator loop; only numbers below 480 are linked, so larger values are dropped.
-                for (int j = 0; j < (zone.Length - 4); j += 4)
+                // Zone references are four hex characters each, read like the actuator entries;
+                // only numbers below 480 are linked, so larger values are dropped.
+                for (int j = 0; j <= (zone.Length - 4); j += 4)
                 {
                     string zona = zone.Substring(j, 4);
                     uint ZonaUint = uint.Parse(zona, System.Globalization.NumberStyles.HexNumber);

@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using SirFire3.AppEngine.DataTypes;
-using SirFire3_Condivisi.LibFAPDataModel;
+using SirFire3.AppEngine.Engine.Chronological;
 using LibFAPDataModel;
 using System.Data.OleDb;
 using AccessDataModel;
@@ -95,16 +95,16 @@ namespace ZalriVel.Engine{
             item.PwdAttive = sourceProject.Centrale.Generale.PasswordAbilitato;
             // A printer state outside the three listed values leaves both printer flags at their
             // defaults.
-            switch ((Centrale_Generale.StampanteState_e)sourceProject.Centrale.Generale.StampanteState) {
-            case Centrale_Generale.StampanteState_e.ASSENTE:
+            switch (sourceProject.Centrale.Generale.StampanteState.Value) {
+            case Centrale_Generale.StampanteState_e.NonPresente:
                 item.PrnPresente = false;
                 item.PrnEsclusa = false;
                 break;
-            case Centrale_Generale.StampanteState_e.PRESENTE_ATTIVA:
+            case Centrale_Generale.StampanteState_e.Presente:
                 item.PrnPresente = true;
                 item.PrnEsclusa = false;
                 break;
-            case Centrale_Generale.StampanteState_e.ESCLUSA:
+            case Centrale_Generale.StampanteState_e.Esclusa:
                 item.PrnPresente = true;
                 item.PrnEsclusa = true;
                 break;
@@ -129,18 +129,17 @@ namespace ZalriVel.Engine{
             item.LineeVideo7 = sourceProject.Centrale.LineeVideo.Allarme[2];
             item.LineeVideo8 = sourceProject.Centrale.LineeVideo.Allarme[3];
 
-            // The USCITA_ALLARME and ENTRAMBI branches set the printer flags, not the modem flags,
-            // so for those states MdmPresente and MdmEscluso keep their defaults and the printer
-            // switch result above is overwritten.
-            if(sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.NONE){
+            // Modem present (not connected) and excluded set the modem flags as the Access-to-project
+            // mapping reads them back; any other state counts as no modem.
+            if(sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.NonPresent){
                 item.MdmPresente = false;
                 item.MdmEscluso = false;
-            }else if (sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.USCITA_ALLARME){ 
-                item.PrnPresente = true;
-                item.PrnEsclusa = false;
-            }else if (sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.ENTRAMBI){
-                item.PrnPresente = true;
-                item.PrnEsclusa = true;
+            }else if (sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.PresentNotConnected){ 
+                item.MdmPresente = true;
+                item.MdmEscluso = false;
+            }else if (sourceProject.Centrale.Modem.ModemState == Centrale_Modem.ModemState_e.ModemExcluded){
+                item.MdmPresente = true;
+                item.MdmEscluso = true;
             }else{
                 item.MdmPresente = false;
                 item.MdmEscluso = false;
@@ -169,7 +168,7 @@ namespace ZalriVel.Engine{
                     item.LMMGVSD += "0";
                 }
             }
-            item.AdeguamentoSensori = (int)sourceProject.Centrale.Manutenzione.Periodo;
+            item.AdeguamentoSensori = (int)sourceProject.Centrale.Manutenzione.Periodo.Value;
             item.OrarioAdeguaSensoriHHMM = sourceProject.Centrale.Manutenzione.Orario.Hour.ToString("D2") + "." + sourceProject.Centrale.Manutenzione.Orario.Minute.ToString("D2");
             // The alarm relay counts as enabled when either the siren output or the siren relay is
             // set.
@@ -203,6 +202,46 @@ namespace ZalriVel.Engine{
             }
             return true;
         }
+        public bool MapPuntiDataModel(){
+            // Writes all 128 points of each of the 16 lines, not present ones included, under the
+            // line rows just added (their index is the line number).
+            for (int i = 0; i < 16; i++){
+                for (int k = 0; k < 128; k++){
+                    Punto p = sourceProject.Punti.Punti[i, k];
+                    Punti item = new Punti();
+                    item.ID_Linea = ws.DbAccessContext.Root[0].Configurations[0].Centrale[0].Linee[i].ID;
+                    item.ID_Centrale = ws.DbAccessContext.Root[0].Configurations[0].Centrale[0].ID; // ID Centrale
+                    // Line and point are numbered from 0, following array order.
+                    item.NumeroLinea = i;
+                    item.NumeroPunto = (Int16)k;
+                    // The raw fields, as the point is sent to the panel.
+                    item.Tipo = (int)p.Tipo.Value;
+                    item.Status = p.Stato;
+                    item.Config = p.Config;
+                    item.Misura1 = p.Measure1;
+                    item.Misura2 = p.Measure2;
+                    item.Misura3Tmr1 = p.Timer1;
+                    item.Timer2 = p.Timer2;
+                    item.ModoAttivazione = p.ModoAttuatore;
+                    item.Bitmap0 = p.Bitmap0;
+                    item.Bitmap1 = p.Bitmap1;
+                    item.Zona = p.Zona;
+                    item.Peso = p.Peso;
+                    item.Nome = p.Descrizione;
+                    // Only output modules have hold-off and feedback times; no point type has a
+                    // reset time.
+                    if (p is Punto_03ModuloUscita){
+                        item.HoldOff_T = ((Punto_03ModuloUscita)p).TempoHoldOff;
+                        item.Feedback_T = ((Punto_03ModuloUscita)p).TempoFeedback;
+                    }
+                    item.Reset_T = 0;
+                    item.need_sync = 0;
+                    item.ID = ws.DbAccessContext.AddPunti(item);
+                    ws.DbAccessContext.InsertPunti(item);
+                }
+            }
+            return true;
+        }
         public bool MapZoneDataModel(){ 
             for (int i = 0; i < sourceProject.Zone.Zone.Length; i++){
                 Zone item = new Zone();
@@ -225,7 +264,7 @@ namespace ZalriVel.Engine{
                 for (int j = 0; j < 16; j++){
                     // scorro i punti
                     for (int k = 0; k < 128; k++){
-                        if (sourceProject.Punti.Punti[j, k].Tipo == Punto.Tipo_e.PUNTO_OUTPUT_MODULE){
+                        if (sourceProject.Punti.Punti[j, k].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita){
                             if (((Punto_03ModuloUscita)sourceProject.Punti.Punti[j, k]).isInZone(i)){
                                 // Each matching output module adds four hex characters, loop then
                                 // point, for example loop 2 point 10 gives "020A".
@@ -270,14 +309,14 @@ namespace ZalriVel.Engine{
                 for (int j = 0; j < 16; j++){
                     // scorro i punti
                     for (int k = 0; k < 128; k++){
-                        if (sourceProject.Punti.Punti[j, k].Tipo == Punto.Tipo_e.PUNTO_OUTPUT_MODULE){
-                            if (((Punto_03ModuloUscita)sourceProject.Punti.Punti[j, k]).isInGrpPunti(i)){
+                        if (sourceProject.Punti.Punti[j, k].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita){
+                            if (sourceProject.Punti.Punti[j, k].GrpPunti.Contains(i)){
                                 string tipo = j.ToString("X2");
                                 string modulo = k.ToString("X2");
                                 mAttuatori = mAttuatori + tipo + modulo;
                             }
-                        }else if (sourceProject.Punti.Punti[j, k].Tipo != Punto.Tipo_e.PUNTO_NON_INSERITO){
-                            if (sourceProject.Punti.Punti[j, k].isInGrpPunti(i)){
+                        }else if (sourceProject.Punti.Punti[j, k].Tipo.Value != Punto.Tipo_e._00_Non_presente){
+                            if (sourceProject.Punti.Punti[j, k].GrpPunti.Contains(i)){
                                 string loop = j.ToString("X2");
                                 string punto = k.ToString("X2");
                                 mDispositivi = mDispositivi + loop + punto;
@@ -319,9 +358,9 @@ namespace ZalriVel.Engine{
                 for (int j = 0; j < 16; j++){
                     // scorro i punti
                     for (int k = 0; k < 128; k++){
-                        if (sourceProject.Punti.Punti[j, k].Tipo == Punto.Tipo_e.PUNTO_OUTPUT_MODULE){
+                        if (sourceProject.Punti.Punti[j, k].Tipo.Value == Punto.Tipo_e._03_Modulo_Uscita){
                             // IL GRUPPO ZONA CONTIENE UN ATTUATORE CHE E' CONTENUTO IN UNA ZONA
-                            if (((Punto_03ModuloUscita)sourceProject.Punti.Punti[j, k]).isInGrpZone(i)){
+                            if (((Punto_03ModuloUscita)sourceProject.Punti.Punti[j, k]).GrpZone.Contains(i)){
                                 string tipo = j.ToString("X2");
                                 string modulo = k.ToString("X2");
                                 mAttuatori = mAttuatori + tipo + modulo;
@@ -334,7 +373,7 @@ namespace ZalriVel.Engine{
                 // member adds its number as four hex characters, for example zone 300 gives
                 // "012C".
                 for (int j = 0; j < 480; j++){
-                    if (sourceProject.Zone.Zone[j].isInGrpZone(i)){
+                    if (sourceProject.Zone.Zone[j].GrpZone.Contains(i)){
                         string desc = j.ToString("X4");
                         mZone = mZone + desc;
                     }
@@ -358,7 +397,7 @@ namespace ZalriVel.Engine{
                 Pannelli item = new Pannelli();
                 item.ID_Centrale = ws.DbAccessContext.Root[0].Configurations[0].Centrale[0].ID; // ID Centrale
                 item.Numero = sourceProject.PannelliRemoti.PannelliRemoti[i].ID-1;
-                item.Stato = (int)sourceProject.PannelliRemoti.PannelliRemoti[i].State;
+                item.Stato = (int)sourceProject.PannelliRemoti.PannelliRemoti[i].State.Value;
                 item.Nome = sourceProject.PannelliRemoti.PannelliRemoti[i].Descrizione;
                 item.need_sync = 0;
                 item.ID = ws.DbAccessContext.AddPannelli(item);
@@ -396,7 +435,7 @@ namespace ZalriVel.Engine{
                 Slave item = new Slave();
                 item.ID_Centrale = ws.DbAccessContext.Root[0].Configurations[0].Centrale[0].ID;
                 item.Numero = i;
-                item.Abilitata = ((Master.State)sourceProject.Centrale.MasterSlave.Masters[i].SlaveState)==(Master.State.HABILITATA);
+                item.Abilitata = (sourceProject.Centrale.MasterSlave.Masters[i].SlaveState.Value)==(Master.State.Presente);
                 item.Descrizione = sourceProject.Centrale.MasterSlave.Masters[i].SlaveDescrizione;
                 // Identifier packs the address above a two-bit phase, for example address 5 and
                 // phase 2 give (5 << 2) | 2 = 22; a phase above 3 would overlap the address bits.
@@ -426,7 +465,7 @@ namespace ZalriVel.Engine{
                 // Contatore is a short, so counts beyond 32767 wrap.
                 cronologico.Contatore = (short)i;
                 // Se mi chiedi perche centrale Non lo so
-                cronologico.Decode_Centrale = SirFire3.AppEngine.DataTypes.Cronologico.EventDecode(isoCrono[i].EventType, isoCrono[i].EventInfo);
+                cronologico.Decode_Centrale = SirFire3.AppEngine.Engine.Chronological.Cronologico.EventDecode(isoCrono[i].EventType, isoCrono[i].EventInfo);
                 Int16 temp;
                 // Timestamp is read by fixed offsets: day at 0, month at 3, two-digit year at 6,
                 // hour at 11, minute at 14; a shorter string throws, and fields that fail to parse
@@ -446,22 +485,13 @@ namespace ZalriVel.Engine{
                 if(Int16.TryParse(isoCrono[i].Timestamp.Substring(14, 2), out temp)){
                     cronologico.Minuti = (Int16)temp;
                 }
-                cronologico.Tipo = (short)isoCrono[i].Tipo;
+                cronologico.Tipo = (short)isoCrono[i].EventType;
                 
-                UInt32 GetValue;
-                // Splits EventInfo into its four bytes, Info3 the most significant; for example
-                // 0x12345678 gives Info3 0x12, Info2 0x34, Info1 0x56, Info0 0x78.
-                GetValue = isoCrono[i].EventInfo & 0xff000000;
-                cronologico.Info3 = (short)(GetValue >> 24);
-
-                GetValue = isoCrono[i].EventInfo & 0xff0000;
-                cronologico.Info2 = (short)(GetValue >> 16);
-
-                GetValue = isoCrono[i].EventInfo & 0xff00;
-                cronologico.Info1 = (short)(GetValue >> 8);
-
-                GetValue = isoCrono[i].EventInfo & 0xff;
-                cronologico.Info0 = (short)GetValue;
+                // EventInfo holds the four info bytes in record order, Info0 first.
+                cronologico.Info0 = isoCrono[i].EventInfo[0];
+                cronologico.Info1 = isoCrono[i].EventInfo[1];
+                cronologico.Info2 = isoCrono[i].EventInfo[2];
+                cronologico.Info3 = isoCrono[i].EventInfo[3];
 
                 cronologico.ID = ws.DbAccessContext.AddCronologico(cronologico);
                 ws.DbAccessContext.InsertCrono(cronologico);

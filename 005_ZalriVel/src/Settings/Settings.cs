@@ -14,8 +14,8 @@ namespace ZalriVel.Settings
 
         public static string GetEXEPath()
         {
-            // Trailing backslash lets callers append file names directly.
-            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "\\";
+            // Trailing slash lets callers append file names directly.
+            return Path.GetDirectoryName(Assembly.GetExecutingAssembly().Location) + "/";
         }
 
         public static bool Debug { get; set; }

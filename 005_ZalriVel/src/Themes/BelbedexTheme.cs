@@ -23,12 +23,12 @@ namespace ZalriVel.Themes
         public static readonly string LogoFileName = "Resources\\Logos\\Belbedex_Logo.png";
         public static readonly string UploadImageFileName = "Resources\\upload.png";
         public static readonly string DownloadImageFileName = "Resources\\download.png";
-        public static readonly string AppIconFileName = "Resources\\Icons\\Belbedex_App.ico";
+        public static readonly string AppIconFileName = "Resources/Icons/Belbedex_App.ico";
         /// <summary>
         /// BelbedexFonts loads this file the first time any font is touched; if it is missing, that
         /// first access throws a type initialisation error.
         /// </summary>
-        public static readonly string FontFile = "Resources\\Fonts\\MyDosis-Medium.ttf";
+        public static readonly string FontFile = "Resources/Fonts/MyDosis-Medium.ttf";
 
         public static class BelbedexColors
         {
@@ -76,11 +76,13 @@ namespace ZalriVel.Themes
                 // Families[0] is the one family in the file; every font below depends on this file
                 // having loaded.
                 pfc.AddFontFile(FontFile);
-                Header      = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                MenuBar     = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                TreeView    = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                Text        = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
-                SmallText   = new System.Drawing.Font(pfc.Families[0], Size - 2, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                // The fonts take the family by its name: a font of the private collection itself can't
+                // be measured under Mono (libgdiplus: FontFamilyNotFound), the installed family can.
+                Header      = new System.Drawing.Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                MenuBar     = new System.Drawing.Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                TreeView    = new System.Drawing.Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                Text        = new System.Drawing.Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+                SmallText   = new System.Drawing.Font(pfc.Families[0].Name, Size - 2, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
             }
         }
 

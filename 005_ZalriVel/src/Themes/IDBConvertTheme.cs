@@ -12,8 +12,8 @@ namespace ZalriVel.Themes
         String GetLogoFileName();
         String GetUploadImageFileName();
         String GetDownloadImageFileName();
-        BraviTorColors GetColors();
-        BraviTorFonts GetFonts();
+        SirFireColors GetColors();
+        SirFireFonts GetFonts();
         Icon GetAppIcon();
         void ApplyTheme(Object item);
         /// <summary>

@@ -27,8 +27,8 @@ namespace ZalriVel.Themes {
         public static readonly string LogoFileName = @"Resources\Logos\Mibeza_Logo.png";
         public static readonly string UploadImageFileName = "Resources\\upload.png";
         public static readonly string DownloadImageFileName = "Resources\\download.png";
-        public static readonly string AppIconFileName = @"Resources\Icons\Mibeza_App.ico";
-        public static readonly string FontFile = @"Resources\Fonts\MyDosis-Medium.ttf";
+        public static readonly string AppIconFileName = @"Resources/Icons/Mibeza_App.ico";
+        public static readonly string FontFile = @"Resources/Fonts/MyDosis-Medium.ttf";
 
         /// <summary>
         /// Background, Foreground, Selection and Text are aliases of palette entries, so changing a
@@ -76,13 +76,15 @@ namespace ZalriVel.Themes {
             static MibezaFonts() {
                 // Families[0] below assumes the file adds at least one family.
                 pfc.AddFontFile(FontFile);
+                // The fonts take the family by its name: a font of the private collection itself can't
+                // be measured under Mono (libgdiplus: FontFamilyNotFound), the installed family can.
 
-                Header = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, 0);
-                MenuBar = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, 0);
-                TreeView = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, 0);
-                Text = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, 0);
+                Header = new Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, 0);
+                MenuBar = new Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, 0);
+                TreeView = new Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, 0);
+                Text = new Font(pfc.Families[0].Name, Size, FontStyle.Regular, GraphicsUnit.Point, 0);
                 // Two points smaller than the other fonts, so 12 pt with Size at 14.
-                SmallText = new Font(pfc.Families[0], Size - 2, FontStyle.Regular, GraphicsUnit.Point, 0);
+                SmallText = new Font(pfc.Families[0].Name, Size - 2, FontStyle.Regular, GraphicsUnit.Point, 0);
             }
         }
 

@@ -33,6 +33,12 @@ namespace SirFire3.GUI
 
         private Control_FAPConfigParam Selected;
 
+        private Control_Centrale_Generale CentraleGenerale;
+
+        private Control_Centrale_Manutenzione CentraleManutenzione;
+
+        private Control_PannelliRemoti PannelliRemoti;
+
         private bool DontSave;
 
         public Control_MainWindow_Panels(MainWindow window)
@@ -42,6 +48,22 @@ namespace SirFire3.GUI
             // I nodi si creano una volta sola: ogni controller si registra presso Control_MainWindow.
             Control_Centrale centrale = new Control_Centrale();
             Add(null, centrale);
+            CentraleGenerale = new Control_Centrale_Generale();
+            Add(centrale, CentraleGenerale);
+            Add(centrale, new Control_Centrale_Rele(), MenuItem_e.MI_Centrale_Rele);
+            CentraleManutenzione = new Control_Centrale_Manutenzione();
+            Add(centrale, CentraleManutenzione);
+            Add(centrale, new Control_Centrale_LineeVideo(), MenuItem_e.MI_Centrale_LineeVideo);
+            Add(centrale, new Control_Centrale_MasterSlave());
+            Add(centrale, new Control_Centrale_ComunicatoreIP(), MenuItem_e.MI_Centrale_ComunicatoreIP);
+            Add(centrale, new Control_Centrale_Comunicatore059(), MenuItem_e.MI_Centrale_Comunicatore059);
+
+            Add(null, new Control_Linee());
+            Add(null, new Control_Zone());
+            Add(null, new Control_GrpPunti());
+            Add(null, new Control_GrpZone());
+            PannelliRemoti = new Control_PannelliRemoti();
+            Add(null, PannelliRemoti);
 
             Add(null, new Control_Associazioni());
 
@@ -136,14 +158,17 @@ namespace SirFire3.GUI
 
         public void ModifyPanelCentraleGeneraleLayout(bool hide)
         {
+            CentraleGenerale.HideShowElement(hide);
         }
 
         public void ModifyPanelCentraleManutenzioneLayout(bool hide)
         {
+            CentraleManutenzione.HideShowElement(hide);
         }
 
         public void ModifyPannelliRemotiLayout(bool hide)
         {
+            PannelliRemoti.HideShowElement(hide);
         }
     }
 }

@@ -276,7 +276,9 @@ namespace SirFire3.GUI
                 model = Configurazione.GetModel(formNew_f.CentralModel_CB.Text);
                 version = Configurazione.GetVersion(formNew_f.CentralRev_CB.Text);
                 // Any version not matched below, ERROR included, selects Rev14.
-                if(version == AppEngine.DataTypes.Centrale.Version_e.VER24)
+                if (version == AppEngine.DataTypes.Centrale.Version_e.VER25)
+                    FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev25);
+                else if(version == AppEngine.DataTypes.Centrale.Version_e.VER24)
                     FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev24);
                 else if (version == AppEngine.DataTypes.Centrale.Version_e.VER23)
                     FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev23);

@@ -4,8 +4,8 @@ using System.Configuration;
 namespace SirFire3.Properties
 {
     /// <summary>
-    /// Impostazioni del programma. Brand e' di applicazione (solo lettura), le altre sono
-    /// dell'utente e vengono salvate con Save().
+    /// Impostazioni del programma. Quelle che il programma legge soltanto sono di applicazione,
+    /// quelle che scrive sono dell'utente e vengono salvate con Save().
     /// </summary>
     internal sealed class Settings : ApplicationSettingsBase
     {
@@ -18,16 +18,16 @@ namespace SirFire3.Properties
         public string Brand { get { return (string)this["Brand"]; } }
 
         [UserScopedSetting]
-        [DefaultSettingValue("Italian")]
+        [DefaultSettingValue("English")]
         public string Language { get { return (string)this["Language"]; } set { this["Language"] = value; } }
 
         [UserScopedSetting]
         [DefaultSettingValue("")]
         public string Password { get { return (string)this["Password"]; } set { this["Password"] = value; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("")]
-        public string FileDirectory { get { return (string)this["FileDirectory"]; } set { this["FileDirectory"] = value; } }
+        public string FileDirectory { get { return (string)this["FileDirectory"]; } }
 
         /// <summary>
         /// Ultimi 10 file aperti.
@@ -36,25 +36,25 @@ namespace SirFire3.Properties
         [DefaultSettingValue("<?xml version=\"1.0\" encoding=\"utf-16\"?>\r\n<ArrayOfString xmlns:xsi=\"http://www.w3.org/2001/XMLSchema-instance\" xmlns:xsd=\"http://www.w3.org/2001/XMLSchema\">\r\n  <string /><string /><string /><string /><string /><string /><string /><string /><string /><string />\r\n</ArrayOfString>")]
         public StringCollection LastOpenedFiles { get { return (StringCollection)this["LastOpenedFiles"]; } set { this["LastOpenedFiles"] = value; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("False")]
-        public bool LogEnabled { get { return (bool)this["LogEnabled"]; } set { this["LogEnabled"] = value; } }
+        public bool LogEnabled { get { return (bool)this["LogEnabled"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("False")]
-        public bool OutputEnabled { get { return (bool)this["OutputEnabled"]; } set { this["OutputEnabled"] = value; } }
+        public bool OutputEnabled { get { return (bool)this["OutputEnabled"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("False")]
-        public bool OutputHeartBeat { get { return (bool)this["OutputHeartBeat"]; } set { this["OutputHeartBeat"] = value; } }
+        public bool OutputHeartBeat { get { return (bool)this["OutputHeartBeat"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("True")]
-        public bool DefaultLables { get { return (bool)this["DefaultLables"]; } set { this["DefaultLables"] = value; } }
+        public bool DefaultLables { get { return (bool)this["DefaultLables"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("False")]
-        public bool ProtoRawLogEnabled { get { return (bool)this["ProtoRawLogEnabled"]; } set { this["ProtoRawLogEnabled"] = value; } }
+        public bool ProtoRawLogEnabled { get { return (bool)this["ProtoRawLogEnabled"]; } }
 
         [UserScopedSetting]
         [DefaultSettingValue("0")]
@@ -73,32 +73,32 @@ namespace SirFire3.Properties
         public int DelayRX_Rev20 { get { return (int)this["DelayRX_Rev20"]; } set { this["DelayRX_Rev20"] = value; } }
 
         // Timeout in secondi (valori predefiniti di LibFAPComm)
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C0 { get { return (int)this["Timeout_C0"]; } set { this["Timeout_C0"] = value; } }
+        public int Timeout_C0 { get { return (int)this["Timeout_C0"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C3 { get { return (int)this["Timeout_C3"]; } set { this["Timeout_C3"] = value; } }
+        public int Timeout_C3 { get { return (int)this["Timeout_C3"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("0")]
-        public int Timeout_C4 { get { return (int)this["Timeout_C4"]; } set { this["Timeout_C4"] = value; } }
+        public int Timeout_C4 { get { return (int)this["Timeout_C4"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C5 { get { return (int)this["Timeout_C5"]; } set { this["Timeout_C5"] = value; } }
+        public int Timeout_C5 { get { return (int)this["Timeout_C5"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C6 { get { return (int)this["Timeout_C6"]; } set { this["Timeout_C6"] = value; } }
+        public int Timeout_C6 { get { return (int)this["Timeout_C6"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C7 { get { return (int)this["Timeout_C7"]; } set { this["Timeout_C7"] = value; } }
+        public int Timeout_C7 { get { return (int)this["Timeout_C7"]; } }
 
-        [UserScopedSetting]
+        [ApplicationScopedSetting]
         [DefaultSettingValue("60")]
-        public int Timeout_C8 { get { return (int)this["Timeout_C8"]; } set { this["Timeout_C8"] = value; } }
+        public int Timeout_C8 { get { return (int)this["Timeout_C8"]; } }
     }
 }

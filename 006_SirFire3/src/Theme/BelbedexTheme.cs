@@ -165,6 +165,12 @@ namespace SirFire3.Theme
             private static PrivateFontCollection pfc;
 
             /// <summary>
+            /// The family of the font file. Mono's libgdiplus can't measure a font of a
+            /// PrivateFontCollection, so there the installed family of the same name is used.
+            /// </summary>
+            private static FontFamily Family;
+
+            /// <summary>
             /// The static constructor runs on first access to BelbedexFonts. The relative font path
             /// is resolved against the process working directory. If AddFontFile throws, the type
             /// initializer fails and every later access to BelbedexFonts fails too.
@@ -175,6 +181,7 @@ namespace SirFire3.Theme
                 Size = FontDefaultSize;
                 pfc = new PrivateFontCollection();
                 pfc.AddFontFile(FontFile);
+                Family = Type.GetType("Mono.Runtime") == null ? pfc.Families[0] : new FontFamily(pfc.Families[0].Name);
              
                 // The fonts start at FontDefaultSize with GDI charset 1.
                 SetFontSizeGdiCharset(FontDefaultSize, 1);
@@ -188,13 +195,13 @@ namespace SirFire3.Theme
             /// </summary>
             private static void SetFontSizeGdiCharset(int Size, byte GdiCharSet)
             {
-                Header = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                MenuBar = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                TreeView = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                Text = new System.Drawing.Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                Header = new System.Drawing.Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                MenuBar = new System.Drawing.Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                TreeView = new System.Drawing.Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                Text = new System.Drawing.Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
                 // SmallText is always two points under the others, so 14 gives 12. Font rejects a
                 // size of zero or less, so Size must be at least 3 or this line throws.
-                SmallText = new System.Drawing.Font(pfc.Families[0], Size - 2, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                SmallText = new System.Drawing.Font(Family, Size - 2, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
             }
 
             /// <summary>

@@ -798,6 +798,12 @@ namespace SirFire3.Theme
             private static PrivateFontCollection pfc;
 
             /// <summary>
+            /// The family of the font file. Mono's libgdiplus can't measure a font of a
+            /// PrivateFontCollection, so there the installed family of the same name is used.
+            /// </summary>
+            private static FontFamily Family;
+
+            /// <summary>
             /// Runs on first access to any member. If the font file is missing or unreadable, or
             /// contains no family, the failure surfaces as TypeInitializationException, and every
             /// later access to MibezaFonts throws again.
@@ -813,6 +819,7 @@ namespace SirFire3.Theme
 
                 //Carico fonts in PrivateFontCollection
                 pfc.AddFontFile(FontFile);
+                Family = Type.GetType("Mono.Runtime") == null ? pfc.Families[0] : new FontFamily(pfc.Families[0].Name);
 
                 SetFontSizeGdiCharset(FontDefaultSize, (byte)GDI_CharSet.DEFAULT_CHARSET);
             }
@@ -823,14 +830,14 @@ namespace SirFire3.Theme
             /// </summary>
             private static void SetFontSizeGdiCharset(int Size, byte GdiCharSet)
             {
-                Header = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                MenuBar = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                TreeView = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
-                Text = new Font(pfc.Families[0], Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                Header = new Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                MenuBar = new Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                TreeView = new Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                Text = new Font(Family, Size, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
                 // SmallText is always 2 points below the others, so the default 14 gives 12. The
                 // Font constructor rejects a size of 0 or less. Any Size of 2 or below therefore
                 // throws here, after the four larger fonts have already been replaced.
-                SmallText = new Font(pfc.Families[0], Size - 2, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
+                SmallText = new Font(Family, Size - 2, FontStyle.Regular, GraphicsUnit.Point, GdiCharSet);
             }
 
             public static void SetFontRelativeSizeGdiCharset(int RelativeSize, byte GdiCharSet)

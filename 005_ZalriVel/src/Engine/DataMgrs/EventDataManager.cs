@@ -3,7 +3,7 @@ namespace ZalriVel.Engine.DataMgrs
     /// <summary>
     /// Process-wide singleton holding the inbound and outbound message queues.
     /// </summary>
-    class EventDataManager
+    public class EventDataManager
     {
 
         static EventDataManager instance = null;

@@ -1,6 +1,5 @@
 using System;
 using LibFAPCrypt;
-using SirFire3.CommonData;
 using System.IO;
 using SirFire3.AppEngine.DataTypes;
 

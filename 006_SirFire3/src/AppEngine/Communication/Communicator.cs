@@ -1538,7 +1538,12 @@ namespace SirFire3.AppEngine.Communication
             // With communication disabled, every command is answered with a synthetic positive
             // response and no device traffic happens. The offline mode relies on this.
             if(!SirFire3.Conf.Settings.CommunicationDisabled)
+            {
                 ret = DevIF.SendCommandGetAnswer(cmd, out ans);
+                // A command that could not be sent (not connected) has no answer: callers read it as a failed one.
+                if (ans == null)
+                    ans = new FAPCommandAnswerData { cmd = cmd, ans = FAPAnswers.SEND_ERROR };
+            }
             else
             {
                 ans = new FAPCommandAnswerData();

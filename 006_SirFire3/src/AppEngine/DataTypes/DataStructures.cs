@@ -298,6 +298,19 @@ public class Configurazione
 		return result;
 	}
 
+	/// <summary>
+	/// Model of the brand with the fewest lines that still holds the given number of lines (the
+	/// converter derives it from the lines of a panel); ERROR when the brand has no such model.
+	/// </summary>
+	public static Centrale.Model_e GetModel(byte Lines, byte Brand)
+	{
+		Centrale centrale = (from x in Centrals
+			where (byte)x.Brand == Brand && x.Linee >= Lines
+			orderby x.Linee
+			select x).FirstOrDefault();
+		return (centrale != null) ? centrale.Model : Centrale.Model_e.ERROR;
+	}
+
 	public Configurazione()
 	{
 		DefaultZone = 479;

@@ -19,6 +19,12 @@ namespace SirFire3.AppEngine.DataTypes
  
         public Int32 SlaveIndirizzo { get; set; }
 
+        /// <summary>
+        /// Fase dello slave: nel database Access (convertitore) sta nei due bit bassi
+        /// dell'Identificatore, sotto l'indirizzo.
+        /// </summary>
+        public Byte SlaveFase { get; set; }
+
         private String _SlaveDescrizione;
         public String SlaveDescrizione
         {

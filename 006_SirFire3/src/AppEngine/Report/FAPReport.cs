@@ -5,6 +5,7 @@ using MigraDocCore.DocumentObjectModel.Shapes;
 using SirFire3.Theme;
 using MigraDocCore.DocumentObjectModel.Tables;
 using MigraDocCore.DocumentObjectModel.MigraDoc.DocumentObjectModel.Shapes;
+using PdfSharpCore.Fonts;
 
 namespace SirFire3.AppEngine.Report
 {
@@ -45,6 +46,10 @@ namespace SirFire3.AppEngine.Report
             MyStyle = MyDocument.Styles["Normal"];
             MyStyle.Document.DefaultPageSetup.LeftMargin = "0.75cm";
             MyStyle.Font.Name = "Verdana";
+            // PdfSharpCore stands a family that is not installed (Verdana under Linux) in with the
+            // first installed font, whichever it is: SubstituteFontResolver takes DejaVu Sans.
+            if (!(GlobalFontSettings.FontResolver is SubstituteFontResolver))
+                GlobalFontSettings.FontResolver = new SubstituteFontResolver();
 
             Section section = MyDocument.AddSection();
             Image image = new Image();
@@ -86,5 +91,24 @@ namespace SirFire3.AppEngine.Report
 
             return pdfDocument;
         }
+    }
+
+    /// <summary>
+    /// PdfSharpCore's resolver of the system fonts, with DejaVu Sans (Debian fonts-dejavu-core) for
+    /// a family that is not installed; without DejaVu Sans, the first installed font as before.
+    /// </summary>
+    internal class SubstituteFontResolver : IFontResolver
+    {
+        private readonly PdfSharpCore.Utils.FontResolver Installed = new PdfSharpCore.Utils.FontResolver { NullIfFontNotFound = true };
+        private readonly PdfSharpCore.Utils.FontResolver Fallback = new PdfSharpCore.Utils.FontResolver();
+
+        public string DefaultFontName => Installed.DefaultFontName;
+
+        public FontResolverInfo ResolveTypeface(string familyName, bool isBold, bool isItalic)
+        {
+            return Installed.ResolveTypeface(familyName, isBold, isItalic) ?? Fallback.ResolveTypeface("DejaVu Sans", isBold, isItalic);
+        }
+
+        public byte[] GetFont(string faceName) => Installed.GetFont(faceName);
     }
 }

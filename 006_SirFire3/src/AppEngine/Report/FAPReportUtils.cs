@@ -1,4 +1,6 @@
+using System.ComponentModel;
 using System.Diagnostics;
+using System.IO;
 using MigraDocCore.DocumentObjectModel.Tables;
 using PdfSharpCore.Pdf;
 
@@ -208,8 +210,19 @@ namespace SirFire3.AppEngine.Report
             bool result = true;
             try
             {
+                // The data folder (Settings.ApplicationData) does not exist on a fresh machine.
+                Directory.CreateDirectory(Path.GetDirectoryName(FileName));
                 pdfDoc.Save(FileName);
-                Process.Start(FileName);
+                try
+                {
+                    Process.Start(FileName);
+                }
+                catch (Win32Exception)
+                {
+                    // Mono (6.8) does not pass a document on to xdg-open by itself: ask xdg-open
+                    // (Debian xdg-utils) directly.
+                    Process.Start("xdg-open", "\"" + FileName + "\"");
+                }
                 result = true;
             }
             catch

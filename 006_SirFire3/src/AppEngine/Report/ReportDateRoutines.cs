@@ -9,6 +9,8 @@ namespace SirFire3.AppEngine.Report
         Right = 0x02,
         Top = 0x04,
         Bottom = 0x08,
+        TopRight = Top | Right,
+        TopRightBottom = Top | Right | Bottom,
         All = Top | Bottom | Left | Right
     }
 

@@ -553,16 +553,16 @@ namespace SirFire3.Controls.Panels
             }
             // A change to input 1 can change which outputs may link to it, so the input-1 radio of
             // every output is re-evaluated.
-            bool i1type = (EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable);
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = (EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used);
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut1Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut2EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut2Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut3EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut3Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
         }
@@ -581,16 +581,16 @@ namespace SirFire3.Controls.Panels
                 MyView.IOIn2EventType_CB.Visible = false;
                 MyView.label_IOIn2EventType.Visible = false;
             }
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
-            bool itype = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+            bool itype = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event2_RD.Visible = CheckOutInState(itype, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut2EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut2Event2_RD.Visible = CheckOutInState(itype, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut3EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut3Event2_RD.Visible = CheckOutInState(itype, outtype, outev);
         }
@@ -609,16 +609,16 @@ namespace SirFire3.Controls.Panels
                 MyView.IOIn3EventType_CB.Visible = false;
                 MyView.label_IOIn3EventType.Visible = false;
             }
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
-            bool itype = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+            bool itype = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event3RD.Visible = CheckOutInState(itype, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut2EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut2Event3_RD.Visible = CheckOutInState(itype, outtype, outev);
 
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut3EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut3Event3_RD.Visible = CheckOutInState(itype, outtype, outev);
         }
@@ -689,13 +689,13 @@ namespace SirFire3.Controls.Panels
                 MyView.label_IOOut1Input.Visible = false;
                 MyView.groupBox8.Visible = false;
             }
-            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut1Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
-            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
-            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event3RD.Visible = CheckOutInState(i3type, outtype, outev);
         }
 
@@ -707,13 +707,13 @@ namespace SirFire3.Controls.Panels
             // are hidden.
             if (valueFromDesc == OutputEventType_e.Follow_Input)
             {
-                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
                 MyView.IOOut1Event1_RD.Visible = CheckOutInState(i1type, outtype, outputev: true);
-                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut1Event2_RD.Visible = CheckOutInState(i2type, outtype, outputev: true);
-                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut1Event3RD.Visible = CheckOutInState(i3type, outtype, outputev: true);
             }
@@ -754,13 +754,13 @@ namespace SirFire3.Controls.Panels
                 MyView.label_IOOut2Input.Visible = false;
                 MyView.groupBox1.Visible = false;
             }
-            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut2EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut2Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
-            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut2Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
-            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut2Event3_RD.Visible = CheckOutInState(i3type, outtype, outev);
         }
 
@@ -770,13 +770,13 @@ namespace SirFire3.Controls.Panels
             OutputEventType_e valueFromDesc = EnumLocalized<OutputEventType_e>.ValueFromDescription(box.Text);
             if (valueFromDesc == OutputEventType_e.Follow_Input)
             {
-                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
                 MyView.IOOut2Event1_RD.Visible = CheckOutInState(i1type, outtype, outputev: true);
-                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut2Event2_RD.Visible = CheckOutInState(i2type, outtype, outputev: true);
-                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut2Event3_RD.Visible = CheckOutInState(i3type, outtype, outputev: true);
             }
@@ -815,13 +815,13 @@ namespace SirFire3.Controls.Panels
                 MyView.label_IOOut3Input.Visible = false;
                 MyView.groupBox2.Visible = false;
             }
-            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut3EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut3Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
-            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut3Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
-            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut3Event3_RD.Visible = CheckOutInState(i3type, outtype, outev);
         }
 
@@ -831,13 +831,13 @@ namespace SirFire3.Controls.Panels
             OutputEventType_e valueFromDesc = EnumLocalized<OutputEventType_e>.ValueFromDescription(box.Text);
             if (valueFromDesc == OutputEventType_e.Follow_Input)
             {
-                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+                bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+                bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
                 MyView.IOOut3Event1_RD.Visible = CheckOutInState(i1type, outtype, outputev: true);
-                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+                bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut3Event2_RD.Visible = CheckOutInState(i2type, outtype, outputev: true);
-                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+                bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
 
                 MyView.IOOut3Event3_RD.Visible = CheckOutInState(i3type, outtype, outputev: true);
             }
@@ -1499,20 +1499,20 @@ namespace SirFire3.Controls.Panels
             MyView.IOOut3Durata_TB.Text = MyData.InputOutput.OutputConfiguration[2].InpulseTime.ToString();
             // Link visibility is recalculated from the restored combo texts. The handlers may not
             // have fired if a text did not change.
-            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
-            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
+            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut1Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
             MyView.IOOut1Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
             MyView.IOOut1Event3RD.Visible = CheckOutInState(i3type, outtype, outev);
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut2Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut2EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut2Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
             MyView.IOOut2Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
             MyView.IOOut2Event3_RD.Visible = CheckOutInState(i3type, outtype, outev);
-            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Disable;
+            outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut3Type_CB.Text) != OutputType_e.Not_Used;
             outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut3EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut3Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
             MyView.IOOut3Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
@@ -1635,13 +1635,13 @@ namespace SirFire3.Controls.Panels
             MyData.ipParam.Connessione = (GsmIPConnection_e)MyView.NetIntefaceLTE_CB.SelectedItem;
             MyData.ipParam.ConfigEth.DHCP = MyView.EthDHCP_CB.Checked;
             MyData.ipParam.ConfigEth.IP = Utils.GetIP(MyView.EthIP_TB.Text);
-            // Netmasks are parsed with isAddr false, matching Utils.GetMask when they are shown.
-            MyData.ipParam.ConfigEth.Netmask = Utils.GetIP(MyView.EthNetmask_TB.Text, isAddr: false);
+            // Netmasks are parsed with isIP false, matching Utils.GetMask when they are shown.
+            MyData.ipParam.ConfigEth.Netmask = Utils.GetIP(MyView.EthNetmask_TB.Text, isIP: false);
             MyData.ipParam.ConfigEth.Gateway = Utils.GetIP(MyView.EthGateway_TB.Text);
             MyData.ipParam.ConfigEth.DNS = Utils.GetIP(MyView.EthDNS_TB.Text);
             MyData.ipParam.ConfigWiFi.IP.DHCP = MyView.WiFiDHCP_CB.Checked;
             MyData.ipParam.ConfigWiFi.IP.IP = Utils.GetIP(MyView.WiFiIP_TB.Text);
-            MyData.ipParam.ConfigWiFi.IP.Netmask = Utils.GetIP(MyView.WiFiNetmask_TB.Text, isAddr: false);
+            MyData.ipParam.ConfigWiFi.IP.Netmask = Utils.GetIP(MyView.WiFiNetmask_TB.Text, isIP: false);
             MyData.ipParam.ConfigWiFi.IP.Gateway = Utils.GetIP(MyView.WiFiGateway_TB.Text);
             MyData.ipParam.ConfigWiFi.IP.DNS = Utils.GetIP(MyView.WiFiDNS_TB.Text);
             MyData.ipParam.ConfigWiFi.SSID = MyView.WiFiSSID_TB.Text;
@@ -1649,7 +1649,7 @@ namespace SirFire3.Controls.Panels
             // The access point is always stored with DHCP off; there is no checkbox for it.
             MyData.ipParam.ConfigAP.IP.DHCP = false;
             MyData.ipParam.ConfigAP.IP.IP = Utils.GetIP(MyView.APIP_TB.Text);
-            MyData.ipParam.ConfigAP.IP.Netmask = Utils.GetIP(MyView.APNetmask_TB.Text, isAddr: false);
+            MyData.ipParam.ConfigAP.IP.Netmask = Utils.GetIP(MyView.APNetmask_TB.Text, isIP: false);
             MyData.ipParam.ConfigAP.IP.Gateway = Utils.GetIP(MyView.APGateway_TB.Text);
             MyData.ipParam.ConfigAP.IP.DNS = Utils.GetIP(MyView.APDNS_TB.Text);
             MyData.ipParam.ConfigAP.SSID = MyView.APSSID_TB.Text;
@@ -2005,13 +2005,13 @@ namespace SirFire3.Controls.Panels
                 MyData.InputOutput.OutputConfiguration[2].InpulseTime = 1;
             }
             // After storing, only output 1's link radios are refreshed here.
-            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Disable;
-            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Disable;
+            bool i1type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn1Type_CB.Text) != InputType_e.Not_Used;
+            bool outtype = EnumLocalized<OutputType_e>.ValueFromDescription(MyView.IOOut1Type_CB.Text) != OutputType_e.Not_Used;
             bool outev = EnumLocalized<OutputEventType_e>.ValueFromDescription(MyView.IOOut1EventType_CB.Text) == OutputEventType_e.Follow_Input;
             MyView.IOOut1Event1_RD.Visible = CheckOutInState(i1type, outtype, outev);
-            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Disable;
+            bool i2type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn2Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event2_RD.Visible = CheckOutInState(i2type, outtype, outev);
-            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Disable;
+            bool i3type = EnumLocalized<InputType_e>.ValueFromDescription(MyView.IOIn3Type_CB.Text) != InputType_e.Not_Used;
             MyView.IOOut1Event3RD.Visible = CheckOutInState(i3type, outtype, outev);
         }
 
@@ -2058,7 +2058,7 @@ namespace SirFire3.Controls.Panels
             {
                 View_RXIPInfo.ShowDialog();
             }
-            catch (Exception obj)
+            catch (System.Exception obj)
             {
                 FAPLog.App(obj.ToString(), FAPLog.Type.Error);
             }
@@ -2094,7 +2094,7 @@ namespace SirFire3.Controls.Panels
             {
                 View_RXIPInfo.ShowDialog();
             }
-            catch (Exception obj)
+            catch (System.Exception obj)
             {
                 FAPLog.App(obj.ToString(), FAPLog.Type.Error);
             }
@@ -2124,7 +2124,7 @@ namespace SirFire3.Controls.Panels
             {
                 View_RXIPInfo.ShowDialog();
             }
-            catch (Exception obj)
+            catch (System.Exception obj)
             {
                 FAPLog.App(obj.ToString(), FAPLog.Type.Error);
             }

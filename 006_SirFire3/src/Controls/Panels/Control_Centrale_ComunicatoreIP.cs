@@ -4,14 +4,12 @@ using System.Text;
 using System.Windows.Forms;
 using SirFire3.Theme;
 using SirFire3.Lang;
-using SirFire3.AppEngine.DataStorage;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataQueries;
 using SirFire3.GUI.Panels;
 using SirFire3.Conf;
 using SirFire3.Exception;
-using BS_SM_Classes;
 
 
 namespace SirFire3.Controls.Panels

@@ -1,6 +1,6 @@
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.Centrale_Generale;
+using static SirFire3.AppEngine.DataTypes.Centrale_Generale;
 using SirFire3.Conf;
 using SirFire3.GUI.Controls;
 using SirFire3.GUI.Panels;

@@ -2,7 +2,6 @@ using System;
 using System.Text;
 using System.Windows.Forms;
 using SirFire3.Theme;
-using SirFire3.AppEngine.DataStorage;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Lang;
@@ -35,8 +34,10 @@ namespace SirFire3.Controls.Panels
 
             MyView.Frequency_CB.DataSource = EnumLocalized<Centrale_Manutenzione.Periodo_e>.GetDescriptionsList();
 
-            MyView.AdeguamentoUNI11224_CB.CheckStateChanged += new EventHandler(OnAdeguamentoUNI11224CheckedChanged);
-            MyView.Manutenzione_DataConformitaAbilita.CheckStateChanged += new EventHandler(OnDataConformitaAbilitaCheckedChanged);
+            // CheckedChanged rather than CheckStateChanged: Mono raises CheckStateChanged on a click
+            // only, not when RestoreParams sets Checked, and the dates would stay disabled.
+            MyView.AdeguamentoUNI11224_CB.CheckedChanged += new EventHandler(OnAdeguamentoUNI11224CheckedChanged);
+            MyView.Manutenzione_DataConformitaAbilita.CheckedChanged += new EventHandler(OnDataConformitaAbilitaCheckedChanged);
 
             MyView.Manutenzione_DataOggiI_Btn.Click += new EventHandler((object s, EventArgs e) => { MyView.DataInstallazione_TP.Value = DateTime.Today; });
             MyView.Manutenzione_DataOggiCP_Btn.Click += new EventHandler((object s, EventArgs e) => { MyView.DataControlloPeriodico_TP.Value = DateTime.Today; });
@@ -71,7 +72,7 @@ namespace SirFire3.Controls.Panels
             MyView.AdeguamentoUNI11224_CB.Checked = false;
             MyView.Manutenzione_DataConformitaAbilita.Checked = false;
             // Enabled here even though the conformity box was just unchecked; if that uncheck
-            // raised CheckStateChanged, the handler ran first and this line overrides it.
+            // raised CheckedChanged, the handler ran first and this line overrides it.
             MyView.DataConformita_TP.Enabled = true;
 
             MyView.DataInstallazione_TP.Value = Centrale_Manutenzione.DataUnset;

@@ -3,7 +3,6 @@ using System.Windows.Forms;
 using System.Collections.Generic;
 
 using SirFire3.Exception;
-using SirFire3.GUI.Dialogs;
 using SirFire3.GUI.Panels;
 
 using SirFire3.AppEngine.DataTypes;

@@ -1,11 +1,9 @@
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.EnumAttributes.GrpPunti;
 using SirFire3.Exception;
 using SirFire3.GUI.Controls;
 using SirFire3.GUI.Panels;
 using SirFire3.Lang;
 using SirFire3.Theme;
-using SirFire3.Theme.Controls;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;

@@ -214,7 +214,7 @@ namespace SirFire3.Controls.Panels
 					num3 = checked(num3 + 1);
 					num5 = checked(num5 + 1);
 				}
-				while (num5 < checked(checked(Cols.Length - 1) + 1));
+				while (num5 < checked(Cols.Length + 1));
 				num4 = checked(num4 + 1);
 			}
 			while (num4 < checked(checked(checked(Rows.Length - 1) + 1) + 1));

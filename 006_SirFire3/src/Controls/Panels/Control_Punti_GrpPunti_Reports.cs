@@ -5,15 +5,9 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
-using Basetta03.Eventi;
-using SirFire3.A03_Generations.B05_PC4Punti.C05_DataTypes;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataQueries;
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.DataTypes.EnumAttributes;
-using SirFire3.AppEngine.DataTypes.EnumAttributes.GrpPunti;
-using SirFire3.AppEngine.DataTypes.EnumAttributes.Linea;
-using SirFire3.AppEngine.DataTypes.EnumAttributes.Punto;
 using SirFire3.Exception;
 using SirFire3.GUI.Controls;
 using SirFire3.GUI.Panels;
@@ -148,7 +142,7 @@ namespace SirFire3.Controls.Panels
                     // Line IDs start at 1 and the Punti array starts at 0, so line 1 reads row 0.
                     // Points that are not installed are skipped. Output modules are also skipped
                     // here, because they are listed in the output module grid.
-                    if (Punti[Line.ID - 1, j].GrpPunti.Contains(this.GrpPunti_IDX) && Punti[Line.ID - 1, j].Tipo.Value != Punto.Tipo_e._00_NonInstallato && Punti[Line.ID - 1, j].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
+                    if (Punti[Line.ID - 1, j].GrpPunti.Contains(this.GrpPunti_IDX) && Punti[Line.ID - 1, j].Tipo.Value != Punto.Tipo_e._00_Non_presente && Punti[Line.ID - 1, j].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
                     {
                         // D2 pads to two digits, so line 3 shows as "03".
                         row[0] = Line.ID.ToString("D2");

@@ -4,7 +4,6 @@ using SirFire3.Lang;
 using System.Windows.Forms;
 using SirFire3.GUI.Panels;
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.RS232;
 using SirFire3.AppEngine.DataTypes;
 
 namespace SirFire3.Controls.Panels
@@ -178,7 +177,7 @@ namespace SirFire3.Controls.Panels
             uint Actualsize;
             uint Maxsize;
 
-            Actualsize = GetNumberOfVocal();
+            Actualsize = (uint)GetNumberOfVocal();
             Maxsize = 400;
 
             tooltip = Actualsize.ToString() + "/" + Maxsize.ToString();

@@ -151,7 +151,7 @@ namespace SirFire3.Controls.Panels
             uint Actualsize;
             uint Maxsize;
 
-            Actualsize = GetNumberOfVocal();
+            Actualsize = (uint)GetNumberOfVocal();
             Maxsize = 400;
 
             // Shows voice usage against the fixed maximum of 400.

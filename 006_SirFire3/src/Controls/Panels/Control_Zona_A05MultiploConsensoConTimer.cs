@@ -4,7 +4,6 @@ using SirFire3.Lang;
 using System.Windows.Forms;
 using SirFire3.GUI.Panels;
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.RS232;
 using SirFire3.AppEngine.DataTypes;
 
 namespace SirFire3.Controls.Panels
@@ -155,7 +154,7 @@ namespace SirFire3.Controls.Panels
             uint Actualsize;
             uint Maxsize;
 
-            Actualsize = GetNumberOfVocal();
+            Actualsize = (uint)GetNumberOfVocal();
             Maxsize = 400;
 
             // Text is used/400, for example "12/400".

@@ -103,7 +103,7 @@ namespace SirFire3.Controls.Panels
                 Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 // The voice option is offered only when the panel has a GSM or LTE module.
-                if (Centrale.Generale.GSMLTEState.Value != Data_Generale.GsmTypes.NoGsm)
+                if (Centrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.ZonaForm_Vocale.Visible = true;
                 }

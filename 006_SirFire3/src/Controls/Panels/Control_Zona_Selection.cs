@@ -7,7 +7,6 @@ using SirFire3.GUI.Panels;
 using SirFire3.Exception;
 using SirFire3.Theme;
 using SirFire3.Lang;
-using SirFire3.IO;
 using SirFire3.GUI.Controls;
 
 namespace SirFire3.Controls.Panels

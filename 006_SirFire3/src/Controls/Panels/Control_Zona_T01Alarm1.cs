@@ -94,7 +94,7 @@ namespace SirFire3.Controls.Panels
                 Data_Centrale Centrale = FAPDataModel.GetInstance().Centrale;
 
                 // Voice is offered only when a GSM or LTE module is present.
-                if (Centrale.Generale.GSMLTEState.Value != Data_Generale.GsmTypes.NoGsm)
+                if (Centrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.ZonaForm_Vocale.Visible = true;
                 }

@@ -3,12 +3,10 @@ using System.Windows.Forms;
 
 using SirFire3.Controls.Panels;
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.ViewModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Lang;
 using SirFire3.GUI.Panels;
 using SirFire3.GUI.Controls;
-using SirFire3.Winform;
 
 // Control_Zona_T02SingoloConsenso
 namespace SirFire3.Controls.Panels

@@ -1,6 +1,5 @@
 using System;
 
-using SirFire3.Winform;
 
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;

@@ -85,7 +85,7 @@ namespace SirFire3.Controls.Panels
             {
                 Data_Centrale centrale = FAPDataModel.GetInstance().Centrale;
 
-                if (centrale.Generale.GSMLTEState.Value != Data_02Generale.GSMLTEStateType.NonPresente)
+                if (centrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                     MyView.ZonaForm_Vocale.Visible = true;
                 else
                     MyView.ZonaForm_Vocale.Visible = false;

@@ -524,7 +524,7 @@ namespace SirFire3.Controls.Panels
         public static void SelectedZoneSave()
         {
             MyZone[SelectedZone_IDX] = ControlZoneSelection.GetZone().ShallowCopy();
-            SelectedZoneHasPointAssociated[SelectedZone_IDX] = DataQueries.Associazioni_Punti_Zone.HasPointAssociated(SelectedZone_IDX);
+            SelectedZoneHasPointAssociated[SelectedZone_IDX] = Associazioni_Punti_Zone.HasPointAssociated(SelectedZone_IDX);
 
             Zone_UC[SelectedZone_IDX].SetType(MyZone[SelectedZone_IDX].Tipo, SelectedZoneHasPointAssociated[SelectedZone_IDX], MyZone[SelectedZone_IDX].Esclusa, MyZone[SelectedZone_IDX].HaveSlave);
             Zone_UC[SelectedZone_IDX].SetMode(MyZone[SelectedZone_IDX].Modo, SelectedZoneHasPointAssociated[SelectedZone_IDX], MyZone[SelectedZone_IDX].Esclusa, MyZone[SelectedZone_IDX].HaveSlave);
@@ -614,7 +614,7 @@ namespace SirFire3.Controls.Panels
 
             for (int i = 0; i < 480; i++)
             {
-                SelectedZoneHasPointAssociated[i] = DataQueries.Associazioni_Punti_Zone.HasPointAssociated(i);
+                SelectedZoneHasPointAssociated[i] = Associazioni_Punti_Zone.HasPointAssociated(i);
                 Zone_UC[i].SetType(MyZone[i].Tipo, SelectedZoneHasPointAssociated[i], MyZone[i].Esclusa, MyZone[i].HaveSlave);
                 Zone_UC[i].SetMode(MyZone[i].Modo, SelectedZoneHasPointAssociated[i], MyZone[i].Esclusa, MyZone[i].HaveSlave);
             }

@@ -64,8 +64,8 @@ namespace SirFire3.Controls.Panels
                 });
                 ApplyLanguage();
                 ApplyTheme(MyView);
-                // The dialog also registers with the main window's load and save lists, so project
-                // load and save reach it while it is registered.
+                // The dialog also registers with the main window's load and save lists. Nothing
+                // unregisters it, so RestoreParams and StoreParams return at once after it is closed.
                 Control_MainWindow.AddToLoadList(new LoadParameter(RestoreParams));
                 Control_MainWindow.AddToSaveList(new SaveParameter(StoreParams));
             }
@@ -168,6 +168,9 @@ namespace SirFire3.Controls.Panels
 
         public override void RestoreParams()
         {
+            if (MyView.IsDisposed)
+                return;
+
             // Zone IDs are 1-based, shown as three digits, for example 7 as "007"; model indexes
             // use ID - 1.
             MyView.Zona_ID.Text = MyZona.ID.ToString("D3");
@@ -207,6 +210,10 @@ namespace SirFire3.Controls.Panels
 
         public override FAPConfigParam StoreParams()
         {
+            // A closed dialog would write its stale timings into the model on every save.
+            if (MyView.IsDisposed)
+                return null;
+
             List<(Punto_03ModuloUscita, AttivazioneTemporizzata_UserControl, AttivazioneTemporizzata_UserControl)> ToBeDeleted = new List<(Punto_03ModuloUscita, AttivazioneTemporizzata_UserControl, AttivazioneTemporizzata_UserControl)>();
 
             // The point table is fetched again because the model may have been reloaded since the

@@ -7,7 +7,6 @@ using SirFire3.Theme;
 using SirFire3.Lang;
 
 using SirFire3.AppEngine.DataModel;
-using SirFire3.AppEngine.DataContainers;
 
 namespace SirFire3.Controls.Panels
 {

@@ -381,7 +381,7 @@ namespace SirFire3.GUI.Panels
             tableLayoutPanel1.ColumnCount = 2;
             tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 276F));
             tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 324F));
-            tableLayoutPanel1.Controls.Add(CentraleRele_InPSCTRL_TB, 0, 0);
+            tableLayoutPanel1.Controls.Add(CentraleRele_InPSCTRL_TB, 1, 0);
             tableLayoutPanel1.Controls.Add(CentraleRele_InPSCTRL, 0, 0);
             tableLayoutPanel1.Location = new System.Drawing.Point(3, 395);
             tableLayoutPanel1.Name = "tableLayoutPanel1";

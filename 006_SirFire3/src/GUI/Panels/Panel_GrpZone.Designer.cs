@@ -53,7 +53,6 @@ namespace SirFire3.GUI.Panels
 
 		private void InitializeComponent()
 		{
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(SirFire3.GUI.Panels.Panel_GrpZone));
 			this.TableLayout = new System.Windows.Forms.TableLayoutPanel();
 			this.RightClick_Box = new System.Windows.Forms.PictureBox();
 			this.ShowThirdGroup_Btn = new System.Windows.Forms.Button();
@@ -115,8 +114,6 @@ namespace SirFire3.GUI.Panels
 			this.TableLayout.Size = new System.Drawing.Size(597, 451);
 			this.TableLayout.TabIndex = 4;
 			this.RightClick_Box.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.RightClick_Box.Image = (System.Drawing.Image)resources.GetObject("RightClick_Box.Image");
-			this.RightClick_Box.InitialImage = (System.Drawing.Image)resources.GetObject("RightClick_Box.InitialImage");
 			this.RightClick_Box.Location = new System.Drawing.Point(26, 9);
 			this.RightClick_Box.Name = "RightClick_Box";
 			this.RightClick_Box.Size = new System.Drawing.Size(35, 24);
@@ -144,7 +141,7 @@ namespace SirFire3.GUI.Panels
 			this.tableLayoutPanel4.ColumnCount = 2;
 			this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 55f));
 			this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
-			this.tableLayoutPanel4.Controls.Add(this.GrpZone_TecnologicoAss, 0, 0);
+			this.tableLayoutPanel4.Controls.Add(this.GrpZone_TecnologicoAss, 1, 0);
 			this.tableLayoutPanel4.Controls.Add(this.GrpZone_TecnologicaAss_Pnl, 0, 0);
 			this.tableLayoutPanel4.Location = new System.Drawing.Point(91, 570);
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
@@ -228,7 +225,7 @@ namespace SirFire3.GUI.Panels
 			this.tableLayoutPanel5.ColumnCount = 2;
 			this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 55f));
 			this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100f));
-			this.tableLayoutPanel5.Controls.Add(this.GrpZone_Escluso, 0, 0);
+			this.tableLayoutPanel5.Controls.Add(this.GrpZone_Escluso, 1, 0);
 			this.tableLayoutPanel5.Controls.Add(this.GrpZone_Escluso_Pnl, 0, 0);
 			this.tableLayoutPanel5.Location = new System.Drawing.Point(91, 601);
 			this.tableLayoutPanel5.Name = "tableLayoutPanel5";

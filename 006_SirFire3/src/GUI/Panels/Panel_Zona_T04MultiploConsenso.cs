@@ -1,5 +1,4 @@
 using SirFire3.GUI.Controls;
-using SirFire3.Objects;
 using System.Drawing;
 using System.Windows.Forms;
 

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Text;
 using SirFire3.AppEngine.DataModel;
 using static SirFire3.Utils;
+using static SirFire3.AppEngine.DataTypes.Centrale_Generale;
 using SirFire3.Lang;
 
 using MigraDocCore.DocumentObjectModel;
@@ -130,12 +131,12 @@ namespace SirFire3.AppEngine.Report.Reports
             FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna17"), Language.ApplyLanguage(Centrale.MasterSlave.IsMaster));
             FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna18"), Language.ApplyLanguage(Centrale.Generale.PasswordAbilitato));
 
-            // The presence and exclusion rows compare against ordered Esclusione values: a state
-            // counts as present when it is at or above Presente, and as excluded when at or above
-            // Esclusa, so an excluded module also counts as present if Esclusa is ordered after
-            // Presente.
-            FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna19"), Language.ApplyLanguage((byte)Centrale.Generale.StampanteState.Value >= (byte)Esclusione.Presente));
-            FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna20"), Language.ApplyLanguage((byte)Centrale.Generale.StampanteState.Value >= (byte)Esclusione.Esclusa));
+            // The presence and exclusion rows compare against the ordered state values
+            // (NonPresente 0, Presente 2, Esclusa 4): a state counts as present when it is at or
+            // above Presente, and as excluded when at or above Esclusa, so an excluded module also
+            // counts as present.
+            FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna19"), Language.ApplyLanguage((byte)Centrale.Generale.StampanteState.Value >= (byte)StampanteState_e.Presente));
+            FAPReportUtils.AddRowToTable(T, Language.GetString("Report_Centrale_Colonna20"), Language.ApplyLanguage((byte)Centrale.Generale.StampanteState.Value >= (byte)StampanteState_e.Esclusa));
             // The IP module rows exist only from revision 20, and the LTE rows only from revision
             // 21; older panels print neither.
             if (FirmwareVersion.GetRevision() >= 20)
@@ -154,8 +155,8 @@ namespace SirFire3.AppEngine.Report.Reports
                     IP543DescrEsclusa = Language.GetString("Report_Centrale_Ip543_Excluded");
                 }
                 
-                FAPReportUtils.AddRowToTable(T, IP543DescrPresente, Language.ApplyLanguage((byte)Centrale.Generale.Ip543State.Value >= (byte)Esclusione.Presente));
-                FAPReportUtils.AddRowToTable(T, IP543DescrEsclusa, Language.ApplyLanguage((byte)Centrale.Generale.Ip543State.Value >= (byte)Esclusione.Esclusa));
+                FAPReportUtils.AddRowToTable(T, IP543DescrPresente, Language.ApplyLanguage((byte)Centrale.Generale.Ip543State.Value >= (byte)Ip543State_e.Presente));
+                FAPReportUtils.AddRowToTable(T, IP543DescrEsclusa, Language.ApplyLanguage((byte)Centrale.Generale.Ip543State.Value >= (byte)Ip543State_e.Esclusa));
             }
 
             // Same brand-based label choice and the same ordered state comparison as the IP
@@ -174,8 +175,8 @@ namespace SirFire3.AppEngine.Report.Reports
                     LTEDescrEsclusa = Language.GetString("Report_Centrale_059_Excluded");
                 }
 
-                FAPReportUtils.AddRowToTable(T, LTEDescrPresente, Language.ApplyLanguage((byte)Centrale.Generale.GSMLTEState.Value >= (byte)Esclusione.Presente));
-                FAPReportUtils.AddRowToTable(T, LTEDescrEsclusa, Language.ApplyLanguage((byte)Centrale.Generale.GSMLTEState.Value >= (byte)Esclusione.Esclusa));
+                FAPReportUtils.AddRowToTable(T, LTEDescrPresente, Language.ApplyLanguage((byte)Centrale.Generale.GSMLTEState.Value >= (byte)GSMLTEState_e.Presente));
+                FAPReportUtils.AddRowToTable(T, LTEDescrEsclusa, Language.ApplyLanguage((byte)Centrale.Generale.GSMLTEState.Value >= (byte)GSMLTEState_e.Esclusa));
             }
 
 

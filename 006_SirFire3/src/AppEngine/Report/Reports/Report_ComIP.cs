@@ -3,6 +3,7 @@ using MigraDocCore.DocumentObjectModel.Tables;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.Conf;
 using SirFire3.Lang;
+using static SirFire3.AppEngine.DataTypes.Centrale_Generale;
 
 namespace SirFire3.AppEngine.Report.Reports
 {
@@ -56,10 +57,10 @@ namespace SirFire3.AppEngine.Report.Reports
         /// <summary>
         /// Get Brand Specific
         /// </summary>
-        /// <returns> 0 = Notifier; 1 = Fire; 2 = Mibeza </returns>
+        /// <returns> Centrale.Brand_e: 0 = Belbedex; 1 = Mibeza </returns>
         protected override int GetBrandType()
         {
-            return FAPDataModel.GetInstance().Configurazione.Data.Brand;
+            return (int)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         /// <summary>
@@ -91,11 +92,11 @@ namespace SirFire3.AppEngine.Report.Reports
                 Res2 = Language.GetString("Report_Centrale_Ip543_Excluded");
             }
             // Both flags compare the state as a byte against an enum threshold, so this depends on
-            // the Ip543State values being ordered: any state at or above Connected shows as
-            // present.
-            FAPReportUtils.AddRowToTable(myTable, Res1, Language.ApplyLanguage(((byte)Centrale.Generale.Ip543State.Value >= (byte)FAPDataTypes.Ip543State.Connected)));
-            // Shown as true for every state at or above Configured.
-            FAPReportUtils.AddRowToTable(myTable, Res2, Language.ApplyLanguage(((byte)Centrale.Generale.Ip543State.Value >= (byte)FAPDataTypes.Ip543State.Configured)));
+            // the Ip543State_e values being ordered (NonPresente 0, Presente 2, Esclusa 4): any
+            // state at or above Presente shows as present.
+            FAPReportUtils.AddRowToTable(myTable, Res1, Language.ApplyLanguage(((byte)Centrale.Generale.Ip543State.Value >= (byte)Ip543State_e.Presente)));
+            // Shown as true for every state at or above Esclusa.
+            FAPReportUtils.AddRowToTable(myTable, Res2, Language.ApplyLanguage(((byte)Centrale.Generale.Ip543State.Value >= (byte)Ip543State_e.Esclusa)));
             //Interfaccia
             FAPReportUtils.AddRowToTable(myTable, Language.GetString("Report_IP543_Interfaccia"), Centrale.ComIP.Connessione.ToString());
             FAPReportUtils.AddRowToTable(myTable, "Ethernet:", "");

@@ -39,10 +39,10 @@ namespace SirFire3.AppEngine.Report.Reports
         /// <summary>
         /// Get Brand Specific
         /// </summary>
-        /// <returns> 0 = Notifier; 1 = Fire; 2 = Mibeza </returns>
+        /// <returns> Centrale.Brand_e: 0 = Belbedex; 1 = Mibeza </returns>
         protected override int GetBrandType()
         {
-            return FAPDataModel.GetInstance().Configurazione.Data.Brand;
+            return (int)FAPDataModel.GetInstance().Configurazione.Data.Brand;
         }
 
         /// <summary>

@@ -7,7 +7,7 @@ using SirFire3.Exception;
 
 using SirFire3.GUI.Controls;
 
-using ThemeColors = SirFire3.Theme.SirFireTheme.ThemeColors;
+using static SirFire3.Theme.SirFireTheme;
 
 namespace SirFire3.GUI.Panels.Panel_Zona
 {

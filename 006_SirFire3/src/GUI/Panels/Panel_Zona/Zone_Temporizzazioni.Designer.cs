@@ -4,11 +4,8 @@ using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
 
-using FplusComm.DataTypes;
-using Firesec.CodificheSupporto;
 
 using SirFire3.Lang;
-using SirFire3.Utils;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Theme;
 using SirFire3.AppEngine;

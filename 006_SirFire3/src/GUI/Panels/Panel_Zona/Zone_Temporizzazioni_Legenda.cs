@@ -1,5 +1,3 @@
-using libfaptcp;
-using SirFire3.GUI.Helpers;
 using SirFire3.Lang;
 
 using System.ComponentModel;

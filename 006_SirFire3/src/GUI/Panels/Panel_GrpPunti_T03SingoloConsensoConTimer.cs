@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace SirFire3.GUI.Panels
+{
+    public partial class Panel_GrpPunti_T03SingoloConsensoConTimer : UserControl
+    {
+        public Panel_GrpPunti_T03SingoloConsensoConTimer()
+        {
+            InitializeComponent();
+        }
+    }
+}

@@ -14,6 +14,7 @@ using SirFire3.Controls;
 using SirFire3.Controls.Panels;
 using SirFire3.GUI.Panels;
 using SirFire3.GUI.Panels.Panel_Zona;
+using SirFire3.Lang;
 using Xunit;
 
 namespace Tests
@@ -328,10 +329,16 @@ namespace Tests
             Assert.True(l.Aperta);
             Assert.Equal("Piano terra", l.Descrizione);
 
+            view.Line_Active_CB[1].Checked = false;
+            view.Line_Excluded_CB[1].Checked = false;
+            view.Line_Open_CB[1].Checked = false;
             page.RestoreParams();
             Assert.True(view.Line_Active_CB[1].Checked);
             Assert.True(view.Line_Excluded_CB[1].Checked);
             Assert.True(view.Line_Open_CB[1].Checked);
+            // The captions follow the state set from code too.
+            Assert.Equal(Language.GetString("Line_Excluded"), view.Line_Excluded_CB[1].Text);
+            Assert.Equal(Language.GetString("Line_Open"), view.Line_Open_CB[1].Text);
 
             FAPDataModel.GetInstance().Configurazione.Data.Model = Centrale.Model_e.FAP548;
             byte[] cmd = TX("Get_Linee")[1].Params;

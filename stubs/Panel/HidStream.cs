@@ -28,7 +28,8 @@ namespace LibFAPComm.Physical
         private readonly object sync = new object();
 
         /// <summary>
-        /// Parameters of the write commands, by write ID and sub-address.
+        /// Parameters of the write commands, by write ID and sub-address; and the panel's own areas,
+        /// by read ID and request.
         /// </summary>
         private readonly Dictionary<string, byte[]> memory = new Dictionary<string, byte[]>();
 
@@ -102,6 +103,13 @@ namespace LibFAPComm.Physical
                 {
                     data = data.Skip(skip).ToArray();
                 }
+                else if (write == null)
+                {
+                    // No command writes what this read returns (the panel's identity, its chronological
+                    // log): the panel's own area, held under the read's ID and request, empty unless
+                    // filled from outside the protocol.
+                    memory.TryGetValue(Key(id, p, p.Length), out data);
+                }
             }
             else if (name.EndsWith("_Write"))
             {
@@ -154,16 +162,24 @@ namespace LibFAPComm.Physical
 
         /// <summary>
         /// 0xB1, parameters [source, sub-command, ...]; every answer starts with the sub-command. The
-        /// panel loops the modem back: the pages the PC writes (0x84: page number, bytes; highest page
-        /// first) are the pages it then reads (0x83: pages still to come, bytes), in the same order.
+        /// status write 0x80 is read back by 0x81. The panel loops the modem back: the pages the PC
+        /// writes (0x84: page number, bytes; highest page first) are the pages it then reads (0x83:
+        /// pages still to come, bytes), in the same order.
         /// </summary>
         private byte[] IPCommunicator(byte[] p)
         {
             switch (p[1])
             {
+                case 0x80:
+                    // Status write: [2] which communicator, [3] state, [4] exclusion bits.
+                    memory["B1:80-" + p[2]] = p.Skip(3).Take(2).ToArray();
+                    return new byte[] { 0x80 };
                 case 0x81:
-                    // Status: communicator not present, nothing excluded; byte 3 echoes which one.
-                    return new byte[] { 0x81, 0x00, 0x00, p[2] };
+                    // Status as last written (never written: not present, nothing excluded); byte 3
+                    // echoes which one.
+                    byte[] status;
+                    memory.TryGetValue("B1:80-" + p[2], out status);
+                    return new byte[] { 0x81 }.Concat(status ?? new byte[2]).Concat(new byte[] { p[2] }).ToArray();
                 case 0x82:
                     // Poll: the PC->modem buffer is never busy; bit 0 of byte 2 = pages to read.
                     return new byte[] { 0x82, 0x00, (byte)(pages.Count > 0 ? 1 : 0) };

@@ -1334,6 +1334,8 @@ namespace SirFire3.Controls
             {
                 Properties.Settings.Default.LastOpenedFiles[i] = "";
             }
+            // The list is changed in place: assigned again so that Mono's settings provider saves it.
+            Properties.Settings.Default.LastOpenedFiles = Properties.Settings.Default.LastOpenedFiles;
             Properties.Settings.Default.Save();
             LastOpenedFiles_ListToGUI();
         }
@@ -1763,6 +1765,8 @@ namespace SirFire3.Controls
                     Properties.Settings.Default.LastOpenedFiles[i] = "";
                 }
             }
+            // The list is changed in place: assigned again so that Mono's settings provider saves it.
+            Properties.Settings.Default.LastOpenedFiles = Properties.Settings.Default.LastOpenedFiles;
             Properties.Settings.Default.Save();
             LastOpenedFiles_ListToGUI();
         }

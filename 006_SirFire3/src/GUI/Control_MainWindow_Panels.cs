@@ -59,6 +59,7 @@ namespace SirFire3.GUI
             Add(centrale, new Control_Centrale_Comunicatore059(), MenuItem_e.MI_Centrale_Comunicatore059);
 
             Add(null, new Control_Linee());
+            Add(null, new Control_Punti());
             Add(null, new Control_Zone());
             Add(null, new Control_GrpPunti());
             Add(null, new Control_GrpZone());

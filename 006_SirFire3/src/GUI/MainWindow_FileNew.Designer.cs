@@ -31,11 +31,11 @@ namespace SirFire3.GUI
             // 
             this.FileNew_FileName_Lbl.Location = new System.Drawing.Point(12, 15);
             this.FileNew_FileName_Lbl.Name = "FileNew_FileName_Lbl";
-            this.FileNew_FileName_Lbl.Size = new System.Drawing.Size(140, 24);
+            this.FileNew_FileName_Lbl.Size = new System.Drawing.Size(170, 24);
             // 
             // FileName
             // 
-            this.FileName.Location = new System.Drawing.Point(160, 12);
+            this.FileName.Location = new System.Drawing.Point(190, 12);
             this.FileName.Name = "FileName";
             this.FileName.Size = new System.Drawing.Size(240, 26);
             this.FileName.TabIndex = 0;
@@ -44,12 +44,12 @@ namespace SirFire3.GUI
             // 
             this.FileNew_Model_Lbl.Location = new System.Drawing.Point(12, 51);
             this.FileNew_Model_Lbl.Name = "FileNew_Model_Lbl";
-            this.FileNew_Model_Lbl.Size = new System.Drawing.Size(140, 24);
+            this.FileNew_Model_Lbl.Size = new System.Drawing.Size(170, 24);
             // 
             // CentralModel_CB
             // 
             this.CentralModel_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.CentralModel_CB.Location = new System.Drawing.Point(160, 48);
+            this.CentralModel_CB.Location = new System.Drawing.Point(190, 48);
             this.CentralModel_CB.Name = "CentralModel_CB";
             this.CentralModel_CB.Size = new System.Drawing.Size(240, 28);
             this.CentralModel_CB.TabIndex = 1;
@@ -58,12 +58,12 @@ namespace SirFire3.GUI
             // 
             this.FileNew_Rev_Lbl.Location = new System.Drawing.Point(12, 87);
             this.FileNew_Rev_Lbl.Name = "FileNew_Rev_Lbl";
-            this.FileNew_Rev_Lbl.Size = new System.Drawing.Size(140, 24);
+            this.FileNew_Rev_Lbl.Size = new System.Drawing.Size(170, 24);
             // 
             // CentralRev_CB
             // 
             this.CentralRev_CB.DropDownStyle = System.Windows.Forms.ComboBoxStyle.DropDownList;
-            this.CentralRev_CB.Location = new System.Drawing.Point(160, 84);
+            this.CentralRev_CB.Location = new System.Drawing.Point(190, 84);
             this.CentralRev_CB.Name = "CentralRev_CB";
             this.CentralRev_CB.Size = new System.Drawing.Size(240, 28);
             this.CentralRev_CB.TabIndex = 2;
@@ -71,7 +71,7 @@ namespace SirFire3.GUI
             // OK_Btn
             // 
             this.OK_Btn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.OK_Btn.Location = new System.Drawing.Point(194, 128);
+            this.OK_Btn.Location = new System.Drawing.Point(224, 128);
             this.OK_Btn.Name = "OK_Btn";
             this.OK_Btn.Size = new System.Drawing.Size(100, 32);
             this.OK_Btn.TabIndex = 3;
@@ -80,7 +80,7 @@ namespace SirFire3.GUI
             // Cancel_Btn
             // 
             this.Cancel_Btn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.Cancel_Btn.Location = new System.Drawing.Point(300, 128);
+            this.Cancel_Btn.Location = new System.Drawing.Point(330, 128);
             this.Cancel_Btn.Name = "Cancel_Btn";
             this.Cancel_Btn.Size = new System.Drawing.Size(100, 32);
             this.Cancel_Btn.TabIndex = 4;
@@ -90,7 +90,7 @@ namespace SirFire3.GUI
             // 
             this.AcceptButton = this.OK_Btn;
             this.CancelButton = this.Cancel_Btn;
-            this.ClientSize = new System.Drawing.Size(412, 172);
+            this.ClientSize = new System.Drawing.Size(442, 172);
             this.Controls.Add(this.FileNew_FileName_Lbl);
             this.Controls.Add(this.FileName);
             this.Controls.Add(this.FileNew_Model_Lbl);

@@ -123,13 +123,15 @@ namespace LibFAPComm.Physical
             }
             else
             {
-                // A Thread object cannot be restarted once it has stopped or been aborted; Start
-                // then throws, and the empty catch swallows it. In that case this method still
-                // returns true, with no reader thread running.
-                if (RX_Thread.ThreadState == ThreadState.Unstarted || RX_Thread.ThreadState == ThreadState.Aborted || RX_Thread.ThreadState == ThreadState.Stopped)
+                // A Thread object cannot be restarted once it has stopped or been aborted (Dispose
+                // aborts it; its state is then a combination of flags, e.g. Stopped, AbortRequested):
+                // a new reader thread is made for it.
+                if (RX_Thread.ThreadState == ThreadState.Unstarted || (RX_Thread.ThreadState & (ThreadState.Aborted | ThreadState.Stopped)) != 0)
                 {
                     try
                     {
+                        if (RX_Thread.ThreadState != ThreadState.Unstarted)
+                            RX_Thread = new Thread(RawRead_Thread);
                         RX_Thread.Start();
                     }
                     catch (Exception) { }

@@ -432,7 +432,7 @@ namespace SirFire3.AppEngine.DataModel
 
         private static void CheckTypeNames(string json)
         {
-            foreach (Newtonsoft.Json.Linq.JProperty prop in ((Newtonsoft.Json.Linq.JContainer)Newtonsoft.Json.Linq.JToken.Parse(json)).Descendants().OfType<Newtonsoft.Json.Linq.JProperty>())
+            foreach (Newtonsoft.Json.Linq.JProperty prop in (Newtonsoft.Json.Linq.JToken.Parse(json) as Newtonsoft.Json.Linq.JContainer)?.Descendants().OfType<Newtonsoft.Json.Linq.JProperty>() ?? Enumerable.Empty<Newtonsoft.Json.Linq.JProperty>())
             {
                 if (prop.Name != "$type")
                 {

@@ -472,6 +472,14 @@ namespace SirFire3.AppEngine.DataTypes
             Allarme2 = 2,
             Guasto = 3,
             Manutenzione = 4,
+            // Names Control_Punto_03ModuloUscita gives the same four values when it picks the
+            // output types an activation allows: the combo offers only the four above, so the
+            // pairs are the alarm activations (AL1, AL2: type C or G) and the fault and
+            // maintenance ones (type J).
+            Diversa = Allarme1,
+            DiversaAL2 = Allarme2,
+            Garanzia = Guasto,
+            GaranziaAL2 = Manutenzione,
         }
         public enum AttivazionteTemporizzata_e : byte
         {

@@ -19,6 +19,7 @@ namespace SirFire3.AppEngine.Report
         {
             // Removes every PDF in the data folder; files that cannot be deleted, such as ones
             // still open in a viewer, are left in place.
+            Directory.CreateDirectory(Settings.ApplicationData);
             foreach (string file in Directory.GetFiles(Settings.ApplicationData, "*.pdf"))
             {
                 try

@@ -2,7 +2,6 @@ using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataQueries;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Exception;
-using SirFire3.GUI.Commons;
 using SirFire3.GUI.Controls;
 using SirFire3.GUI.Panels;
 using SirFire3.Lang;
@@ -327,7 +326,7 @@ namespace SirFire3.Controls.Panels
             // Empty points never join a group. Output modules and detection points are checked
             // through different Control_GrpPunti calls, and the model changes only when that call
             // returns true.
-            if (MyData_Punti.Punti[SelectedLine_IDX, Point_IDX].Tipo.Value != Punto.Tipo_e._00_Empty)
+            if (MyData_Punti.Punti[SelectedLine_IDX, Point_IDX].Tipo.Value != Punto.Tipo_e._00_Non_presente)
             {
                 if (MyData_Punti.Punti[SelectedLine_IDX, Point_IDX].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
                 {
@@ -656,7 +655,7 @@ namespace SirFire3.Controls.Panels
                         // line.ID is 1-based, so the row in Punti is ID - 1. Output modules are
                         // left out here because they are listed in the second table.
                         if ((Punti[line.ID - 1, i].GrpPunti.Contains(this.GrpPunti_IDX))
-                            && (Punti[line.ID - 1, i].Tipo.Value != Punto.Tipo_e._00_Empty)
+                            && (Punti[line.ID - 1, i].Tipo.Value != Punto.Tipo_e._00_Non_presente)
                             && (Punti[line.ID - 1, i].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita))
                         {
                             // The columns are line number, point number, type name and

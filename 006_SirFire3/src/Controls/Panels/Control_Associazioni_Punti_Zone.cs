@@ -390,7 +390,9 @@ namespace SirFire3.Controls.Panels
 
         private void SetPointToPreviousZone(int Point_IDX)
         {
-            // Writes Zona directly, without Control_Punti.SetZone, and does not update PrevZones.
+            // Writes Zona in the Devices page's copy too (Control_Punti.SetZone), as SetPointToZone
+            // does, or Save would store the zone back from that copy. PrevZones is not updated.
+            Control_Punti.SetZone(SelectedLine_IDX, Point_IDX, PrevZones[SelectedLine_IDX, Point_IDX]);
             MyData_Punti.Punti[SelectedLine_IDX, Point_IDX].Zona = PrevZones[SelectedLine_IDX, Point_IDX];
         }
 

@@ -169,7 +169,7 @@ namespace SirFire3.Controls.Panels
                         // Line IDs are 1-based and the array is 0-based, so line 1 is row 0. Empty
                         // positions are skipped. Output modules are also skipped here because the
                         // second table lists them.
-                        if ((Punti[L.ID - 1, Pnt_Idx].Zona == this.Zone_IDX) && (Punti[L.ID - 1, Pnt_Idx].Tipo.Value != Punto.Tipo_e._00_Nessuno) && (Punti[L.ID - 1, Pnt_Idx].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita))
+                        if ((Punti[L.ID - 1, Pnt_Idx].Zona == this.Zone_IDX) && (Punti[L.ID - 1, Pnt_Idx].Tipo.Value != Punto.Tipo_e._00_Non_presente) && (Punti[L.ID - 1, Pnt_Idx].Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita))
                         {
                             // "D2" pads to two digits, so line 3 is shown as "03".
                             int_mod_Table_Info[0] = L.ID.ToString("D2"); ;

@@ -10,13 +10,11 @@ using SirFire3.AppEngine.DataTypes;
 
 using SirFire3.Conf;
 using SirFire3.Controls.Panels;
-using SirFire3.Controls.PopupWindows;
 using SirFire3.Exception;
 using SirFire3.GUI.Panels;
 using SirFire3.Lang;
-using SirFire3.Login;
 using SirFire3.Theme;
-using SirFire3.Theme.SirFireTheme;
+using static SirFire3.Theme.SirFireTheme;
 using System.Diagnostics.Eventing.Reader;
 using SirFire3.GUI;
 using SirFire3.GUI.Controls;

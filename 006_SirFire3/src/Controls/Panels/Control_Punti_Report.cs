@@ -73,6 +73,9 @@ namespace SirFire3.Controls.Panels
                 //Update which point to pick from for the report
                 Point_IDX = point;
 
+                // The report is hidden while not shown: under Mono an overlapping sibling only sent
+                // back still keeps the page behind it from painting.
+                MyView.Visible = true;
                 MyView.BringToFront();
 
                 MyData_Punti = FAPDataModel.GetInstance().Punti;
@@ -104,6 +107,7 @@ namespace SirFire3.Controls.Panels
             else
             {
                 MyView.SendToBack();
+                MyView.Visible = false;
 
                 //Restore transparent color to hidden reports
                 MyView.BackColor = Color.Transparent;

@@ -161,7 +161,7 @@ namespace SirFire3.Controls.Panels
             }
             // Tipo_T is added after the switch for every activation when the panel revision is 20
             // or higher.
-            if (FirmwareVersion.FirmwareVersion.GetRevision() >= 20)
+            if (FirmwareVersion.GetRevision() >= 20)
             {
                 MyView.Tipo_CB.Items.Add(EnumLocalized<Punto_03ModuloUscita.ModuloUscitaTipo_e>.DescriptionFromValue(Punto_03ModuloUscita.ModuloUscitaTipo_e.Tipo_T));
             }
@@ -172,7 +172,7 @@ namespace SirFire3.Controls.Panels
         /// </summary>
         private void SetModeControl()
         {
-            if (FirmwareVersion.FirmwareVersion.GetRevision() >= 20)
+            if (FirmwareVersion.GetRevision() >= 20)
             {
                 // More than 3 items means the full Modo list is already present, so it is not
                 // rebuilt.
@@ -362,7 +362,7 @@ namespace SirFire3.Controls.Panels
 
             // Below revision 20 the commercial name and voice flag are hidden, and the layout
             // always uses mode Zero.
-            if (FirmwareVersion.FirmwareVersion.GetRevision() < 20)
+            if (FirmwareVersion.GetRevision() < 20)
             {
                 MyView.PuntiForm_GruppoComune_Nome.Visible = false;
                 MyView.NomeCommerciale_CB.Visible = false;
@@ -373,7 +373,7 @@ namespace SirFire3.Controls.Panels
                 MyView.PuntiForm_Vocale.Visible = false;
                 LoadParametersToView();
             }
-            if (FirmwareVersion.FirmwareVersion.GetRevision() >= 20)
+            if (FirmwareVersion.GetRevision() >= 20)
             {
                 // The handler is detached before the combo is refilled. Otherwise setting
                 // DataSource, Items or SelectedIndex would fire OnCodeFWChanged, which overwrites
@@ -447,10 +447,10 @@ namespace SirFire3.Controls.Panels
 
             // From revision 21 the voice flag is shown only when the GSM/LTE state differs from
             // its default value.
-            if (FirmwareVersion.FirmwareVersion.GetRevision() >= 21)
+            if (FirmwareVersion.GetRevision() >= 21)
             {
                 Data_Centrale IndexCentrale = FAPDataModel.GetInstance().Centrale;
-                if (IndexCentrale.Generale.GSMLTEState.Value != default(GsmLteState_e))
+                if (IndexCentrale.Generale.GSMLTEState.Value != default(Centrale_Generale.GSMLTEState_e))
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 } else

@@ -84,7 +84,7 @@ namespace SirFire3.Controls.Panels
             if (FirmwareVersion.GetRevision() >= 21)
             {
                 var _gsm = FAPDataModel.GetInstance().Centrale;
-                if (_gsm.Generale.GSMLTEState.Value != Data_Generale.GSMLTEState_Type.NotPresent)
+                if (_gsm.Generale.GSMLTEState.Value != AppEngine.DataTypes.Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 }

@@ -168,7 +168,7 @@ namespace SirFire3.Controls.Panels
             {
                 Data_Centrale c = FAPDataModel.GetInstance().Centrale;
 
-                if (c.Generale.GSMLTEState.Value != Centrale.GSMLTEState_e.GSM_NotPresent)
+                if (c.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 }

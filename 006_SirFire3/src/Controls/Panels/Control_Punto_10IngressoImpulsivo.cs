@@ -107,7 +107,7 @@ namespace SirFire3.Controls.Panels
             {
                 Data_Centrale c = FAPDataModel.GetInstance().Centrale;
 
-                if (c.Generale.GSMLTEState.Value != Centrale.GSMLTEState_e.GSM_NotPresent)
+                if (c.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 }
@@ -171,6 +171,7 @@ namespace SirFire3.Controls.Panels
             MyData.MasterAlarm = MyView.PuntiForm_GruppoC_MasterAlarm.Checked;
             //uscita di reset
             MyData.UscitaReset = MyView.PuntiForm_GruppoC_UscitaReset.Checked;
+            MyData.TempoReset = (byte)MyView.PuntiForm_GruppoC_TempoDiReset_NUD.Value;
             MyData.ResetLocale = MyView.PuntiForm_ResetLocale.Checked;
             // Nome commerciale
             MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);

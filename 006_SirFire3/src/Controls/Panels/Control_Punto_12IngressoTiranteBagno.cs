@@ -77,7 +77,7 @@ namespace SirFire3.Controls.Panels
 			}
 			if (FirmwareVersion.GetRevision() >= 21)
 			{
-				if (FAPDataModel.GetInstance().Centrale.Generale.GSMLTEState.Value != InstalledType_e.NotInstalled)
+				if (FAPDataModel.GetInstance().Centrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
 				{
 					MyView.PuntiForm_Vocale.Visible = true;
 				}
@@ -261,7 +261,7 @@ namespace SirFire3.Controls.Panels
             if (FirmwareVersion.GetRevision() >= 21)
             {
                 Data_Centrale dataCentrale = FAPDataModel.GetInstance().Centrale;
-                if (dataCentrale.Generale.GSMLTEState.Value != InstalledType_e.NotInstalled)
+                if (dataCentrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 }
@@ -422,7 +422,7 @@ namespace SirFire3.Controls.Panels
             if (FirmwareVersion.GetRevision() >= 21)
             {
                 Data_Centrale dataCentrale = FAPDataModel.GetInstance().Centrale;
-                if (dataCentrale.Generale.GSMLTEState.Value != InstalledType_e.NotInstalled)
+                if (dataCentrale.Generale.GSMLTEState.Value != Centrale_Generale.GSMLTEState_e.NonPresente)
                 {
                     MyView.PuntiForm_Vocale.Visible = true;
                 }

@@ -98,7 +98,6 @@ namespace SirFire3.GUI.Panels
 
         private void InitializeComponent()
         {
-            ComponentResourceManager resources = new ComponentResourceManager(typeof(Panel_Associazioni_MU_GrpZone));
             this.TableLayout = new TableLayoutPanel();
             this.RightClick_Box = new PictureBox();
             this.Associazioni_GruppoCorrente = new Label();
@@ -178,8 +177,6 @@ namespace SirFire3.GUI.Panels
             // RightClick_Box
             // 
             this.RightClick_Box.Anchor = AnchorStyles.None;
-            this.RightClick_Box.Image = (Image)resources.GetObject("RightClick_Box.Image");
-            this.RightClick_Box.InitialImage = (Image)resources.GetObject("RightClick_Box.InitialImage");
             this.RightClick_Box.Location = new Point(23, 4);
             this.RightClick_Box.Name = "RightClick_Box";
             this.RightClick_Box.Size = new Size(42, 34);

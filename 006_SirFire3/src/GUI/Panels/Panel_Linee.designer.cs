@@ -204,9 +204,11 @@ namespace SirFire3.GUI.Panels
 
             for (int i = 0; i < 16; i++)
             {
-                Line_Active_CB[i].CheckStateChanged += OnLine_Active_CheckedChanged;
-                Line_Excluded_CB[i].CheckStateChanged += OnLine_Excluded_CheckedChanged;
-                Line_Open_CB[i].CheckStateChanged += OnLine_Open_CheckedChanged;
+                // CheckedChanged: Mono raises CheckStateChanged for clicks only, not when the
+                // controller sets Checked.
+                Line_Active_CB[i].CheckedChanged += OnLine_Active_CheckedChanged;
+                Line_Excluded_CB[i].CheckedChanged += OnLine_Excluded_CheckedChanged;
+                Line_Open_CB[i].CheckedChanged += OnLine_Open_CheckedChanged;
 
                 OnLine_Active_CheckedChanged(Line_Active_CB[i], new EventArgs());
                 OnLine_Excluded_CheckedChanged(Line_Excluded_CB[i], new EventArgs());

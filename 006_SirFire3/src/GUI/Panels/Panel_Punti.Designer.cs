@@ -109,7 +109,6 @@ namespace SirFire3.GUI.Panels {
         /// the contents of this method with the code editor.
         /// </summary>
 		private void InitializeComponent() {
-			System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(Panel_Punti));
 			this.TableLayout = new System.Windows.Forms.TableLayoutPanel();
 			this.C01_Lbl = new System.Windows.Forms.Label();
 			this.C03_Lbl = new System.Windows.Forms.Label();
@@ -179,17 +178,17 @@ namespace SirFire3.GUI.Panels {
 			// 
 			this.TableLayout.CellBorderStyle = System.Windows.Forms.TableLayoutPanelCellBorderStyle.Single;
 			this.TableLayout.ColumnCount = 11;
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 115F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
-			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 96F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
+			this.TableLayout.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 10F));
 			this.TableLayout.Controls.Add(this.C01_Lbl, 1, 0);
 			this.TableLayout.Controls.Add(this.C03_Lbl, 3, 0);
 			this.TableLayout.Controls.Add(this.C04_Lbl, 4, 0);
@@ -214,26 +213,27 @@ namespace SirFire3.GUI.Panels {
 			this.TableLayout.Controls.Add(this.R12_Lbl, 0, 13);
 			this.TableLayout.Controls.Add(this.C02_Lbl, 2, 0);
 			this.TableLayout.Controls.Add(this.RightClick_Box, 0, 0);
+			this.TableLayout.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.TableLayout.Location = new System.Drawing.Point(4, 77);
 			this.TableLayout.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
 			this.TableLayout.Name = "TableLayout";
 			this.TableLayout.RowCount = 14;
 			this.tableLayoutPanel7.SetRowSpan(this.TableLayout, 2);
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 48F));
-			this.TableLayout.Size = new System.Drawing.Size(797, 697);
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7.14F));
+			this.TableLayout.Size = new System.Drawing.Size(618, 547);
 			this.TableLayout.TabIndex = 0;
 			// 
 			// C01_Lbl
@@ -480,7 +480,7 @@ namespace SirFire3.GUI.Panels {
 			// 
 			// C02_Lbl
 			// 
-			this.C02_Lbl.Anchor = System.Windows.Forms.AnchorStyles.Left;
+			this.C02_Lbl.Anchor = System.Windows.Forms.AnchorStyles.None;
 			this.C02_Lbl.AutoSize = true;
 			this.C02_Lbl.Location = new System.Drawing.Point(206, 16);
 			this.C02_Lbl.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
@@ -492,8 +492,6 @@ namespace SirFire3.GUI.Panels {
 			// RightClick_Box
 			// 
 			this.RightClick_Box.Anchor = System.Windows.Forms.AnchorStyles.None;
-			this.RightClick_Box.Image = ((System.Drawing.Image)(resources.GetObject("RightClick_Box.Image")));
-			this.RightClick_Box.InitialImage = ((System.Drawing.Image)(resources.GetObject("RightClick_Box.InitialImage")));
 			this.RightClick_Box.Location = new System.Drawing.Point(30, 5);
 			this.RightClick_Box.Margin = new System.Windows.Forms.Padding(4, 4, 4, 4);
 			this.RightClick_Box.Name = "RightClick_Box";
@@ -505,12 +503,12 @@ namespace SirFire3.GUI.Panels {
 			// tableLayoutPanel1
 			// 
 			this.tableLayoutPanel1.ColumnCount = 6;
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 123F));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 69F));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 275F));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 117F));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 131F));
-			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 123F));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
+			this.tableLayoutPanel1.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.AutoSize));
 			this.tableLayoutPanel1.Controls.Add(this.Lines_CB, 1, 0);
 			this.tableLayoutPanel1.Controls.Add(this.PuntiForm_SelezioneLinea, 0, 0);
 			this.tableLayoutPanel1.Controls.Add(this.LineeTab_LineAperta_Lbl, 5, 0);
@@ -522,7 +520,7 @@ namespace SirFire3.GUI.Panels {
 			this.tableLayoutPanel1.Margin = new System.Windows.Forms.Padding(4, 0, 4, 0);
 			this.tableLayoutPanel1.Name = "tableLayoutPanel1";
 			this.tableLayoutPanel1.RowCount = 1;
-			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 77F));
+			this.tableLayoutPanel1.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
 			this.tableLayoutPanel1.Size = new System.Drawing.Size(835, 77);
 			this.tableLayoutPanel1.TabIndex = 8;
 			// 
@@ -617,11 +615,11 @@ namespace SirFire3.GUI.Panels {
 			// tableLayoutPanel2
 			// 
 			this.tableLayoutPanel2.ColumnCount = 2;
-			this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
+			this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
 			this.tableLayoutPanel2.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
 			this.tableLayoutPanel2.Controls.Add(this.DaAssociare_Pnl, 0, 0);
 			this.tableLayoutPanel2.Controls.Add(this.Punti_DaAssociare, 1, 0);
-			this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Right;
+			this.tableLayoutPanel2.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel2.Location = new System.Drawing.Point(83, 0);
 			this.tableLayoutPanel2.Margin = new System.Windows.Forms.Padding(4, 0, 4, 4);
 			this.tableLayoutPanel2.Name = "tableLayoutPanel2";
@@ -635,7 +633,7 @@ namespace SirFire3.GUI.Panels {
 			this.DaAssociare_Pnl.Location = new System.Drawing.Point(4, 4);
 			this.DaAssociare_Pnl.Margin = new System.Windows.Forms.Padding(4);
 			this.DaAssociare_Pnl.Name = "DaAssociare_Pnl";
-			this.DaAssociare_Pnl.Size = new System.Drawing.Size(59, 18);
+			this.DaAssociare_Pnl.Size = new System.Drawing.Size(40, 18);
 			this.DaAssociare_Pnl.TabIndex = 0;
 			// 
 			// Punti_DaAssociare
@@ -652,11 +650,11 @@ namespace SirFire3.GUI.Panels {
 			// tableLayoutPanel3
 			// 
 			this.tableLayoutPanel3.ColumnCount = 2;
-			this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
+			this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
 			this.tableLayoutPanel3.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			this.tableLayoutPanel3.Controls.Add(this.Punti_AssociatoAPiuZone, 0, 0);
+			this.tableLayoutPanel3.Controls.Add(this.Punti_AssociatoAPiuZone, 1, 0);
 			this.tableLayoutPanel3.Controls.Add(this.AssociatoPiuZone_Pnl, 0, 0);
-			this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Left;
+			this.tableLayoutPanel3.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel3.Location = new System.Drawing.Point(424, 0);
 			this.tableLayoutPanel3.Margin = new System.Windows.Forms.Padding(4, 0, 4, 4);
 			this.tableLayoutPanel3.Name = "tableLayoutPanel3";
@@ -681,17 +679,17 @@ namespace SirFire3.GUI.Panels {
 			this.AssociatoPiuZone_Pnl.Location = new System.Drawing.Point(4, 4);
 			this.AssociatoPiuZone_Pnl.Margin = new System.Windows.Forms.Padding(4);
 			this.AssociatoPiuZone_Pnl.Name = "AssociatoPiuZone_Pnl";
-			this.AssociatoPiuZone_Pnl.Size = new System.Drawing.Size(59, 18);
+			this.AssociatoPiuZone_Pnl.Size = new System.Drawing.Size(40, 18);
 			this.AssociatoPiuZone_Pnl.TabIndex = 0;
 			// 
 			// tableLayoutPanel4
 			// 
 			this.tableLayoutPanel4.ColumnCount = 2;
-			this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
+			this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
 			this.tableLayoutPanel4.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			this.tableLayoutPanel4.Controls.Add(this.Punti_AssociatoAZona, 0, 0);
+			this.tableLayoutPanel4.Controls.Add(this.Punti_AssociatoAZona, 1, 0);
 			this.tableLayoutPanel4.Controls.Add(this.AssociatoAZona_Pnl, 0, 0);
-			this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Right;
+			this.tableLayoutPanel4.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel4.Location = new System.Drawing.Point(83, 33);
 			this.tableLayoutPanel4.Margin = new System.Windows.Forms.Padding(4, 0, 4, 4);
 			this.tableLayoutPanel4.Name = "tableLayoutPanel4";
@@ -716,17 +714,17 @@ namespace SirFire3.GUI.Panels {
 			this.AssociatoAZona_Pnl.Location = new System.Drawing.Point(4, 4);
 			this.AssociatoAZona_Pnl.Margin = new System.Windows.Forms.Padding(4);
 			this.AssociatoAZona_Pnl.Name = "AssociatoAZona_Pnl";
-			this.AssociatoAZona_Pnl.Size = new System.Drawing.Size(59, 20);
+			this.AssociatoAZona_Pnl.Size = new System.Drawing.Size(40, 20);
 			this.AssociatoAZona_Pnl.TabIndex = 0;
 			// 
 			// tableLayoutPanel5
 			// 
 			this.tableLayoutPanel5.ColumnCount = 2;
-			this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 67F));
+			this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 48F));
 			this.tableLayoutPanel5.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle());
-			this.tableLayoutPanel5.Controls.Add(this.Punti_Escluso, 0, 0);
+			this.tableLayoutPanel5.Controls.Add(this.Punti_Escluso, 1, 0);
 			this.tableLayoutPanel5.Controls.Add(this.Escluso_Pnl, 0, 0);
-			this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Left;
+			this.tableLayoutPanel5.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.tableLayoutPanel5.Location = new System.Drawing.Point(424, 33);
 			this.tableLayoutPanel5.Margin = new System.Windows.Forms.Padding(4, 0, 4, 4);
 			this.tableLayoutPanel5.Name = "tableLayoutPanel5";
@@ -751,7 +749,7 @@ namespace SirFire3.GUI.Panels {
 			this.Escluso_Pnl.Location = new System.Drawing.Point(4, 4);
 			this.Escluso_Pnl.Margin = new System.Windows.Forms.Padding(4);
 			this.Escluso_Pnl.Name = "Escluso_Pnl";
-			this.Escluso_Pnl.Size = new System.Drawing.Size(59, 20);
+			this.Escluso_Pnl.Size = new System.Drawing.Size(40, 20);
 			this.Escluso_Pnl.TabIndex = 0;
 			// 
 			// tableLayoutPanel6
@@ -808,8 +806,8 @@ namespace SirFire3.GUI.Panels {
 			// tableLayoutPanel7
 			// 
 			this.tableLayoutPanel7.ColumnCount = 2;
-			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 65F));
-			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 35F));
+			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 62F));
+			this.tableLayoutPanel7.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 38F));
 			this.tableLayoutPanel7.Controls.Add(this.panel_PointSelection, 1, 0);
 			this.tableLayoutPanel7.Controls.Add(this.panel_PointConfiguration, 1, 2);
 			this.tableLayoutPanel7.Controls.Add(this.tableLayoutPanel1, 0, 0);
@@ -820,18 +818,18 @@ namespace SirFire3.GUI.Panels {
 			this.tableLayoutPanel7.Margin = new System.Windows.Forms.Padding(3, 0, 3, 0);
 			this.tableLayoutPanel7.Name = "tableLayoutPanel7";
 			this.tableLayoutPanel7.RowCount = 4;
-			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 9F));
-			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 7F));
-			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 76F));
-			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 8F));
+			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 40F));
+			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 96F));
+			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Percent, 100F));
+			this.tableLayoutPanel7.RowStyles.Add(new System.Windows.Forms.RowStyle(System.Windows.Forms.SizeType.Absolute, 64F));
 			this.tableLayoutPanel7.Size = new System.Drawing.Size(1298, 856);
 			this.tableLayoutPanel7.TabIndex = 0;
 			// 
 			// tableLayoutPanel8
 			// 
 			this.tableLayoutPanel8.ColumnCount = 2;
-			this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 420F));
-			this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Absolute, 420F));
+			this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
+			this.tableLayoutPanel8.ColumnStyles.Add(new System.Windows.Forms.ColumnStyle(System.Windows.Forms.SizeType.Percent, 50F));
 			this.tableLayoutPanel8.Controls.Add(this.tableLayoutPanel3, 1, 0);
 			this.tableLayoutPanel8.Controls.Add(this.tableLayoutPanel4, 0, 1);
 			this.tableLayoutPanel8.Controls.Add(this.tableLayoutPanel5, 1, 1);
@@ -848,15 +846,14 @@ namespace SirFire3.GUI.Panels {
 			// 
 			// panelAssociazioniPuntiReport1
 			// 
-			this.panelAssociazioniPuntiReport1.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) 
-            | System.Windows.Forms.AnchorStyles.Left) 
-            | System.Windows.Forms.AnchorStyles.Right)));
+			this.panelAssociazioniPuntiReport1.Dock = System.Windows.Forms.DockStyle.Fill;
 			this.panelAssociazioniPuntiReport1.AutoSizeMode = System.Windows.Forms.AutoSizeMode.GrowAndShrink;
 			this.panelAssociazioniPuntiReport1.Location = new System.Drawing.Point(2, 2);
 			this.panelAssociazioniPuntiReport1.Margin = new System.Windows.Forms.Padding(3, 2, 3, 2);
 			this.panelAssociazioniPuntiReport1.Name = "panelAssociazioniPuntiReport1";
 			this.panelAssociazioniPuntiReport1.Size = new System.Drawing.Size(1293, 856);
 			this.panelAssociazioniPuntiReport1.TabIndex = 0;
+			this.panelAssociazioniPuntiReport1.Visible = false;
 			// 
 			// Panel_Punti
 			// 

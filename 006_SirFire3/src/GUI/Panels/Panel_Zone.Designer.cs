@@ -144,7 +144,7 @@ namespace SirFire3.GUI.Panels
             // ShowThirdGroup_Btn
             // 
             this.ShowThirdGroup_Btn.Location = new System.Drawing.Point(243, 466);
-            this.ShowThirdGroup_Btn.Name = "ShowThirdGroup_Btn";
+            this.ShowThirdGroup_Btn.Name = "ShowThirdGroupZone_Btn";
             this.ShowThirdGroup_Btn.Size = new System.Drawing.Size(100, 30);
             this.ShowThirdGroup_Btn.TabIndex = 3;
             this.ShowThirdGroup_Btn.Text = "201 - 300";

@@ -4,7 +4,6 @@ using System;
 using System.Windows.Forms;
 using SirFire3.GUI.Panels;
 using SirFire3.AppEngine.DataTypes;
-using SirFire3.AppEngine.MessageApp;
 using SirFire3.Theme;
 using SirFire3.Lang;
 using SirFire3.Controls;
@@ -275,7 +274,7 @@ namespace SirFire3.Controls.Panels
         private void RemovePointFromCurrentGrpZone()
         {
             // Empty addresses are skipped; any other point type is passed on for removal.
-            if (MyData_Punti.Punti[SelectedLine_IDX, SelectedPoint_IDX].Tipo.Value != Punto.Tipo_e.No_Periferica)
+            if (MyData_Punti.Punti[SelectedLine_IDX, SelectedPoint_IDX].Tipo.Value != Punto.Tipo_e._00_Non_presente)
             {
                 Control_Punti.RemoveOutputModuleFromGroupZone(SelectedLine_IDX, SelectedPoint_IDX, SelectedGrpZone_IDX);
                 ShowPointDetails(SelectedPoint_IDX);

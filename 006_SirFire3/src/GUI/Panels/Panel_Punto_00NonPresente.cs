@@ -1,0 +1,12 @@
+using System.Windows.Forms;
+
+namespace SirFire3.GUI.Panels
+{
+    public partial class Panel_Punto_00NonPresente : UserControl
+    {
+        public Panel_Punto_00NonPresente()
+        {
+            InitializeComponent();
+        }
+    }
+}

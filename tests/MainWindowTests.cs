@@ -1,0 +1,120 @@
+using System;
+using System.IO;
+using System.Reflection;
+using System.Windows.Forms;
+using LibFAPCrypt;
+using SirFire3;
+using SirFire3.AppEngine.Auth;
+using SirFire3.AppEngine.DataModel;
+using SirFire3.AppEngine.DataTypes;
+using SirFire3.Conf;
+using SirFire3.Controls;
+using SirFire3.GUI;
+using Xunit;
+
+namespace Tests
+{
+    [CollectionDefinition("MainWindow", DisableParallelization = true)]
+    public class MainWindowCollection { }
+
+    /// <summary>
+    /// The File, Tools and password jobs of the main window, through its controllers.
+    /// </summary>
+    [Collection("MainWindow")]
+    public class MainWindowTests
+    {
+        static void Click(Control c)
+        {
+            typeof(Control).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
+        }
+
+        static string TempFile()
+        {
+            return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + CONST.FileExtention);
+        }
+
+        [Fact]
+        public void SavedProjectOpensWithTheSameData()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            Settings.Debug = true;   // as --DEBUG: no password dialog
+            using (MainWindow window = new MainWindow())
+            using (Control_MainWindow main = new Control_MainWindow(window))
+            {
+                FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev25);
+                FAPDataModel.New();
+                FAPDataModel model = FAPDataModel.GetInstance();
+                // as File > New: the brand of the program, a model, the revision chosen
+                model.Configurazione.Data.Brand = Configurazione.GetBrand(Settings.Brand);
+                model.Configurazione.Data.Model = Centrale.Model_e.FAP548;
+                model.Centrale.Generale.FirmwareCode[2] = 25;
+                model.Centrale.Generale.Descrizione = "Impianto di prova";
+                model.Zone.Zone[3].Descrizione = "Cucina";
+                FAPDataModel.NotifyDataModelUpdated();   // the pages show the model, as after File > Open
+
+                string file = TempFile();
+                Assert.True(main.SaveConfiguration(file, true));
+
+                FAPDataModel.New();
+                Assert.True((bool)typeof(Control_MainWindow).GetMethod("OpenConfiguration", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { file }));
+                Assert.Equal("Impianto di prova", FAPDataModel.GetInstance().Centrale.Generale.Descrizione);
+                Assert.Equal("Cucina", FAPDataModel.GetInstance().Zone.Zone[3].Descrizione);
+                File.Delete(file);
+            }
+        }
+
+        [Fact]
+        public void ExportWritesAProjectFileOfTheNewRevision()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev20);
+            FAPDataModel.New();
+            FAPDataModel.GetInstance().Configurazione.Data.Model = Centrale.Model_e.FAP548;
+
+            object export = Activator.CreateInstance(typeof(Control_MainWindow).Assembly.GetType("SirFire3.Controls.Control_Export"));
+            export.GetType().GetMethod("ExportToRev25").Invoke(export, new object[] { Centrale.Version_e.POST20 });
+            string file = TempFile();
+            Assert.True((bool)export.GetType().GetMethod("SaveConfiguration").Invoke(export, new object[] { file }));
+
+            FAPDataModel.New();
+            using (Stream config = new MemoryStream())
+            {
+                Assert.True(FAPCrypt.GetInstance().ReadConfig(file, config));
+                FAPDataModel.Read(config);
+            }
+            Assert.Equal(Centrale.Model_e.FAP548, FAPDataModel.GetInstance().Configurazione.Data.Model);
+            File.Delete(file);
+        }
+
+        [Fact]
+        public void PasswordIsSetFirstThenCheckedThenChanged()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            string saved = Settings.Password;
+            try
+            {
+                Authenticator.ResetPassword();
+                Form_Password first = new Form_Password();
+                new Control_Password(first);
+                first.Password_TB.Text = "primo";
+                Click(first.OK_Btn);
+                Assert.Equal(DialogResult.OK, first.DialogResult);
+
+                Authenticator auth = new Authenticator();
+                Assert.False(auth.Authenticate("sbagliata"));
+                Assert.True(auth.Authenticate("primo"));
+
+                Form_Password change = new Form_Password();
+                new Control_Password(change, true);
+                change.Password_TB.Text = "secondo";
+                Click(change.OK_Btn);
+                Assert.True(auth.Authenticate("secondo"));
+                Assert.False(auth.Authenticate("primo"));
+            }
+            finally
+            {
+                Settings.Password = saved;
+            }
+        }
+    }
+}

@@ -61,6 +61,10 @@ namespace Tests
                 Assert.Equal("Cucina", FAPDataModel.GetInstance().Zone.Zone[3].Descrizione);
                 File.Delete(file);
             }
+            // The window's handlers of the models' static events stay attached: detach them for the other tests.
+            typeof(FAPDataModel).GetField("DataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(ChronoDataModel).GetField("ChronoDataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Control_FAPConfigParam).GetField("Dirty", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         [Fact]

@@ -66,7 +66,12 @@ namespace SirFire3.GUI
             PannelliRemoti = new Control_PannelliRemoti();
             Add(null, PannelliRemoti);
 
-            Add(null, new Control_Associazioni());
+            Control_Associazioni associazioni = new Control_Associazioni();
+            Add(null, associazioni);
+            Add(associazioni, new Control_Associazioni_Punti_Zone());
+            Add(associazioni, new Control_Associazioni_Punti_GrpPunti());
+            Add(associazioni, new Control_Associazioni_Zone_GrpZone());
+            Add(associazioni, new Control_Associazioni_MU_GrpZone());
 
             MenuTree_Full();
 

@@ -486,6 +486,12 @@ namespace LibFAPComm.DataLink
             {
                 // Thread.Abort is the only means here of stopping the endless sender loop.
                 this.txThread.Abort();
+                // The physical device (FAPHidComm, a singleton) outlives this data link: a disposed
+                // one no longer takes its answers.
+                FAPPhysicalDevice.RawReadAsync -= OnFrameFromDevice;
+                FAPPhysicalDevice.DeviceConnected -= OnDeviceConnected;
+                FAPPhysicalDevice.DeviceTimeout -= OnAnswerTimeout;
+                FAPPhysicalDevice.WOKReceived -= OnWOKReceived;
                 disposedValue = true;
             }
         }

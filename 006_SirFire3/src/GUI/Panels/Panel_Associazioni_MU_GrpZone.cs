@@ -473,7 +473,7 @@ namespace SirFire3.GUI.Panels
             // 
             this.tableLayoutPanel9.Anchor = AnchorStyles.Top | AnchorStyles.Left | AnchorStyles.Right;
             this.tableLayoutPanel9.ColumnCount = 2;
-            this.tableLayoutPanel9.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
+            this.tableLayoutPanel9.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180F));
             this.tableLayoutPanel9.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel9.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 20F));
             this.tableLayoutPanel9.Controls.Add(this.SelectedPointDetails, 0, 0);
@@ -506,7 +506,7 @@ namespace SirFire3.GUI.Panels
             // 
             this.tableLayoutPanel7.Anchor = AnchorStyles.Top;
             this.tableLayoutPanel7.ColumnCount = 2;
-            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 150F));
+            this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Absolute, 180F));
             this.tableLayoutPanel7.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 100F));
             this.tableLayoutPanel7.Controls.Add(this.AssocDescription_TB, 0, 1);
             this.tableLayoutPanel7.Controls.Add(this.AssGrpPunti_GrpAssociati, 0, 3);
@@ -588,6 +588,9 @@ namespace SirFire3.GUI.Panels
             this.tableLayoutPanel8.ColumnStyles.Add(new ColumnStyle(SizeType.Percent, 50F));
             this.tableLayoutPanel8.Controls.Add(this.Associazioni_RemoveFromCurrentGrpZone, 0, 1);
             this.tableLayoutPanel8.Controls.Add(this.Associazioni_AddToCurrentGrpZone, 0, 0);
+            // The captions of the two buttons need the width of both columns.
+            this.tableLayoutPanel8.SetColumnSpan(this.Associazioni_RemoveFromCurrentGrpZone, 2);
+            this.tableLayoutPanel8.SetColumnSpan(this.Associazioni_AddToCurrentGrpZone, 2);
             this.tableLayoutPanel8.Location = new Point(3, 193);
             this.tableLayoutPanel8.Name = "tableLayoutPanel8";
             this.tableLayoutPanel8.RowCount = 2;
@@ -600,7 +603,7 @@ namespace SirFire3.GUI.Panels
             // 
             this.Associazioni_RemoveFromCurrentGrpZone.Location = new Point(3, 43);
             this.Associazioni_RemoveFromCurrentGrpZone.Name = "Associazioni_RemoveFromCurrentGrpZone";
-            this.Associazioni_RemoveFromCurrentGrpZone.Size = new Size(183, 34);
+            this.Associazioni_RemoveFromCurrentGrpZone.Size = new Size(300, 34);
             this.Associazioni_RemoveFromCurrentGrpZone.TabIndex = 0;
             this.Associazioni_RemoveFromCurrentGrpZone.Text = "Associazioni_RemoveFromCurrentGrpPunti";
             this.Associazioni_RemoveFromCurrentGrpZone.UseVisualStyleBackColor = true;
@@ -609,7 +612,7 @@ namespace SirFire3.GUI.Panels
             // 
             this.Associazioni_AddToCurrentGrpZone.Location = new Point(3, 3);
             this.Associazioni_AddToCurrentGrpZone.Name = "Associazioni_AddToCurrentGrpZone";
-            this.Associazioni_AddToCurrentGrpZone.Size = new Size(183, 34);
+            this.Associazioni_AddToCurrentGrpZone.Size = new Size(300, 34);
             this.Associazioni_AddToCurrentGrpZone.TabIndex = 0;
             this.Associazioni_AddToCurrentGrpZone.Text = "Associazioni_AddToCurrentGrpPunti";
             this.Associazioni_AddToCurrentGrpZone.UseVisualStyleBackColor = true;

@@ -276,8 +276,9 @@ namespace SirFire3.Controls.Communications.RX
 			switch (CurrPanelIdx)
 			{
 				case RXStartIdx:
-					// On the start panel Next is offered only while the panel is connected.
-					MyView.Next_Btn.Visible = DevIF.IsConnected;
+					// On the start panel Next is offered only while the panel is connected and
+					// answers: with communication disabled the synthetic answers carry no events.
+					MyView.Next_Btn.Visible = DevIF.IsConnected && !Conf.Settings.CommunicationDisabled;
 					MyView.Next_Btn.Text = Lang.Language.GetString("Next_Btn");
 					MyView.Prev_Btn.Visible = false;
 					MyView.Cancel_Btn.Visible = true;
@@ -329,7 +330,7 @@ namespace SirFire3.Controls.Communications.RX
 					View_RXChronoConnectionStart.Connected_Panel.BackColor = System.Drawing.Color.Lime;
 					// Shown regardless of the current panel, so a connect event can bring back
 					// Next on the output panel.
-					MyView.Next_Btn.Visible = true;
+					MyView.Next_Btn.Visible = !Conf.Settings.CommunicationDisabled;
 				}
 				else
 				{

@@ -293,7 +293,9 @@ namespace SirFire3.Controls.Communications.RX
 			switch (CurrPanelIdx)
 			{
 				case RXStartIdx:
-					MyView.Next_Btn.Visible = DevIF.IsConnected;
+					// The reads need the panel's answers: with communication disabled the
+					// Communicator's synthetic answers carry no data, so nothing is received.
+					MyView.Next_Btn.Visible = DevIF.IsConnected && !Conf.Settings.CommunicationDisabled;
 					MyView.Next_Btn.Text = Lang.Language.GetString("Next_Btn");
 					MyView.Prev_Btn.Visible = false;
 					MyView.Cancel_Btn.Visible = true;
@@ -343,7 +345,7 @@ namespace SirFire3.Controls.Communications.RX
 					// finished.
 					if (CurrPanelIdx != RXOutputIdx)
 					{
-						MyView.Next_Btn.Visible = true;
+						MyView.Next_Btn.Visible = !Conf.Settings.CommunicationDisabled;
 					}
 				}
 				else

@@ -420,7 +420,9 @@ namespace SirFire3.Controls.Communications.TX
                     View_TXConnectionStart.ConnectionStatus_Lbl.Text = Language.GetString("NotConnected");
                     View_TXConnectionStart.Connected_Panel.BackColor = Color.Red;
                     FAPLog.App("TX Next_Btn false 7");
-                    MyView.Next_Btn.Visible = false; //se non collegato, non visualizzo tasto "Next"
+                    // The label shows the device; Next follows the Communicator, which is connected
+                    // with communication disabled (the send then runs on its synthetic answers).
+                    MyView.Next_Btn.Visible = Communicator.IsConnected; //se non collegato, non visualizzo tasto "Next"
                 }
             }
         }
@@ -458,8 +460,10 @@ namespace SirFire3.Controls.Communications.TX
                 {
                 }
 
-                // The window is hidden, not disposed, which is why OnShown can show it again.
-                MyView.Hide();
+                // The window is closed, not disposed (it is shown modally), which is why OnShown can
+                // show it again. Hiding it ended the dialog under Mono but left the main window
+                // disabled.
+                MyView.Close();
                 Communicator.TransferFinished -= OnUploadFinished;
 
                 disposedValue = true;

@@ -5,7 +5,6 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
-using LibFAPComm.DataLink;
 using LibFAPComm.Physical;
 using SirFire3;
 using SirFire3.AppEngine;
@@ -253,42 +252,19 @@ namespace Tests
         }
 
         /// <summary>
-        /// The stand-in loops the 0xB1 pages back, so the info request would come back as its own
-        /// answer: the test plays the communicator, answering the request page with the info (code,
-        /// text over more than one page, 2 FCS bytes) in place of its echo.
+        /// The IP communicator answers the info request (code 0x04) with its message 0x05: the code,
+        /// the text over more than one page and 2 FCS bytes.
         /// </summary>
         [Fact]
         public void IPCommunicatorInfoIsReadThroughThePages()
         {
-            string info = "FW 1.02\nIP 192.168.1.50\nMAC 00:11:22:33:44:55\nGSM assente\nUptime 12345 s";
-            byte[] answer = new byte[] { 0x04 }.Concat(Encoding.ASCII.GetBytes(info)).Concat(new byte[] { 0, 0 }).ToArray();
-            object stream = PanelStream();
-            Queue<byte[]> pages = (Queue<byte[]>)Field(stream, "pages");
-            EventHandler<FAPFrameCMD> communicator = (s, frame) =>
-            {
-                byte[] raw = frame.Raw;
-                // [4] 0xB1, [5] source, [6] 0x84 write page, [7] page number, [8] request code 0x04
-                if (raw[4] == 0xB1 && raw[6] == 0x84 && raw[1] == 9 && raw[8] == 0x04)
-                {
-                    lock (Field(stream, "sync"))
-                    {
-                        pages.Clear();
-                        int n = (answer.Length + 54) / 55;
-                        for (int i = n - 1; i >= 0; i--)
-                            pages.Enqueue(new[] { (byte)i }.Concat(answer.Skip(i * 55).Take(55)).ToArray());
-                    }
-                }
-            };
-            com.DevIF.FrameToDevice += communicator;
-            try
+            string info = "FW 1.02\nIP 127.0.0.1\nMAC 00:11:22:33:44:55\nGSM assente\nUptime 12345 s";
+            byte[] answer = new byte[] { 0x05 }.Concat(Encoding.ASCII.GetBytes(info)).Concat(new byte[] { 0, 0 }).ToArray();
+            WithPanelHolding(new Dictionary<string, byte[]> { { "B1:05", answer } }, () =>
             {
                 Assert.True(com.Connect());
                 Assert.True(Run(com.IPInfoTaskStart));
-            }
-            finally
-            {
-                com.DevIF.FrameToDevice -= communicator;
-            }
+            });
             Assert.Equal(info.Split('\n'), com.GetComIPInfo());
         }
     }

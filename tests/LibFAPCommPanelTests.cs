@@ -99,12 +99,17 @@ namespace Tests
         }
 
         [Fact]
-        public void IPCommunicatorReturnsWhatWasSentAcrossPages()
+        public void IPCommunicatorAnswersADataRequestWithTheDataSentAcrossPages()
         {
-            byte[] sent = Enumerable.Range(0, 130).Select(i => (byte)(i * 7)).ToArray();   // 3 pages of up to 55 bytes
-
-            Assert.True(com.SendToIPCom(sent));
+            // A data indication (0x02), 3 pages of up to 55 bytes: the communicator responds 0x03.
+            byte[] sent = new byte[] { 0x02 }.Concat(Enumerable.Range(1, 129).Select(i => (byte)(i * 7))).ToArray();
             byte[] received;
+            Assert.True(com.SendToIPCom(sent));
+            Assert.True(com.ReceiveFromIPCom(out received));
+            Assert.Equal(new byte[] { 0x03 }, received);
+
+            // A data request (0x01) gets the data back.
+            Assert.True(com.SendToIPCom(new byte[] { 0x01 }));
             Assert.True(com.ReceiveFromIPCom(out received));
             Assert.Equal(sent, received);
         }

@@ -3,6 +3,7 @@
 // LibFAPComm only where the OS is not Windows.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using LibFAPComm.Command;
 
@@ -34,11 +35,32 @@ namespace LibFAPComm.Physical
         private readonly Dictionary<string, byte[]> memory = new Dictionary<string, byte[]>();
 
         /// <summary>
-        /// 0xB1 pages written and not read back yet, in the order written.
+        /// 0xB1 pages of the message being written, and the pages of the answer not read yet.
         /// </summary>
+        private readonly List<byte[]> written = new List<byte[]>();
+
         private readonly Queue<byte[]> pages = new Queue<byte[]>();
 
         private byte[] answer = new byte[65];
+
+        /// <summary>
+        /// The panel's own areas (its identity: 4C code, 4D lines, 4E firmware; its chronological log; the
+        /// IP communicator's messages, "B1:" and the code)
+        /// come from the text file named by STANDIN_PANEL, if any: a line per area, its key (read ID, ':',
+        /// request bytes) and its bytes, in hex ("4E: 00 00 19", "38:01-00-00 09 05 0F ...").
+        /// </summary>
+        public HidStream()
+        {
+            string file = Environment.GetEnvironmentVariable("STANDIN_PANEL");
+            if (string.IsNullOrEmpty(file))
+            {
+                return;
+            }
+            foreach (string[] area in File.ReadAllLines(file).Select(l => l.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)).Where(a => a.Length > 0))
+            {
+                memory[area[0]] = area.Skip(1).Select(b => Convert.ToByte(b, 16)).ToArray();
+            }
+        }
 
         /// <summary>
         /// buffer: [0] report ID, [1] length L, [2] address, [3] counter, [4] command ID, [5..L-1]
@@ -162,9 +184,11 @@ namespace LibFAPComm.Physical
 
         /// <summary>
         /// 0xB1, parameters [source, sub-command, ...]; every answer starts with the sub-command. The
-        /// status write 0x80 is read back by 0x81. The panel loops the modem back: the pages the PC
-        /// writes (0x84: page number, bytes; highest page first) are the pages it then reads (0x83:
-        /// pages still to come, bytes), in the same order.
+        /// status write 0x80 is read back by 0x81. The IP communicator keeps each message the PC writes
+        /// (0x84: page number, bytes; highest page first) under its code and answers a message of code c
+        /// with the one kept under c + 1, or with c + 1 alone: a data request (0x01) gets the data last
+        /// sent (0x02), a data indication gets its response (0x03). The PC reads the answer's pages with
+        /// 0x83 (pages still to come, bytes).
         /// </summary>
         private byte[] IPCommunicator(byte[] p)
         {
@@ -186,7 +210,25 @@ namespace LibFAPComm.Physical
                 case 0x83:
                     return new byte[] { 0x83 }.Concat(pages.Count > 0 ? pages.Dequeue() : new byte[1]).ToArray();
                 case 0x84:
-                    pages.Enqueue(p.Skip(2).ToArray());
+                    written.Add(p.Skip(2).ToArray());
+                    if (p[2] == 0)
+                    {
+                        // Page 0 ends a message (pages come highest first, each led by its number).
+                        byte[] message = written.AsEnumerable().Reverse().SelectMany(page => page.Skip(1)).ToArray();
+                        written.Clear();
+                        byte code = message[0];
+                        memory["B1:" + code.ToString("X2")] = message;
+                        byte[] reply;
+                        if (!memory.TryGetValue("B1:" + (code + 1).ToString("X2"), out reply))
+                        {
+                            reply = new byte[] { (byte)(code + 1) };
+                        }
+                        pages.Clear();
+                        for (int i = (reply.Length - 1) / 55; i >= 0; i--)
+                        {
+                            pages.Enqueue(new[] { (byte)i }.Concat(reply.Skip(i * 55).Take(55)).ToArray());
+                        }
+                    }
                     return new byte[] { 0x84, 0x01 };
                 default:
                     return null;

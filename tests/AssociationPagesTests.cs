@@ -157,8 +157,8 @@ namespace Tests
         {
             Type[] mouse = { typeof(object), typeof(MouseEventArgs) };
             object[] args = { cell, new MouseEventArgs(button, 1, 5, 5, 0) };
-            cell.GetType().GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null).Invoke(cell, args);
-            cell.GetType().GetMethod("OnClickRelease", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null).Invoke(cell, args);
+            typeof(Zone_Associazioni_UserControl).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null).Invoke(cell, args);
+            typeof(Zone_Associazioni_UserControl).GetMethod("OnClickRelease", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null).Invoke(cell, args);
         }
 
         static T Named<T>(Control root, string name) where T : Control

@@ -320,8 +320,8 @@ namespace Tests
             cell.LeftClick += (s, id) => clicks.Add(id);
             cell.RightClickRelease += (s, id) => clicks.Add(-id);
             Type[] mouse = { typeof(object), typeof(MouseEventArgs) };
-            MethodInfo down = typeof(Punti_Associazioni_UserControl).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null);
-            MethodInfo up = typeof(Punti_Associazioni_UserControl).GetMethod("OnClickRelease", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null);
+            MethodInfo down = typeof(Zone_Associazioni_UserControl).GetMethod("OnClick", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null);
+            MethodInfo up = typeof(Zone_Associazioni_UserControl).GetMethod("OnClickRelease", BindingFlags.NonPublic | BindingFlags.Instance, null, mouse, null);
 
             down.Invoke(cell, new object[] { cell, new MouseEventArgs(MouseButtons.Left, 1, 1, 1, 0) });
             up.Invoke(cell, new object[] { cell, new MouseEventArgs(MouseButtons.Right, 1, 1, 1, 0) });

@@ -14,6 +14,11 @@ namespace SirFire3.GUI.Panels
     {
 
         public int ID { get; protected set; }
+
+        /// <summary>
+        /// A cell that is not clickable raises no mouse events: the page blanks it.
+        /// </summary>
+        public bool Clickable { get; set; } = true;
        
         public event EventHandler<int> LeftClick;
         public event EventHandler<int> RightClick;
@@ -65,6 +70,9 @@ namespace SirFire3.GUI.Panels
         }
         private void OnClickRelease(object sender, MouseEventArgs e)
         {
+            if (!Clickable)
+                return;
+
             if (e.Button == MouseButtons.Left)
             {
                 if (LeftClickRelease != null)
@@ -82,6 +90,9 @@ namespace SirFire3.GUI.Panels
 
         private void OnMouseMove(object sender, MouseEventArgs e)
         {
+            if (!Clickable)
+                return;
+
             var _Obj = (Control)sender;
             // WinForms captures the mouse on the control where a button was pressed. Releasing the
             // capture lets later moves reach whichever cell is under the cursor, so a held button
@@ -111,6 +122,9 @@ namespace SirFire3.GUI.Panels
         }
         private void OnClick(object sender, MouseEventArgs e)
         {
+            if (!Clickable)
+                return;
+
             if (e.Button == MouseButtons.Left)
             {
                 if (LeftClick != null)

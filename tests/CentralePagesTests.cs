@@ -96,6 +96,29 @@ namespace Tests
             typeof(Control).GetMethod("OnLeave", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { EventArgs.Empty });
         }
 
+        /// <summary>
+        /// A key pressed in the box: true when the box keeps it out.
+        /// </summary>
+        static bool KeyKeptOut(Control c, Keys keys)
+        {
+            KeyEventArgs e = new KeyEventArgs(keys);
+            typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(c, new object[] { e });
+            return e.SuppressKeyPress;
+        }
+
+        [Fact]
+        public void Generale_NumberBox_TakesDigitsAndCtrlCopyPaste_NotModifiersOrLetters()
+        {
+            Panel_Centrale_Generale view = Page<Panel_Centrale_Generale>("Control_Centrale_Generale", out _);
+            Control box = view.CentraleGenerale_Pwd01_TB;
+            // Under Mono a key's value carries its modifier bits (Ctrl+A = 131137).
+            Assert.True(KeyKeptOut(box, Keys.ShiftKey | Keys.Shift));
+            Assert.True(KeyKeptOut(box, Keys.A | Keys.Control));
+            Assert.True(KeyKeptOut(box, Keys.C));
+            Assert.False(KeyKeptOut(box, Keys.C | Keys.Control));
+            Assert.False(KeyKeptOut(box, Keys.D7));
+        }
+
         [Fact]
         public void Generale_IPCommunicatorLocksLTE_AndIsSavedAndShownAgain()
         {

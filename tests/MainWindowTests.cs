@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using LibFAPCrypt;
@@ -9,6 +10,7 @@ using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.Conf;
 using SirFire3.Controls;
+using SirFire3.Controls.Panels;
 using SirFire3.GUI;
 using Xunit;
 
@@ -62,6 +64,44 @@ namespace Tests
                 File.Delete(file);
             }
             // The window's handlers of the models' static events stay attached: detach them for the other tests.
+            typeof(FAPDataModel).GetField("DataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(ChronoDataModel).GetField("ChronoDataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Control_FAPConfigParam).GetField("Dirty", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        [Fact]
+        public void NewProjectOfAFAP544_HasItsFourLinesPresent()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            Settings.Debug = true;
+            // Only this window's Lines page is to hear the model chosen.
+            FieldInfo modelChanged = typeof(Control_Configurazione).GetField("CentralModelChanged", BindingFlags.NonPublic | BindingFlags.Static);
+            modelChanged.SetValue(null, null);
+            using (MainWindow window = new MainWindow())
+            using (Control_MainWindow main = new Control_MainWindow(window))
+            {
+                // The user fills File > New's dialog.
+                Timer user = new Timer { Interval = 100 };
+                user.Tick += (s, e) =>
+                {
+                    MainWindow_FileNew dialog = Application.OpenForms.OfType<MainWindow_FileNew>().FirstOrDefault();
+                    if (dialog != null)
+                    {
+                        user.Stop();
+                        dialog.FileName.Text = "Impianto";
+                        dialog.CentralModel_CB.SelectedItem = Configurazione.GetModelName(Centrale.Model_e.FAP544);
+                        dialog.CentralRev_CB.SelectedItem = "FW Ver. 25";
+                        Click(dialog.OK_Btn);
+                    }
+                };
+                user.Start();
+                typeof(MainWindow).GetMethod("MenuFile_Nuovo_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { null, EventArgs.Empty });
+                user.Stop();
+
+                Assert.Equal(Centrale.Model_e.FAP544, FAPDataModel.GetInstance().Configurazione.Data.Model);
+                Assert.Equal(4, FAPDataModel.GetInstance().Linee.Linee_Number);
+            }
+            modelChanged.SetValue(null, null);
             typeof(FAPDataModel).GetField("DataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(ChronoDataModel).GetField("ChronoDataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(Control_FAPConfigParam).GetField("Dirty", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

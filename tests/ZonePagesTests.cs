@@ -309,6 +309,22 @@ namespace Tests
         }
 
         [Fact]
+        public void GrpZone_EditedFromAZoneMenu_IsKeptBySave()
+        {
+            Page<Panel_GrpZone>("Control_GrpZone", out Control_FAPConfigParam page);
+            Page<Panel_Zone>("Control_Zone", out _);
+            // The menu's dialog, given number 4, shows that group on the zone-group page too.
+            Control_GrpZone.Select(3);
+            GrpZone edit = new GrpZone_01Antincendio(4) { Modo = GrpZone.Modo_e.MultiploConsenso, Descrizione = "ZG Quattro", Escluso = true };
+            Control_Zone.SetGrpZone(0, edit);
+            page.StoreParams();
+
+            GrpZone saved = FAPDataModel.GetInstance().GrpZone.GrpZone[3];
+            Assert.Equal("ZG Quattro", saved.Descrizione);
+            Assert.True(saved.Escluso);
+        }
+
+        [Fact]
         public void Linee_PresentExcludedOpen_IsSavedShownAgainAndSent()
         {
             // The line module names, which the main window fills once at start.

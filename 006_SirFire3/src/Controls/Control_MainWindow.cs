@@ -1251,6 +1251,9 @@ namespace SirFire3.Controls
                     cbk();
                 }
 
+                // (SFF-42) Le linee presenti seguono il modello di centrale.
+                Controls.Panels.Control_Configurazione.SetCentralModel(this, model);
+
                 // Se asegura que en la voce 01 esta siempre aggiornata.
                 string Strings_data = Lang.Language.GetString("Language_Data");
                 FAPDataModel.GetInstance().Centrale.ComGsmLTE.Nomine.DateVersion = VocalCONST.VerData;

@@ -31,10 +31,10 @@ namespace SirFire3.GUI
         {
             if (e.KeyCode != Keys.Back && e.KeyCode != Keys.Delete &&
                 e.KeyCode != Keys.Left && e.KeyCode != Keys.Right &&
-                e.KeyCode != Keys.C && e.KeyCode != Keys.V &&
-                e.KeyCode != Keys.Z && e.KeyCode != Keys.X &&
+                !(e.Control && (e.KeyCode == Keys.C || e.KeyCode == Keys.V ||
+                e.KeyCode == Keys.Z || e.KeyCode == Keys.X)) &&
                 (e.KeyCode < Keys.NumPad0 || e.KeyCode > Keys.NumPad9) &&
-                !char.IsDigit(Convert.ToChar(e.KeyValue)))
+                !char.IsDigit(Convert.ToChar((int)e.KeyCode)))
             {
                 // SuppressKeyPress keeps the character out of the box. Pasted text is not filtered
                 // here, so LostFocus checks it again.

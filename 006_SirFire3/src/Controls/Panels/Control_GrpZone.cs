@@ -318,6 +318,12 @@ namespace SirFire3.Controls.Panels
 			}
 			MyGrpZone[num] = (GrpZone)G.ShallowCopy();
 			grpZone.GrpZone[num] = (GrpZone)G.ShallowCopy();
+			// The selection view is read back by StoreParams: it must show the saved group.
+			if (num == SelectedGrpZone_IDX)
+			{
+				ControlGrpZoneSelection.SetGrpZoneType(G.Tipo);
+				ControlGrpZoneSelection.ShowGrpZone(MyGrpZone[num]);
+			}
 		}
 
 		/// <summary>

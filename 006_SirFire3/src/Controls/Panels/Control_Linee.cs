@@ -61,6 +61,9 @@ namespace SirFire3.Controls.Panels
             for (int id = 0; id < 16; id++)
                 Linee[id] = new Linea(id + 1);
 
+            /* (SFF-42) Event Cattura dal tipo di centrale */
+            Control_Configurazione.CentralModelChanged += OnCentralModelChanged;
+
             /* Abilitazione Dati/Descrizione in funzione di attiva */
             MyView.Line_Excluded_CheckedChanged += OnLine_Excluded_CheckedChanged;
             MyView.Line_Active_CheckedChanged += OnLine_Active_CheckedChanged;

@@ -168,8 +168,8 @@ namespace SirFire3.GUI.Panels
 
             this.AutoScaleDimensions = new System.Drawing.SizeF(8F, 16F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.Controls.Add(this.Tables_Panel);
             this.Controls.Add(this.ShowTables_Btn);
+            this.Controls.Add(this.Tables_Panel);
             this.Margin = new System.Windows.Forms.Padding(4);
             this.Name = "Panel_Associazioni_Punti_Zone_Reports";
             this.Size = new System.Drawing.Size(1317, 822);

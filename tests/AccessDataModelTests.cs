@@ -332,10 +332,11 @@ namespace Tests
         }
 
         [Fact]
-        public void MellaRioRefusesAFileOfANewerVersion()
+        public void MellaRioRefusesANewerVersionOutside320To329()
         {
             MellaRio.FAPDataModel read = new MellaRio.FAPDataModel();
-            Assert.Equal(-1, read.Read(Edited("\"DataModelVersion\": 109", "\"DataModelVersion\": 325"), ref read));
+            Assert.Equal(0, read.Read(Edited("\"DataModelVersion\": 109", "\"DataModelVersion\": 325"), ref read));
+            Assert.Equal(-1, read.Read(Edited("\"DataModelVersion\": 109", "\"DataModelVersion\": 330"), ref read));
         }
 
         [Fact]

@@ -165,12 +165,13 @@ namespace Tests
             string folder = AccessDataModelTestDb.NewFolder();
             try
             {
-                // A project as SirFire3 saves it (File > Save).
+                // A project as SirFire3 saves it (File > Save): the configuration's description,
+                // author and date are left null, the plant's description is the central unit's.
                 FAPDataModel.New();
                 FAPDataModel m = FAPDataModel.GetInstance();
-                m.Configurazione.Data.Descrizione = "Ospedale";
-                m.Configurazione.Data.Data = "2024-05-06 10:30";
                 m.Configurazione.Data.Brand = Centrale.Brand_e.MIBEZA;
+                m.Centrale.Generale.Descrizione = "Ospedale";
+                m.Centrale.Generale.Indirizzo = 7;
                 m.Linee.SetLineNumber(2);
                 m.Centrale.Generale.NumeroLinee = 2;
                 Punto_03ModuloUscita mu = new Punto_03ModuloUscita(2) { Linea = 0, Descrizione = "Sirena", TempoHoldOff = 7 };
@@ -212,8 +213,9 @@ namespace Tests
                 ws.Close();
                 Projects p = Assert.Single(ws.Root);
                 Assert.Equal("Ospedale" + CONST.outputFileExtension, p.Folder);
-                Assert.Equal("Ospedale", Assert.Single(p.Configurations).Description);
-                Centrali centr = Assert.Single(p.Configurations[0].Centrale);
+                Centrali centr = Assert.Single(Assert.Single(p.Configurations).Centrale);
+                Assert.Equal("Ospedale", centr.NomeImpianto);
+                Assert.Equal(7, centr.Address);
                 Assert.Equal(2, centr.MAX_LINEE);
                 Assert.Equal(16, centr.Linee.Count);
                 Assert.True(centr.Linee[1].Presente);

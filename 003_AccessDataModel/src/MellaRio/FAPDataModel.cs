@@ -205,10 +205,14 @@ namespace MellaRio
                             SerializationBinder = binder
                         });
 
-                        // Newer versions are refused, as SirFire3 does; older ones are accepted.
+                        // Newer versions are refused except the 320 to 329 range; older ones are
+                        // accepted.
                         if(model.DataModelVersion > MyDataModelVersion)
                         {
-                            Err = true;
+                            if((model.DataModelVersion < 320)||(model.DataModelVersion > 329))
+                            {
+                                Err = true;
+                            }
                         }
 
                         // After loading, the model always reports this library's version, so the

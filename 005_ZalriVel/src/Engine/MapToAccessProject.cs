@@ -41,9 +41,9 @@ namespace ZalriVel.Engine{
             }else{
                 item.Folder = name;
             }
-            // An empty saved date falls back to the current time; a non-empty one must parse with
-            // DateTime.Parse under the current culture, or this throws.
-            if (sourceProject.Configurazione.Data.Data.Length == 0) {
+            // An empty or missing saved date falls back to the current time; a given one must parse
+            // with DateTime.Parse under the current culture, or this throws.
+            if (string.IsNullOrEmpty(sourceProject.Configurazione.Data.Data)) {
                 item.Date = DateTime.Now;
             } else{
                 item.Date = DateTime.Parse(sourceProject.Configurazione.Data.Data);
@@ -59,7 +59,7 @@ namespace ZalriVel.Engine{
             Configurations item = new Configurations();
             item.ID_Projects = ws.DbAccessContext.Root[0].ID;
             item.Creatore = sourceProject.Configurazione.Data.Autore;
-            if(sourceProject.Configurazione.Data.Data.Length == 0){
+            if(string.IsNullOrEmpty(sourceProject.Configurazione.Data.Data)){
                 item.Data = DateTime.Now.ToString();
             }else{
                 item.Data = sourceProject.Configurazione.Data.Data;
@@ -76,7 +76,7 @@ namespace ZalriVel.Engine{
             // Reads the first configuration of the first project, so MapConfigurationDataModel
             // must already have run.
             item.ID_Configurations = ws.DbAccessContext.Root[0].Configurations[0].ID;
-            if(sourceProject.Configurazione.Data.Data.Length == 0){
+            if(string.IsNullOrEmpty(sourceProject.Configurazione.Data.Data)){
                 item.CR_TimeStamp = DateTime.Now.ToString();
             }else{
                 item.CR_TimeStamp = sourceProject.Configurazione.Data.Data;

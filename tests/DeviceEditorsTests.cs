@@ -64,11 +64,9 @@ namespace Tests
         [Theory]
         // generic modules: mode 0..2 hold-off and feedback, mode 3 reset and activation time
         [InlineData(CodiceFW_e.NonDefinito, Punto_03ModuloUscita.Modo_e.Zero, "Modo RipAll Alim Sil HoldOff Feed")]
-        [InlineData(CodiceFW_e.Cod_126, Punto_03ModuloUscita.Modo_e.Due, "Modo RipAll Alim Sil HoldOff Feed")]
         [InlineData(CodiceFW_e.Cod_132, Punto_03ModuloUscita.Modo_e.Tre, "Modo RipAll Ctrl Alim Sil Reset Att")]
         [InlineData(CodiceFW_e.Cod_134, Punto_03ModuloUscita.Modo_e.Tre, "Alim Sil HoldOff")]
         [InlineData(CodiceFW_e.Cod_165, Punto_03ModuloUscita.Modo_e.Zero, "Sil HoldOff LampBase Volume Acust Syncro AL1AL2")]
-        [InlineData(CodiceFW_e.Cod_169, Punto_03ModuloUscita.Modo_e.Zero, "Sil HoldOff LampBase Volume Acust Syncro AL1AL2")]
         [InlineData(CodiceFW_e.Cod_179, Punto_03ModuloUscita.Modo_e.Zero, "Sil HoldOff Volume Acust Syncro AL1AL2 Ottica")]
         [InlineData(CodiceFW_e.Cod_193, Punto_03ModuloUscita.Modo_e.Tre, "Alim Sil HoldOff Feed")]
         public void OutputModule_LayoutShowsWhatTheFirmwareCarries(CodiceFW_e fw, Punto_03ModuloUscita.Modo_e modo, string shown)

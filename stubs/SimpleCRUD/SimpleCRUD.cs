@@ -1,4 +1,4 @@
-// Stand-in for Dapper.SimpleCRUD, which is not served here: only the two things 003 uses, the Key
+// Stand-in for Dapper.SimpleCRUD, not available as a package: only the two things 003 uses, the Key
 // attribute and GetList<T>, built on Dapper. Compiled into AccessDataModel.
 using System;
 using System.Collections.Generic;

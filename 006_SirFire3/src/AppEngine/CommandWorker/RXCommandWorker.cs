@@ -2236,7 +2236,8 @@ namespace SirFire3.AppEngine.CommandWorker
                         for (int i = 0; i < (50 - 1); i += 2)
                         {
                             // Zone numbers here are little-endian 16-bit values. Values of
-                            // CONST_NZONE or above, such as an unused 0xFFFF slot, are skipped.
+                            // Data_Zone.Zone_NumberMax or above, such as an unused 0xFFFF slot, are
+                            // skipped.
                             UInt16 ID_zona = Utils.LittleEndianToShort(ans.data[i], ans.data[i + 1]);
                             if (ID_zona >= 0 && ID_zona < Data_Zone.Zone_NumberMax)
                             {
@@ -2393,7 +2394,7 @@ namespace SirFire3.AppEngine.CommandWorker
         /// <summary>
         /// Collects the output modules that have Zona_IDX in their zone list. The scan goes line by
         /// line and point by point, and the timing handlers rely on that order to match answer
-        /// slots to modules. An index of CONST_NZONE or above gives an empty list.
+        /// slots to modules. An index of Data_Zone.Zone_NumberMax or above gives an empty list.
         /// </summary>
         private List<Punto_03ModuloUscita> GetModuliUscita(int Zona_IDX)
         {

@@ -422,7 +422,7 @@ namespace SirFire3.Controls.Communications.TX
                     FAPLog.App("TX Next_Btn false 7");
                     // The label shows the device; Next follows the Communicator, which is connected
                     // with communication disabled (the send then runs on its synthetic answers).
-                    MyView.Next_Btn.Visible = Communicator.IsConnected; //se non collegato, non visualizzo tasto "Next"
+                    MyView.Next_Btn.Visible = Communicator.IsConnected;
                 }
             }
         }

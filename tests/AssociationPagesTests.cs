@@ -264,6 +264,27 @@ namespace Tests
             Assert.Equal(new byte[] { 11, 0, 0, 0, 9, 0xFF }, muZone[5 * 11].Params.Take(6));
         }
 
+        /// <summary>
+        /// Under Mono a press that selects a cell re-creates the cell's window (its border changes),
+        /// and a release already sent to the old window is lost: the window created again lets go
+        /// of the buttons X no longer holds, so a later move assigns nothing.
+        /// </summary>
+        [Fact]
+        public void ACellSelectedByARightClick_LeavesNoButtonHeld()
+        {
+            Panel_Associazioni_Punti_Zone view = Page<Panel_Associazioni_Punti_Zone>("Control_Associazioni_Punti_Zone", out Control_FAPConfigParam page);
+            Punti_Associazioni_UserControl[] cells = Cells<Punti_Associazioni_UserControl>(page, "Punto_UC");
+            using (Form form = new Form())
+            {
+                form.Controls.Add(view);
+                form.Show();
+                // The press as Mono records it; its release goes to the window the selection replaces.
+                typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11").GetField("MouseState", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, MouseButtons.Right);
+                Press(cells[4], MouseButtons.Right);
+                Assert.Equal(MouseButtons.None, Control.MouseButtons);
+            }
+        }
+
         [Fact]
         public void DevicesIntoAPointGroup_AreShownSavedListedAndSent()
         {

@@ -6,7 +6,6 @@ using SirFire3.Theme;
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Reflection;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
 
@@ -376,10 +375,6 @@ namespace SirFire3.GUI
 
         private void MenuStrip_MouseDown(object sender, MouseEventArgs e)
         {
-            // Mono (X11) misses the release of a right click on a grid cell, whose window it
-            // re-creates when the selection changes the cell's border; it then holds that button
-            // down, and a menu item takes no click. On the menu bar only the left one counts.
-            typeof(Control).Assembly.GetType("System.Windows.Forms.XplatUIX11")?.GetField("MouseState", BindingFlags.NonPublic | BindingFlags.Static)?.SetValue(null, e.Button & MouseButtons.Left);
             if (e.Button == MouseButtons.Left)
             {
                 // Windows treats a left press on the menu strip as a press on the title bar, so

@@ -44,6 +44,7 @@ namespace SirFire3.Controls.Panels
             
             MyPanel.MouseDown += OnGrpPunti_UserControl_MouseDown;
             MyLabel.MouseDown += OnGrpPunti_UserControl_MouseDown;
+            MyPanel.HandleCreated += GUI.Controls.MonoMouseState.Resync;
         }
 
 

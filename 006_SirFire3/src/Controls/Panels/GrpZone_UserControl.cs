@@ -61,6 +61,7 @@ namespace SirFire3.Controls.Panels
 
             this.MyPanel.MouseDown += OnGrpZone_UserControl_MouseDown;
             this.MyLabel.MouseDown += OnGrpZone_UserControl_MouseDown;
+            this.MyPanel.HandleCreated += GUI.Controls.MonoMouseState.Resync;
         }
 
         public void SetType(GrpZone.Tipo_e t, bool HasAssociated, bool IsExcluded)

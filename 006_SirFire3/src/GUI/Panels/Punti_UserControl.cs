@@ -52,6 +52,7 @@ namespace SirFire3.GUI.Panels
             // control's own MouseDown event with this control as the sender.
             this.MyPanel.MouseDown += this.OnPunti_UserControl_MouseDown;
             this.MyLabel.MouseDown += this.OnPunti_UserControl_MouseDown;
+            this.MyPanel.HandleCreated += GUI.Controls.MonoMouseState.Resync;
         }
 
         public void Set(Punto p)

@@ -67,6 +67,7 @@ namespace SirFire3.GUI.Panels
 
             MyLabel.MouseUp += OnClickRelease;
             MyPanel.MouseUp += OnClickRelease;
+            MyPanel.HandleCreated += GUI.Controls.MonoMouseState.Resync;
         }
         private void OnClickRelease(object sender, MouseEventArgs e)
         {

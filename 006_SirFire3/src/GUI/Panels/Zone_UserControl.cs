@@ -44,6 +44,7 @@ namespace SirFire3.GUI.Panels
             tip.SetToolTip(MyLabel, ZonaTipoType.GetName(MyType));
             MyPanel.MouseDown += OnZone_UserControl_MouseDown;
             MyLabel.MouseDown += OnZone_UserControl_MouseDown;
+            MyPanel.HandleCreated += GUI.Controls.MonoMouseState.Resync;
         }
 
         public void SetType(Zona.Tipo_e t, bool HasAssociated, bool IsExcluded,bool haveSlave)

@@ -119,6 +119,26 @@ namespace Tests
             Assert.False(KeyKeptOut(box, Keys.D7));
         }
 
+        /// <summary>
+        /// Under Mono a click just right of a spinner's text can leave its caret past the text; the
+        /// next key then threw inside Mono's text box and the program ended.
+        /// </summary>
+        [Fact]
+        public void Generale_Spinner_ClickRightOfItsTextThenAKey_EditsIt()
+        {
+            Panel_Centrale_Generale view = Page<Panel_Centrale_Generale>("Control_Centrale_Generale", out _);
+            using (Form form = new Form())
+            {
+                form.Controls.Add(view);
+                form.Show();
+                TextBox box = (TextBox)view.CentraleGenerale_Indirizzo_NUD.Controls[1];
+                // Left press and release 12 px into the "0", then the key 7, as the window sends them.
+                foreach (int[] msg in new[] { new[] { 0x201, 1 }, new[] { 0x202, 0 }, new[] { 0x102, '7' } })
+                    typeof(Control).GetMethod("WndProc", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(box, new object[] { Message.Create(box.Handle, msg[0], (IntPtr)msg[1], (IntPtr)((box.Height / 2 << 16) | 12)) });
+                Assert.Equal("07", box.Text);
+            }
+        }
+
         [Fact]
         public void Generale_IPCommunicatorLocksLTE_AndIsSavedAndShownAgain()
         {

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 
 namespace SirFire3.GUI.Controls
@@ -8,6 +9,10 @@ namespace SirFire3.GUI.Controls
         public NumericUpDownNoScrollWheel() : base()
         {
             MouseWheel += OnScrollWheel;
+            // Mono can leave the caret of the inner text box past its text after a click just
+            // right of it, and the next key then throws: the caret goes back to the text's end.
+            foreach (TextBox box in Controls.OfType<TextBox>())
+                box.MouseUp += (sender, e) => { if (box.SelectionStart > box.TextLength) box.SelectionStart = box.TextLength; };
         }
 
         /// <summary>

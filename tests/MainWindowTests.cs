@@ -130,6 +130,54 @@ namespace Tests
             File.Delete(file);
         }
 
+        /// <summary>
+        /// The delays dialog as MainWindow opens it (Help > About with Ctrl+Shift): the user reads
+        /// the last value beside its label, edits it and closes the dialog with the button given.
+        /// </summary>
+        static decimal EditDelays(decimal value, Func<SettingDelayWindow, Button> button)
+        {
+            decimal shown = -1;
+            bool fits = false;
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                SettingDelayWindow dialog = Application.OpenForms.OfType<SettingDelayWindow>().FirstOrDefault();
+                if (dialog != null)
+                {
+                    user.Stop();
+                    shown = dialog.DelayRX_Rev20_NUD.Value;
+                    fits = new[] { dialog.DelayTX_Rev14_Lbl, dialog.DelayRX_Rev14_Lbl, dialog.DelayTX_Rev20_Lbl, dialog.DelayRX_Rev20_Lbl }
+                        .All(label => label.Right <= dialog.DelayRX_Rev20_NUD.Left);
+                    dialog.DelayRX_Rev20_NUD.Value = value;
+                    Click(button(dialog));
+                }
+            };
+            user.Start();
+            new SettingDelayWindow().ShowDialog();
+            user.Stop();
+            Assert.True(fits, "the labels run into the values");
+            return shown;
+        }
+
+        [Fact]
+        public void DelaysDialog_ShowsTheSettings_OKStoresAnEdit_CancelLeavesIt()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            int saved = Settings.DelayRX_Rev20;
+            try
+            {
+                Settings.DelayRX_Rev20 = 450;
+                Assert.Equal(450, EditDelays(460, d => d.OK_Btn));
+                Assert.Equal(460, Settings.DelayRX_Rev20);
+                Assert.Equal(460, EditDelays(470, d => d.Cancel_Btn));
+                Assert.Equal(460, Settings.DelayRX_Rev20);
+            }
+            finally
+            {
+                Settings.DelayRX_Rev20 = saved;
+            }
+        }
+
         [Fact]
         public void PasswordIsSetFirstThenCheckedThenChanged()
         {

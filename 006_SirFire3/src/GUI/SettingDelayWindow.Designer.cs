@@ -38,7 +38,7 @@ namespace SirFire3.GUI
             // 
             // DelayTX_Rev14_NUD
             // 
-            this.DelayTX_Rev14_NUD.Location = new System.Drawing.Point(220, 12);
+            this.DelayTX_Rev14_NUD.Location = new System.Drawing.Point(310, 12);
             this.DelayTX_Rev14_NUD.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.DelayTX_Rev14_NUD.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.DelayTX_Rev14_NUD.Name = "DelayTX_Rev14_NUD";
@@ -54,7 +54,7 @@ namespace SirFire3.GUI
             // 
             // DelayRX_Rev14_NUD
             // 
-            this.DelayRX_Rev14_NUD.Location = new System.Drawing.Point(220, 48);
+            this.DelayRX_Rev14_NUD.Location = new System.Drawing.Point(310, 48);
             this.DelayRX_Rev14_NUD.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.DelayRX_Rev14_NUD.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.DelayRX_Rev14_NUD.Name = "DelayRX_Rev14_NUD";
@@ -70,7 +70,7 @@ namespace SirFire3.GUI
             // 
             // DelayTX_Rev20_NUD
             // 
-            this.DelayTX_Rev20_NUD.Location = new System.Drawing.Point(220, 84);
+            this.DelayTX_Rev20_NUD.Location = new System.Drawing.Point(310, 84);
             this.DelayTX_Rev20_NUD.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.DelayTX_Rev20_NUD.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.DelayTX_Rev20_NUD.Name = "DelayTX_Rev20_NUD";
@@ -86,7 +86,7 @@ namespace SirFire3.GUI
             // 
             // DelayRX_Rev20_NUD
             // 
-            this.DelayRX_Rev20_NUD.Location = new System.Drawing.Point(220, 120);
+            this.DelayRX_Rev20_NUD.Location = new System.Drawing.Point(310, 120);
             this.DelayRX_Rev20_NUD.Maximum = new decimal(new int[] { 10000, 0, 0, 0 });
             this.DelayRX_Rev20_NUD.Minimum = new decimal(new int[] { 0, 0, 0, 0 });
             this.DelayRX_Rev20_NUD.Name = "DelayRX_Rev20_NUD";
@@ -96,7 +96,7 @@ namespace SirFire3.GUI
             // OK_Btn
             // 
             this.OK_Btn.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.OK_Btn.Location = new System.Drawing.Point(134, 160);
+            this.OK_Btn.Location = new System.Drawing.Point(224, 160);
             this.OK_Btn.Name = "OK_Btn";
             this.OK_Btn.Size = new System.Drawing.Size(100, 32);
             this.OK_Btn.TabIndex = 4;
@@ -105,7 +105,7 @@ namespace SirFire3.GUI
             // Cancel_Btn
             // 
             this.Cancel_Btn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.Cancel_Btn.Location = new System.Drawing.Point(240, 160);
+            this.Cancel_Btn.Location = new System.Drawing.Point(330, 160);
             this.Cancel_Btn.Name = "Cancel_Btn";
             this.Cancel_Btn.Size = new System.Drawing.Size(100, 32);
             this.Cancel_Btn.TabIndex = 5;
@@ -115,7 +115,7 @@ namespace SirFire3.GUI
             // 
             this.AcceptButton = this.OK_Btn;
             this.CancelButton = this.Cancel_Btn;
-            this.ClientSize = new System.Drawing.Size(352, 204);
+            this.ClientSize = new System.Drawing.Size(442, 204);
             this.Controls.Add(this.DelayTX_Rev14_Lbl);
             this.Controls.Add(this.DelayTX_Rev14_NUD);
             this.Controls.Add(this.DelayRX_Rev14_Lbl);

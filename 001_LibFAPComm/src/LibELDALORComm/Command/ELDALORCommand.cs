@@ -221,9 +221,9 @@ namespace LibFAPComm.Command
                             Array.Copy(Params, tmp, Params.Length);
                             if ((b.Length + pos) > Params.Length)
                             {
-                                // The new size is Params.Length + b.Length + pos - 2. For example,
-                                // 10 params, 4 bytes at pos 8 give 20, not the 12 the data needs.
-                                Array.Resize(ref tmp, Params.Length-1+b.Length + pos-1 );
+                                // The new size is b.Length + pos. For example, 10 params, 4 bytes
+                                // at pos 8 give 12.
+                                Array.Resize(ref tmp, b.Length + pos);
                             }
                             Array.Copy(b, 0, tmp, pos, b.Length);
                             Params = new byte[tmp.Length];
@@ -365,18 +365,18 @@ namespace LibFAPComm.Command
 
         public byte[] GetParams()
         {
-            // Returns the full payload, including the leading ID byte, not just Params.
-            return this.Payload;
+            // Returns only Params, without the leading ID byte.
+            return this.Params;
         }
 
         public void SetPayload(byte[] Payload)
         {
-            // Payload[0] becomes the ID. The remaining bytes are written into the copy that the
-            // Payload getter builds, so Params do not change.
+            // Payload[0] becomes the ID. The remaining bytes become the new Params.
             ID = Payload[0];
+            this.Params = new byte[Payload.Length - 1];
             for (int ii = 1; ii < Payload.Length; ii++)
             {
-                this.Payload[ii] = Payload[ii];
+                this.Params[ii - 1] = Payload[ii];
             }
         }
 

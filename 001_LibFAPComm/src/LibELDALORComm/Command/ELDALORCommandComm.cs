@@ -44,6 +44,11 @@ namespace LibFAPComm.Command
         /// Did whe receive the answer on timeout?
         /// </summary>
         private bool IsTimeout;
+
+        /// <summary>
+        /// Is a caller waiting for the answer to MyCmd?
+        /// </summary>
+        private bool IsPending;
         #endregion
 
         #region Device Events
@@ -162,11 +167,13 @@ namespace LibFAPComm.Command
             Mtx2.WaitOne();
             MyCmd = cmd;
             IsTimeout = false;
+            IsPending = true;
             Mtx2.ReleaseMutex();
 
             if (SendCommand(MyCmd))
             {
-                // Blocks until OnSendCommandGetAnswer or OnFrameTimeout releases the semaphore.
+                // Blocks until OnSendCommandGetAnswer, OnFrameTimeout or Abort releases the
+                // semaphore.
                 // There is no timeout of its own here.
                 Sem.WaitOne();
 
@@ -232,6 +239,9 @@ namespace LibFAPComm.Command
             }
             else
             {
+                Mtx2.WaitOne();
+                IsPending = false;
+                Mtx2.ReleaseMutex();
                 res = false;
             }
 
@@ -239,20 +249,29 @@ namespace LibFAPComm.Command
         }
 
         /// <summary>
-        /// Swaps in a new semaphore. A thread already blocked in Sem.WaitOne keeps waiting on the
-        /// disposed handle.
+        /// Wakes a thread blocked in Sem.WaitOne as on a timeout; otherwise swaps in a new
+        /// semaphore.
         /// </summary>
         public void Abort()
         {
             Mtx2.WaitOne();
-            try
+            if (IsPending)
             {
-                Sem.Dispose();
-                Sem = new Semaphore(0, 1);
+                IsTimeout = true;
+                IsPending = false;
+                Sem.Release();
             }
-            catch
+            else
             {
+                try
+                {
+                    Sem.Dispose();
+                    Sem = new Semaphore(0, 1);
+                }
+                catch
+                {
 
+                }
             }
             Mtx2.ReleaseMutex();
         }
@@ -280,10 +299,14 @@ namespace LibFAPComm.Command
         private void GotAnswer(FAPCommand cmd, FAPCommandAnswerData ansData)
         {
             Mtx2.WaitOne();
-            this.eldalorCommandAnswerData = ansData;
+            if (IsPending)
+            {
+                this.eldalorCommandAnswerData = ansData;
+                IsPending = false;
+                // Released once per pending call; the waiting thread takes Mtx2 after it is freed to read the answer.
+                Sem.Release();
+            }
             Mtx2.ReleaseMutex();
-            // Released outside Mtx2 so the waiting thread can take Mtx2 to read the answer.
-            Sem.Release();
         }
 
         private void OnSendCommandGetAnswer(Object sender, FAPFrameANS rxFrame)
@@ -365,11 +388,15 @@ namespace LibFAPComm.Command
         protected virtual void OnFrameTimeout(Object sender, FAPFrameCMD cmd)
         {
             Mtx2.WaitOne();
-            // The flag is set before the semaphore is released, so the woken caller sees the
-            // timeout.
-            IsTimeout = true;
+            if (IsPending)
+            {
+                // The flag is set before the semaphore is released, so the woken caller sees the
+                // timeout.
+                IsTimeout = true;
+                IsPending = false;
+                Sem.Release();
+            }
             Mtx2.ReleaseMutex();
-            Sem.Release();
 
             if (AnswerTimeout != null)
             {

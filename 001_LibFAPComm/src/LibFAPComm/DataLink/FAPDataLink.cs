@@ -26,8 +26,8 @@ namespace LibFAPComm.DataLink
         public event EventHandler WOKReceived;
 
         /// <summary>
-        /// Used as the retry limit for corrupted answers, the semaphore's maximum count, the sleep
-        /// in ms after a failed write, and the default guard interval in ms.
+        /// Used as the retry limit for corrupted answers, the sleep in ms after a failed write, and
+        /// the default guard interval in ms.
         /// </summary>
         public const int Retry_MAX = 100;
 
@@ -77,9 +77,9 @@ namespace LibFAPComm.DataLink
             this.txFrame.SetAddress(this.Address);
             this.rxFrame.SetAddress(this.Address);
 
-            // Counts queued commands. The maximum is Retry_MAX, so Release throws if more than 100
-            // wake-ups are pending.
-            this.txSemaphore = new Semaphore(0, FAPDataLink.Retry_MAX);
+            // Counts queued commands. The maximum is int.MaxValue, so a long queue does not make
+            // Release throw.
+            this.txSemaphore = new Semaphore(0, int.MaxValue);
             txThread = new Thread(FrameSender);
             txThreadRun = true;
 
@@ -203,13 +203,20 @@ namespace LibFAPComm.DataLink
             while (true)
             {
                 txSemaphore.WaitOne();
-                if (txCMDQueue.Count > 0)
+                mtx.WaitOne();
+                LinkedListNode<FAPFrameCMD> txNode = txCMDQueue.First;
+                mtx.ReleaseMutex();
+                if (txNode != null)
                 {
                     mtx.WaitOne();
                         FAPFrameCMD tmp;
                         // Peeks at the head instead of removing it, so a failed write can retry
                         // the same command.
-                        tmp = txCMDQueue.First.Value;
+                        tmp = txNode.Value;
+                        // A new command carries on the counter where the frame sent before it left
+                        // it; a resend is txFrame itself and keeps its own.
+                        if (tmp != txFrame)
+                            tmp.SetCounter(txFrame.GetCounter());
                         txFrame = tmp;
                     mtx.ReleaseMutex();
 
@@ -221,8 +228,11 @@ namespace LibFAPComm.DataLink
                         txFrame.CounterInc();
 
                         // Under the mutex: SendFrame may add the next command at the same time.
+                        // Only this node goes: Abort may have cleared it, or a resend may stand
+                        // before it.
                         mtx.WaitOne();
-                        txCMDQueue.RemoveFirst();
+                        if (txNode.List != null)
+                            txCMDQueue.Remove(txNode);
                         mtx.ReleaseMutex();
                     }
                     else
@@ -282,18 +292,20 @@ namespace LibFAPComm.DataLink
         }
 
         /// <summary>
-        /// Rewrites the shared txFrame and queues it. A frame already queued or being resent is the
-        /// same object, so its contents change too.
+        /// Builds a new frame and queues it; the sender gives it the next counter when it goes out.
+        /// Frames already queued or being resent are not changed.
         /// </summary>
         public bool SendFrame(byte Cmd, byte[] CmdParams)
         {
             bool ret;
             if (FAPPhysicalDevice.IsConnected == true)
             {
-                txFrame.SetCommand(Cmd);
-                txFrame.SetParams(CmdParams);
+                FAPFrameCMD newFrame = new FAPFrameCMD();
+                newFrame.SetAddress(this.Address);
+                newFrame.SetCommand(Cmd);
+                newFrame.SetParams(CmdParams);
 
-                ret = SendFrame(txFrame);
+                ret = SendFrame(newFrame);
             }
             else
             {
@@ -314,13 +326,14 @@ namespace LibFAPComm.DataLink
         protected virtual void OnFrameFromDevice(Object sender, byte[] ans)
         {
             mtx.WaitOne();
-            rxFrame.SetRaw(ans);
+            bool rawValid = rxFrame.SetRaw(ans);
             mtx.ReleaseMutex();
             FAPAnswers ansCmd = rxFrame.GetAnswer();
 
             // Once retryCnt reaches Retry_MAX, a corrupted frame is treated as valid rather than
-            // retried again.
-            if (rxFrame.IsCorrupted() == false || retryCnt >= Retry_MAX)
+            // retried again. A frame SetRaw rejects is never read: it is retried like a corrupted
+            // one.
+            if (rawValid && (rxFrame.IsCorrupted() == false || retryCnt >= Retry_MAX))
             {
                 // Answer codes from 0xC9 to 0xD0 count as accepted and end the wait for this
                 // command.

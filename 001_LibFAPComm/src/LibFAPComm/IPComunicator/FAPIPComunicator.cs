@@ -104,6 +104,7 @@ namespace LibFAPComm.IPComunicator
         /// </summary>
         private void TimerReset()
         {
+            ComIPTimer.Stop();
             TimerStart();
         }
 
@@ -202,17 +203,18 @@ namespace LibFAPComm.IPComunicator
                         packets = ans.data[1] + 1;
                         answers.Add(new Command.FAPCommandAnswerData(ans));
                         int j = 1;
-                        // The IP timer is never started here, so before the first TimerReset,
-                        // ComIPTimeoutElapsed carries over whatever the last transfer left.
+                        // The IP timer starts here, so ComIPTimeoutElapsed does not carry over
+                        // whatever the last transfer left.
+                        TimerStart();
                         if (packets > 1)
                         {
                             do
                             {
                                 ans = new Command.FAPCommandAnswerData();
-                                // This inner wait has no attempt limit and no timeout check.
-                                while (!IsCOM2PCFull())
+                                // This inner wait has no attempt limit; it ends when the deadline passes.
+                                while (!IsCOM2PCFull() && !ComIPTimeoutElapsed)
                                     System.Threading.Thread.Sleep(SleepTime);
-                                if (ComIF.SendCommandGetAnswer(cmd, out ans))
+                                if (ComIPTimeoutElapsed == false && ComIF.SendCommandGetAnswer(cmd, out ans))
                                 {
                                     TimerReset();
                                     answers.Add(new Command.FAPCommandAnswerData(ans));

@@ -119,6 +119,7 @@ namespace LibFAPComm.Physical
             // Short-circuits, so TryOpen only runs when a device was found and selected.
             if (usbDev == null || !IsConnected || !usbDev.TryOpen(out hidStream))
             {
+                IsConnected = false;
                 LibFAPLogger.FAPLog.Proto("Device not found", LibFAPLogger.FAPLog.Type.Default);
             }
             else
@@ -139,8 +140,8 @@ namespace LibFAPComm.Physical
 
                 ret = true;
             }
-            // Raised whether or not the stream opened, carrying the scan result rather than the
-            // open result.
+            // Raised whether or not the stream opened, carrying false when the scan or the open
+            // failed.
             OnDeviceConnected(IsConnected);
             return ret;
         }
@@ -381,7 +382,7 @@ namespace LibFAPComm.Physical
 
         /// <summary>
         /// One cycle per write: it keeps reading while byte 4 is 200 (WOK, raising WOKReceived each
-        /// time) until a different value arrives or the timer sets IsTimeout.
+        /// time) until a different value arrives, the timer sets IsTimeout or a read fails.
         /// </summary>
         private void RawRead_Thread()
         {
@@ -397,6 +398,7 @@ namespace LibFAPComm.Physical
                 delay = Delay;
                 Mtx.ReleaseMutex();
                 Timeout_Timer.Start();
+                bool readFailed = false;
                 do
                 {
                     try
@@ -406,8 +408,8 @@ namespace LibFAPComm.Physical
                             Thread.Sleep(delay);
                         }
                         hidStream.GetFeature(buffer);
-                        // If GetFeature throws, buffer keeps its cleared value, byte 4 is 0 rather
-                        // than 200, and that zeroed content is delivered as an answer.
+                        // If GetFeature throws, the cycle ends and is reported as a timeout rather
+                        // than delivering the cleared buffer as an answer.
                         if (buffer[4] == 200)
                         {
                             OnWOKReceived();
@@ -416,11 +418,12 @@ namespace LibFAPComm.Physical
                     catch
                     {
                         LibFAPLogger.FAPLog.Proto("GetFeature exception!", LibFAPLogger.FAPLog.Type.Default);
+                        readFailed = true;
                     }
-                } while (buffer[4] == 200 && !IsTimeout);
+                } while (buffer[4] == 200 && !IsTimeout && !readFailed);
                 Timeout_Timer.Stop();
 
-                if (buffer[4] != 200)
+                if (buffer[4] != 200 && !readFailed)
                 {
                     Mtx.WaitOne();
                     Array.Copy(buffer, signal, signal.Length);
@@ -429,11 +432,11 @@ namespace LibFAPComm.Physical
                     OnRawReadAsync(signal);
                     Mtx.ReleaseMutex();
                 }
-                else if (IsTimeout)
+                else if (IsTimeout || readFailed)
                 {
                     // The timeout is reported with byte 4 of the last frame sent.
                     OnAnswerTimeoutOccurred(txFrame[4]);
-                    Timeout_Timer.Enabled = true;
+                    Timeout_Timer.Enabled = false;
                 }
                 Mtx.WaitOne();
                 IsBusy = false;

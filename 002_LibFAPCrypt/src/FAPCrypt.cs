@@ -321,7 +321,7 @@ namespace LibFAPCrypt
             bool res = false;
             if (ContentOUT != null && ContentOUT.CanRead && ContentOUT.CanSeek && (FileIN != null) && (FileIN != string.Empty))
             {
-                res = AddContent(ContentOUT, FileToMemoryStream(FileIN), Type);
+                res = AddContent(ContentOUT, FileIN, GetContentFileName(Type));
             }
             return res;
         }
@@ -341,7 +341,7 @@ namespace LibFAPCrypt
             bool res = false;
             if (ContentIN != null && ContentIN.CanRead && ContentIN.CanSeek && (FileIN != null) && (FileIN != string.Empty))
             {
-                res = AddContent(ContentIN, FileToMemoryStream(FileIN), ContentName);
+                res = AddContent(ContentIN, FileIN, ContentName);
             }
             return res;
         }
@@ -540,7 +540,11 @@ namespace LibFAPCrypt
                     File.Delete(FileOUT);
                 }
 
-                Directory.CreateDirectory(Path.GetDirectoryName(FileOUT));
+                string OUTDirectory = Path.GetDirectoryName(FileOUT);
+                if (!string.IsNullOrEmpty(OUTDirectory))
+                {
+                    Directory.CreateDirectory(OUTDirectory);
+                }
 
                 using (Stream CryptedStream = FileToMemoryStream(CryptedIN))
                 {

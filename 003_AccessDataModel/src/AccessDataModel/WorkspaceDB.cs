@@ -146,10 +146,13 @@ namespace AccessDataModel
 
             for (int proj=0;proj<_Projects.Count;proj++)
             {
+                DbCrud.Update(_Projects[proj]);
                 for(int conf=0; conf<_Projects[proj].Configurations.Count; conf++)
                 {
+                    DbCrud.Update(_Projects[proj].Configurations[conf]);
                     for(int centr = 0; centr<_Projects[proj].Configurations[conf].Centrale.Count; centr++)
                     {
+                        DbCrud.Update(_Projects[proj].Configurations[conf].Centrale[centr]);
                         for(int z = 0; z < _Projects[proj].Configurations[conf].Centrale[centr].Zona.Count; z++) DbCrud.Update(_Projects[proj].Configurations[conf].Centrale[centr].Zona[z]);
                         for(int gz = 0; gz < _Projects[proj].Configurations[conf].Centrale[centr].Grp_Zona.Count; gz++) DbCrud.Update(_Projects[proj].Configurations[conf].Centrale[centr].Grp_Zona[gz]);
                         // The history table is written only on request, because it can hold many
@@ -858,7 +861,7 @@ namespace AccessDataModel
             {
                 List<Configurations> myConf = new List<Configurations>();
                 myConf = _Configurations.FindAll(x => x.ID_Projects == Proj.ID);
-                if (myConf.Count > 0)
+                if (myConf != null)
                 {
                     ret_value = true;
                     for (int i = 0; i < myConf.Count && ret_value; i++)
@@ -877,7 +880,7 @@ namespace AccessDataModel
             {
                 List<Centrali> myCentr = new List<Centrali>();
                 myCentr = _Centrali.FindAll(x => x.ID_Configurations == Config.ID);
-                if (myCentr.Count > 0)
+                if (myCentr != null)
                 {
                     ret_value = true;
                     for (int i = 0; i < myCentr.Count && ret_value; i++)

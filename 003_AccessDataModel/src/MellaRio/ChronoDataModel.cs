@@ -64,10 +64,11 @@ namespace MellaRio
                         // array allocated above is replaced here.
                         b = Encoding.Unicode.GetBytes(txt);
 
-                        // Writing starts at offset 0 without truncating, so a longer older content
-                        // leaves trailing bytes after the new JSON.
+                        // Writing starts at offset 0 and the stream is then cut to the new length,
+                        // so no older content remains after the new JSON.
                         StreamOUT.Seek(0, SeekOrigin.Begin);
                         StreamOUT.Write(b, 0, b.Length);
+                        StreamOUT.SetLength(b.Length);
                         Ret = true;
                     }
                     else
@@ -116,7 +117,7 @@ namespace MellaRio
                             TypeNameHandling = TypeNameHandling.None
                         });
                     }
-                    catch (JsonSerializationException)
+                    catch (JsonException)
                     {
                         Err = true;
                     }

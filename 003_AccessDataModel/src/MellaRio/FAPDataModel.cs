@@ -157,6 +157,7 @@ namespace MellaRio
 
                         StreamOUT.Seek(0, SeekOrigin.Begin);
                         StreamOUT.Write(b,0, b.Length);
+                        StreamOUT.SetLength(b.Length);
                         Ret = true;
                     }
                     else
@@ -207,7 +208,11 @@ namespace MellaRio
 
                         // Newer versions are refused except the 320 to 329 range; older ones are
                         // accepted.
-                        if(model.DataModelVersion > MyDataModelVersion)
+                        if(model == null)
+                        {
+                            Err = true;
+                        }
+                        else if(model.DataModelVersion > MyDataModelVersion)
                         {
                             if((model.DataModelVersion < 320)||(model.DataModelVersion > 329))
                             {
@@ -217,9 +222,10 @@ namespace MellaRio
 
                         // After loading, the model always reports this library's version, so the
                         // next save writes 109.
-                        model.DataModelVersion = MyDataModelVersion;
+                        if(model != null)
+                            model.DataModelVersion = MyDataModelVersion;
                     }
-                    catch (JsonSerializationException)
+                    catch (JsonException)
                     {
                         Err = true;
                     }

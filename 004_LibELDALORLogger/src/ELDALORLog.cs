@@ -50,13 +50,13 @@ namespace LibFAPLogger
         public static bool ProtoRawEnabled;
 
         /// <summary>
-        /// True only when all three destinations are enabled, not when any one is.
+        /// True when any of the three destinations is enabled.
         /// </summary>
         static private bool LogEnabled
             {
             get
                 {
-                if (AppLogEnabled && ProtoLogEnabled && ProtoRawEnabled)
+                if (AppLogEnabled || ProtoLogEnabled || ProtoRawEnabled)
                     return true;
                 return false;
                 }
@@ -279,10 +279,10 @@ namespace LibFAPLogger
                 default:
                     break;
                 }
-            // NLog stays active only while all three flags are set. After this call, NLog output
-            // is suspended for every destination unless App, Proto and ProtoRaw are all still
-            // enabled.
-            if (!LogEnabled)
+            // NLog stays active while any of the three flags is set. After this call, NLog output
+            // is suspended only when App, Proto and ProtoRaw are all disabled, and only if it is
+            // not already suspended.
+            if (!LogEnabled && LogManager.IsLoggingEnabled())
                 {
                 LogManager.DisableLogging();
                 }

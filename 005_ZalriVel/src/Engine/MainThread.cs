@@ -30,10 +30,9 @@ namespace ZalriVel.Engine
         {
             canExec = false;
             commandMutex = new Mutex();            
-            // The semaphore's maximum count is 1. A second Release before the worker consumes the
-            // first throws SemaphoreFullException inside InsertCommand, after the command is
-            // already enqueued.
-            commandSem = new Semaphore(0, 1);
+            // The semaphore counts one release per enqueued command, so several commands can be
+            // inserted before the worker consumes the first.
+            commandSem = new Semaphore(0, int.MaxValue);
             commandsQueue = new System.Collections.Generic.Queue<InternalCommands>();
             Workspace ws = Workspace.GetInstance();
             MyModel = null;
@@ -311,9 +310,10 @@ namespace ZalriVel.Engine
         private bool ManageAccessDBConvert(string target)
         {
             bool res = false;
-            // res holds the outcome of the last project written only. An earlier failure is
-            // overwritten by a later success, and with no exportable configurations the result is
-            // false.
+            bool failed = false;
+            // res holds the outcome of the last project written and failed records any failed
+            // project, so one failure fails the whole conversion. With no exportable
+            // configurations the result is false.
             foreach (Projects p in Workspace.GetInstance().DbAccessContext.Root)
             {
                 foreach (Configurations _in in p.Configurations)
@@ -339,9 +339,9 @@ namespace ZalriVel.Engine
                         // configurations with the same description and date overwrite the same
                         // file (FileMode.Create).
                         outPrjName = _out.Configurazione.Data.Descrizione + "_" + Utils.FormatData(_out.Configurazione.Data.Data);
-                        using (Stream outFile = new FileStream(target + "/" + outPrjName + CONST.outputFileExtension, FileMode.Create, FileAccess.ReadWrite))
+                        try
                         {
-                            try
+                            using (Stream outFile = new FileStream(target + "/" + outPrjName + CONST.outputFileExtension, FileMode.Create, FileAccess.ReadWrite))
                             {
                                 using (Stream outCodeStream = new MemoryStream())
                                 {
@@ -374,19 +374,20 @@ namespace ZalriVel.Engine
                                 }
 
                             }
-                            catch (Exception e)
-                            {
-                                // An exception here is reported but leaves res at its earlier
-                                // value, so it can still be returned as true.
-                                s = new MsgInt_Text("Exception: " + e.Message, MsgInt_Text.MessageSeverity_e.Critical);
-                                EventDataManager.GetInstance().MessageQueueOut.PutEvent(s);
-                            }
                         }
+                        catch (Exception e)
+                        {
+                            // An exception here is reported and marks this project as failed.
+                            res = false;
+                            s = new MsgInt_Text("Exception: " + e.Message, MsgInt_Text.MessageSeverity_e.Critical);
+                            EventDataManager.GetInstance().MessageQueueOut.PutEvent(s);
+                        }
+                        failed |= !res;
                     }
                   
                 }
             }
-            return res;
+            return res && !failed;
         }
 
         private bool ManageJsonDbConvert(string target)
@@ -460,6 +461,8 @@ namespace ZalriVel.Engine
             string conn = CONST.ConnectionStringHead + tgtdb + CONST.ConnectionStringTail;
             // Opens the target database. The mapping calls that follow write into this context.
             ws.GetDatabase(conn);
+            try
+            {
 
             MsgInt_Text s = new MsgInt_Text("Convert to Projects table ", MsgInt_Text.MessageSeverity_e.Informational);
             EventDataManager.GetInstance().MessageQueueOut.PutEvent(s);
@@ -521,10 +524,22 @@ namespace ZalriVel.Engine
             // Compose Cronologico;
             res &= mapper.MapCronologicoDataModel();
 
-            // Closes the target database and resets the context, so a later Access load starts
-            // from an empty model. This runs only if no mapping call above throws.
-            ws.CloseDatabase();
+            // Resets the context, so a later Access load starts from an empty model. ResetModel
+            // needs the whole tree built above, so it runs only when no mapping call throws; a
+            // partial tree is replaced by the next InsertProjects or FromAccess.
             ws.DbAccessContext.ResetModel();
+            }
+            catch (Exception e)
+            {
+                res = false;
+                MsgInt_Text err = new MsgInt_Text("Exception: " + e.Message, MsgInt_Text.MessageSeverity_e.Critical);
+                EventDataManager.GetInstance().MessageQueueOut.PutEvent(err);
+            }
+            finally
+            {
+                // Closes the target database whether or not a mapping call above throws.
+                ws.CloseDatabase();
+            }
             return res;
         }
         /// <summary>

@@ -123,14 +123,13 @@ namespace ZalriVel.Engine{
         }
 
         /// <summary>
-        /// MACValid also accepts ':' separators, but splitting only on '-' then leaves too few
-        /// tokens, and the caught exception yields a six-byte zero array, not null.
+        /// MACValid accepts ':' or '-' separators, and both are split on here.
         /// </summary>
         public static byte[] GetMAC(string mac){
             byte[] ris = null;
             if (MACValid(mac)){
                 try{
-                    string[] token = mac.Split('-');
+                    string[] token = mac.Split('-', ':');
                     ris = new byte[6];
                     ris[0] = byte.Parse(token[0], System.Globalization.NumberStyles.HexNumber);
                     ris[1] = byte.Parse(token[1], System.Globalization.NumberStyles.HexNumber);

@@ -125,7 +125,7 @@ namespace ZalriVel.Themes {
             // they must be tested before the Panel branch. TableLayoutPanel is excluded and gets
             // no styling at all. Any other Control falls back to the generic overload.
             if (c is Form)
-                Apply(c as Form, DefaultSize);
+                Apply(c as Form);
             else if (c is NumericUpDown)
                 Apply(c as NumericUpDown, DefaultSize);
             else if (c is TrackBar)

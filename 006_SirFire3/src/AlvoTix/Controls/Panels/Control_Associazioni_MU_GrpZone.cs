@@ -175,7 +175,7 @@ namespace SirFire3.Controls.Panels
                 MyView.Legend_Panel.Visible = true;
                 MyView.panel_Ass_Table_Lines1.Visible = true;
                 if (MyView.Lines_CB.SelectedIndex == -1 && tmpList.Count > 0)
-                    MyView.Lines_CB.SelectedIndex = 1;
+                    MyView.Lines_CB.SelectedIndex = 0;
 
                 // If the current line is still active, the combo is pointed back at it.
                 if (lin != -1)

@@ -1929,7 +1929,7 @@ namespace SirFire3.AppEngine.CommandWorker
                             {
                                 if (realLen > 26 && realLen <= 52)
                                 {
-                                    if ((realLen - 26) < 26) 
+                                    if ((realLen - 26) <= 26) 
                                     {
                                         moduliUscita = GetModuliUscita(index).GetRange(26, realLen - 26);
                                     }
@@ -1943,7 +1943,7 @@ namespace SirFire3.AppEngine.CommandWorker
                             {
                                 if (realLen > 52 && realLen <= 78)
                                 {
-                                    if ((realLen - 52) < 26)
+                                    if ((realLen - 52) <= 26)
                                     {
                                         moduliUscita = GetModuliUscita(index).GetRange(52, realLen - 52);
                                     }
@@ -1957,7 +1957,7 @@ namespace SirFire3.AppEngine.CommandWorker
                             {
                                 if (realLen > 78 && realLen <= 104)
                                 {
-                                    if ((realLen - 78) < 26)
+                                    if ((realLen - 78) <= 26)
                                     {
                                         moduliUscita = GetModuliUscita(index).GetRange(78, realLen - 78);
                                     }

@@ -1605,13 +1605,12 @@ namespace SirFire3.AppEngine.Communication
                                 Thread.Sleep(100);
                                 break;
                             }
-                        } while (ans == null || ans.ans == FAPAnswers.Buffer_Answer_Empty || (ans.ans != FAPAnswers.PositiveResponse && answerCount < tCntMax));
+                        } while ((ans == null || ans.ans == FAPAnswers.Buffer_Answer_Empty || ans.ans != FAPAnswers.PositiveResponse) && answerCount < tCntMax);
                     } while (VerifyOkRq);
 
-                    // Success needs a positive answer received before the poll budget ran out. The
-                    // earlier result of SendCommandNoAnswer is kept otherwise.
-                    if (ans != null && ans.ans == FAPAnswers.PositiveResponse && answerCount < tCntMax)
-                        ret = true;
+                    // Success needs a positive answer; a refusal, or a poll budget used up without
+                    // one, is reported as a failure.
+                    ret = (ans != null && ans.ans == FAPAnswers.PositiveResponse);
                 }
                 else
                 {
@@ -2130,7 +2129,7 @@ namespace SirFire3.AppEngine.Communication
 
                     Chrono = new Cronologico(ChronoType);
                     NotifyMsg(Language.GetString("Cronologico_Avvio") + Cronologico.Types[ChronoType]);
-                    ok = GetChronoData(Cronologico.Event_size_old[(int)tmp], chronoSize, (byte)tmp);
+                    ok &= GetChronoData(Cronologico.Event_size_old[(int)tmp], chronoSize, (byte)tmp);
                 }
             }
             else if (chronoSize == Cronologico.Event_size_old[(int)Cronologico.Tipo_e.Generale_10K])
@@ -2154,7 +2153,7 @@ namespace SirFire3.AppEngine.Communication
 
                     Chrono = new Cronologico(ChronoType);
                     NotifyMsg(Language.GetString("Cronologico_Avvio") + Cronologico.Types[ChronoType]);
-                    ok = GetChronoData(Cronologico.Event_size_old[(int)tmp], chronoSize, (byte)tmp);
+                    ok &= GetChronoData(Cronologico.Event_size_old[(int)tmp], chronoSize, (byte)tmp);
                 }
             }
 
@@ -2218,6 +2217,8 @@ namespace SirFire3.AppEngine.Communication
                         retVal &= _ok;
                     }
                 }
+
+                ok = retVal;
             }
             else
             {
@@ -2974,6 +2975,7 @@ namespace SirFire3.AppEngine.Communication
             else
             {
                 //If list is null create a complete upload
+                txWorkers.Clear();
                 txWorkers_InitFull();
                 Upload059 = CanUploadLTEConfig();
                 Upload453 = CanUploadIPConfig();
@@ -4782,7 +4784,7 @@ namespace SirFire3.AppEngine.Communication
                                         retryCount = 100;
 
                                         if (buffer[2] == buffer[3])
-                                            ret = false;
+                                            break;
                                     }
                                     else if (ret_code == -2)
                                     {

@@ -209,21 +209,26 @@ namespace SirFire3.AppEngine.DataModel
                 try
                 {
                     // TypeNameHandling.All makes the file name the types to create;
-                    // DataModelBinder limits those to non-GAC types, primitives, enums, a few
-                    // value types, arrays and generic collections of allowed types.
+                    // DataModelBinder limits those to the application's own types, primitives, enums, a few
+                    // value types, arrays, and value tuples and generic collections of allowed types.
                     _instance = JsonConvert.DeserializeObject<FAPDataModel>(s, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All, SerializationBinder = new DataModelBinder() });
                     // A file written by a newer program version is rejected; an older or equal
                     // version is accepted and stamped with the current version number below.
-                    if (_instance.DataModelVersion > FAPDataModel.MyDataModelVersion)
+                    if (_instance == null)
+                    {
+                        versionError = true;
+                    }
+                    else if (_instance.DataModelVersion > FAPDataModel.MyDataModelVersion)
                     {
                         versionError = true;
                         // Listeners are signalled here on a rejected file as well, before the
                         // instance is reset and the exception thrown.
                         NotifyDataModelUpdated();
                     }
-                    _instance.DataModelVersion = FAPDataModel.MyDataModelVersion;
+                    if (_instance != null)
+                        _instance.DataModelVersion = FAPDataModel.MyDataModelVersion;
                 }
-                catch (JsonSerializationException e)
+                catch (JsonException e)
                 {
                     FAPLog.App(e.ToString(), FAPLog.Type.Error);
                     // Any serialization failure, including a disallowed type or a missing
@@ -264,10 +269,10 @@ namespace SirFire3.AppEngine.DataModel
                     // from GetBytes on the next line.
                     byte[] bytes = new byte[s.Length];
                     bytes = Encoding.Unicode.GetBytes(s);
-                    // Writing always starts at offset zero; on a reused stream longer than the new
-                    // content, stale bytes would remain past the end.
+                    // Writing starts at offset zero and the stream is then cut to the new length.
                     StreamOUT.Seek(0, SeekOrigin.Begin);
                     StreamOUT.Write(bytes, 0, bytes.Length);
+                    StreamOUT.SetLength(bytes.Length);
                 }
                 else
                     throw new FAPException("Empty JSON", false);
@@ -296,7 +301,7 @@ namespace SirFire3.AppEngine.DataModel
                     return IsAllowed(type.GetElementType());
                 if (type.IsPrimitive || type.IsEnum || type == typeof(string) || type == typeof(decimal) || type == typeof(DateTime) || type == typeof(Guid) || type == typeof(TimeSpan))
                     return true;
-                if (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(Nullable<>) || type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections.ObjectModel"))
+                if (type.IsGenericType && (type.GetGenericTypeDefinition() == typeof(Nullable<>) || type.GetGenericTypeDefinition() == typeof(ValueTuple<,>) || type.Namespace == "System.Collections.Generic" || type.Namespace == "System.Collections.ObjectModel"))
                 {
                     foreach (Type arg in type.GetGenericArguments())
                     {
@@ -305,9 +310,16 @@ namespace SirFire3.AppEngine.DataModel
                     }
                     return true;
                 }
-                // Any type outside the Global Assembly Cache is allowed, covering the
-                // application's own data classes; other framework types are refused.
-                return !type.Assembly.GlobalAssemblyCache;
+                // Only types in the application's own namespaces are allowed, covering its data
+                // classes; framework and other library types are refused.
+                if (type.Namespace == null || (type.Namespace != "SirFire3" && !type.Namespace.StartsWith("SirFire3.", StringComparison.Ordinal)))
+                    return false;
+                foreach (Type arg in type.GetGenericArguments())
+                {
+                    if (!IsAllowed(arg))
+                        return false;
+                }
+                return true;
             }
         }
     }

@@ -318,8 +318,8 @@ namespace SirFire3.AppEngine.DataQueries
 
 
         /// <summary>
-        /// Unlike HasPointAssociated, absent points are not excluded here, so an absent point whose
-        /// Zona equals the index adds its line.
+        /// As in HasPointAssociated, absent points are skipped, so their default zone value never
+        /// adds a line.
         /// </summary>
         public static List<int> GetLinesOfZone(int Zona_IDX)
         {
@@ -335,7 +335,7 @@ namespace SirFire3.AppEngine.DataQueries
                     Punto punto = points[a, b];
                     if (punto.Tipo.Value != Punto.Tipo_e._03_Modulo_Uscita)
                     {
-                        if (punto.Zona == Zona_IDX)
+                        if (punto.Tipo.Value != Punto.Tipo_e._00_Non_presente && punto.Zona == Zona_IDX)
                         {
                             results.Add(punto.Linea);
 

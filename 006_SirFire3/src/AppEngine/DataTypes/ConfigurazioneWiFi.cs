@@ -39,8 +39,8 @@ namespace SirFire3.AppEngine.DataTypes
         /// </summary>
         public ConfigurazioneWiFi()
         {
-            // IP is created here, but SSID and Password stay null until they are set; GetBytes
-            // throws on null.
+            // IP is created here, but SSID and Password stay null until they are set; Serialize
+            // sends a null one as empty.
             IP = new ConfigurazioneIP();
             
             EventFilterDisable = false;
@@ -63,8 +63,8 @@ namespace SirFire3.AppEngine.DataTypes
             // 116 bytes: IP block 0 to 19, SSID 20 to 51, password 52 to 115.
             Byte[] Data = new Byte[20 + 32 + 64];                
             // Characters outside ASCII become '?'.
-            Byte[] SsidBatch = Encoding.ASCII.GetBytes(SSID);
-            Byte[] PasswordBatch = Encoding.ASCII.GetBytes(Password);
+            Byte[] SsidBatch = Encoding.ASCII.GetBytes(SSID ?? String.Empty);
+            Byte[] PasswordBatch = Encoding.ASCII.GetBytes(Password ?? String.Empty);
 
             // Resize pads with zero bytes and silently cuts longer values, e.g. a 40-character
             // SSID keeps 32 bytes.

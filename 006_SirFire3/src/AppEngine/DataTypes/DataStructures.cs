@@ -272,11 +272,11 @@ public class Configurazione
 
 	public static void RestoreBelbedexModelName()
 	{
-		// After this call the plain 1043 models show the same text as the "A" models, so GetModels
-		// can list duplicate names and GetModel can return either key for that text.
-		ModelsString[Centrale.Model_e._1043_550] = "1043/550A";
-		ModelsString[Centrale.Model_e._1043_560] = "1043/560A";
-		ModelsString[Centrale.Model_e._1043_570] = "1043/570A";
+		// After this call the plain 1043 models show their original text again, distinct from the
+		// "A" models.
+		ModelsString[Centrale.Model_e._1043_550] = "1043/550";
+		ModelsString[Centrale.Model_e._1043_560] = "1043/560";
+		ModelsString[Centrale.Model_e._1043_570] = "1043/570";
 	}
 
 	public static int GetNumberOfLines(Centrale.Model_e Model)

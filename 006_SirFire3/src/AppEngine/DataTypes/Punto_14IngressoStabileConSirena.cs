@@ -82,18 +82,17 @@ namespace SirFire3.AppEngine.DataTypes
             }
             set
             {
-                // The setter reads MasterAlarm from bit 3, UscitaReset from bit 5 and TipoC from
-                // bit 6, one position above where the getter writes them, so a get-then-set does
-                // not return the same flags.
+                // The setter reads MasterAlarm from bit 2, UscitaReset from bit 4 and TipoC from
+                // bit 5, the same positions the getter writes them to.
                 Escluso = Utils.IsBitSet(value, 0);
 
                 AzzeraRitardo = Utils.IsBitSet(value, 1);
 
-                MasterAlarm = Utils.IsBitSet(value, 3);
+                MasterAlarm = Utils.IsBitSet(value, 2);
 
-                UscitaReset = Utils.IsBitSet(value, 5);
+                UscitaReset = Utils.IsBitSet(value, 4);
 
-                TipoC = Utils.IsBitSet(value, 6);
+                TipoC = Utils.IsBitSet(value, 5);
             }
         }
 

@@ -165,7 +165,7 @@ namespace SirFire3.AppEngine.Report.Reports
          // The key row is printed only for the encrypted types. The no-crypto case prints the type
          // alone.
          if (Centrale.ComGsmLTE.LTEConfiguration.CryptoType.Value == CentraleGsmLTEConfig.CryptoDepthType_e.Key_NoCrypto) FAPReportUtils.AddRowToTable(Table, Lang.Language.GetString("label_IDPCryptoType"), Lang.Language.GetString("CryptoType_NoCrypto"));
-         else if (Centrale.ComGsmLTE.LTEConfiguration.CryptoType.Value == CentraleGsmLTEConfig.CryptoDepthType_e.Key_NoCrypto)
+         else if (Centrale.ComGsmLTE.LTEConfiguration.CryptoType.Value == CentraleGsmLTEConfig.CryptoDepthType_e.Key_64)
          {
             FAPReportUtils.AddRowToTable(Table, Lang.Language.GetString("label_IDPCryptoType"), Lang.Language.GetString("CryptoType_64"));
             FAPReportUtils.AddRowToTable(Table, Lang.Language.GetString("label_IDPCryptoKey"), Centrale.ComGsmLTE.LTEConfiguration.CryptoKey);

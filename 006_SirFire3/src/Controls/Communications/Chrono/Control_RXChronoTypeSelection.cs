@@ -63,7 +63,7 @@ namespace SirFire3.Controls.Communications.Chrono
 			if (ChronoTypeSelected != null)
 			{
 				// Converte la descrizione selezionata nel valore Tipo_e
-				ChronoType.Value = EnumLocalized<Cronologico.Tipo_e>.ValueFromDescription(MyView.ChronoTypeSelection_CB.Text);
+				ChronoType.Value = EnumLocalized<Cronologico.Tipo_e>.ValueFromDescription(MyView.ChronoTypeSelection_CB.GetItemText(MyView.ChronoTypeSelection_CB.SelectedItem));
 				// Notifica quale tipo è stato selezionato
 				ChronoTypeSelected(this, ChronoType.Value);
 			}

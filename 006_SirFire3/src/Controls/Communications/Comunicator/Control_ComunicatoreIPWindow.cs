@@ -55,7 +55,8 @@ namespace SirFire3.Controls.Communications.Comunicator
                 Communicator.DownloadComunicatoreIPFinished += OnDownloadComunicatoreIPFinished;
                 // The handler is attached before Connect so the connection result raised by
                 // Connect reaches this window.
-                DevIF.DeviceConnected += (s, e) => { OnDevIF_DeviceConnected(e); };
+                DevIF.DeviceConnected += OnDevIF_DeviceConnectedEvent;
+                MyView.Disposed += OnViewDisposed;
                 MainEngine.Com.Connect();
 
                 //Applico tema
@@ -382,6 +383,17 @@ namespace SirFire3.Controls.Communications.Comunicator
         private void OnDownloadComunicatoreIPFinished(object sender, bool e)
         {
             DownloadFinished(e);
+        }
+
+        private void OnDevIF_DeviceConnectedEvent(object sender, bool e)
+        {
+            OnDevIF_DeviceConnected(e);
+        }
+
+        private void OnViewDisposed(object sender, EventArgs e)
+        {
+            Communicator.DownloadComunicatoreIPFinished -= OnDownloadComunicatoreIPFinished;
+            DevIF.DeviceConnected -= OnDevIF_DeviceConnectedEvent;
         }
     }
 }

@@ -54,7 +54,7 @@ namespace SirFire3.Controls.Communications
 
         /// <summary>
         /// Async void: exceptions from the device calls are not returned to PanelShown. If Connect
-        /// fails, DataReady is never raised.
+        /// fails, a warning is shown and DataReady is raised with false.
         /// </summary>
         private async void GetDataFromDevice()
         {
@@ -183,6 +183,11 @@ namespace SirFire3.Controls.Communications
                     }
 
                     this.DataReady?.Invoke(this, goOn);
+                }
+                else
+                {
+                    this.Warning(Language.GetString("NotConnected"));
+                    this.DataReady?.Invoke(this, false);
                 }
             }else{
                 // With communication disabled the checks are skipped and the send is allowed.

@@ -105,7 +105,7 @@ namespace SirFire3.Controls.Communications.RX
 				MyView.SplitContainer.Panel1.Controls.Add(RXPanels[CurrPanelIdx]);
 
 				//add handles
-				DevIF.DeviceConnected += (s, e) => { OnCentralConnectionChanged(e); };
+				DevIF.DeviceConnected += OnDeviceConnected;
 				// The download starts only when the output panel reports ready, not when the user
 				// presses Next.
 				Ctrl_RXChronoConnectionOutput.Ready += (s, e) => { StartChronoDownload(); };
@@ -267,6 +267,9 @@ namespace SirFire3.Controls.Communications.RX
 			// Subscribed on each show and removed in Dispose, so repeated shows do not stack
 			// handlers.
 			AppEngine.Communication.Communicator.TransferFinished += OnDownloadFinished;
+			DevIF.DeviceConnected -= OnDeviceConnected;
+			DevIF.DeviceConnected += OnDeviceConnected;
+			OnCentralConnectionChanged(DevIF.IsConnected);
 			MyView.SplitContainer.Panel1.Controls.Clear();
 			MyView.SplitContainer.Panel1.Controls.Add(RXPanels[CurrPanelIdx]);
 		}
@@ -309,6 +312,11 @@ namespace SirFire3.Controls.Communications.RX
 		/// </summary>
 		private delegate void CentralConnectionChangedCbk(bool c);
 
+		private void OnDeviceConnected(object sender, bool e)
+		{
+			OnCentralConnectionChanged(e);
+		}
+
 		/// <summary>
 		/// Reset the state of comunication panel
 		/// </summary>
@@ -346,8 +354,8 @@ namespace SirFire3.Controls.Communications.RX
 		}
 		#endregion
 		/// <summary>
-		/// Below revision 20 a new start panel is built rather than the image reloaded; from
-		/// revision 20 the existing panel is updated in place.
+		/// The start panel's image is reloaded in place; below revision 20 the larger image needs
+		/// both flags.
 		/// </summary>
 		public void LoadImage(bool largedisplay, bool isMibeza)
 		{
@@ -355,11 +363,11 @@ namespace SirFire3.Controls.Communications.RX
 			{
 				if ((isMibeza) && (largedisplay))
 				{
-					View_RXChronoConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetDownloadImageFileNameNew());
+					View_RXChronoConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetDownloadImageFileNameNew());
 				}
 				else
 				{
-					View_RXChronoConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetDownloadImageFileName());
+					View_RXChronoConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetDownloadImageFileName());
 				}
 			}
 			else
@@ -387,11 +395,12 @@ namespace SirFire3.Controls.Communications.RX
 				if (disposing)
 				{
 				}
-				// Closing the form raises FormClosed, which calls Close again; the flag set below
-				// stops that repeat, but only because MyView.Close returns first.
+				// Closing the form raises FormClosed, which calls Close again; the flag is set
+				// first so that repeat does nothing.
+				disposedValue = true;
 				MyView.Close();
 				AppEngine.Communication.Communicator.TransferFinished -= OnDownloadFinished;
-				disposedValue = true;
+				DevIF.DeviceConnected -= OnDeviceConnected;
 			}
 		}
 

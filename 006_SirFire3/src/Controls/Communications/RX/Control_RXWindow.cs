@@ -94,7 +94,7 @@ namespace SirFire3.Controls.Communications.RX
 				MyView.SplitContainer.Panel1.Controls.Add(RXPanels[CurrPanelIdx]);
 
 				//add handles
-				DevIF.DeviceConnected += (s, e) => { OnCentralConnectionChanged(e); };
+				DevIF.DeviceConnected += OnDeviceConnected;
 				// The download starts only when the output panel reports ready.
 				Ctrl_RXConnectionOutput.Ready += (s, e) => { StartDownload(); };
 				MyView.KeyDown += new KeyEventHandler(OnKeyDown);
@@ -147,7 +147,10 @@ namespace SirFire3.Controls.Communications.RX
 					OnCancel(null, null);
 					break;
 				case Keys.Return:
-					OnNext_Click(null, null);
+					if (MyView.Next_Btn.Visible)
+					{
+						OnNext_Click(null, null);
+					}
 					break;
 				default:
 					break;
@@ -184,6 +187,7 @@ namespace SirFire3.Controls.Communications.RX
 		{
 			// Shows the finish button with Cancel hidden; pressing it on the last panel closes the
 			// window.
+			Downlading = false;
 			MyView.Next_Btn.Text = Lang.Language.GetString("End");
 			MyView.Cancel_Btn.Visible = false;
 			MyView.Next_Btn.Visible = true;
@@ -284,6 +288,9 @@ namespace SirFire3.Controls.Communications.RX
 			// Subscribed on each show and removed in Dispose, so repeated shows do not stack
 			// handlers.
 			AppEngine.Communication.Communicator.TransferFinished += OnDownloadFinished;
+			DevIF.DeviceConnected -= OnDeviceConnected;
+			DevIF.DeviceConnected += OnDeviceConnected;
+			OnCentralConnectionChanged(DevIF.IsConnected);
 			MyView.SplitContainer.Panel1.Controls.Clear();
 			MyView.SplitContainer.Panel1.Controls.Add(RXPanels[CurrPanelIdx]);
 		}
@@ -323,6 +330,11 @@ namespace SirFire3.Controls.Communications.RX
 		/// Delegation for central module active
 		/// </summary>
 		private delegate void CentralConnectionChangedCbk(bool c);
+
+		private void OnDeviceConnected(object sender, bool e)
+		{
+			OnCentralConnectionChanged(e);
+		}
 
 		/// <summary>
 		/// Reset the state of comunication panel
@@ -364,17 +376,17 @@ namespace SirFire3.Controls.Communications.RX
 
 		public void LoadImage(bool largedisplay, bool isMibeza)
 		{
-			// Below revision 20 a new start panel is built; from revision 20 the existing panel is
-			// updated in place.
+			// The start panel's image is reloaded in place; below revision 20 the larger image
+			// needs both flags.
 			if (FirmwareVersion.GetRevision() < 20)
 			{
 				if ((isMibeza) && (largedisplay))
 				{
-					View_RXConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetDownloadImageFileNameNew());
+					View_RXConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetDownloadImageFileNameNew());
 				}
 				else
 				{
-					View_RXConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetDownloadImageFileName());
+					View_RXConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetDownloadImageFileName());
 				}
 			}
 			else
@@ -402,9 +414,10 @@ namespace SirFire3.Controls.Communications.RX
 				if (disposing)
 				{
 				}
+				disposedValue = true;
 				MyView.Close();
 				AppEngine.Communication.Communicator.TransferFinished -= OnDownloadFinished;
-				disposedValue = true;
+				DevIF.DeviceConnected -= OnDeviceConnected;
 			}
 		}
 

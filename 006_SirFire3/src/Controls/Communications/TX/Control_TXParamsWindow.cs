@@ -25,7 +25,9 @@ namespace SirFire3.Controls.Communications.TX
 
         private string com_lbl;
 
-        private bool is059;
+        private string com059_lbl;
+
+        private string comIP_lbl;
 
         /// <summary>
         /// Costruttore. Mostra la finestra 
@@ -45,10 +47,8 @@ namespace SirFire3.Controls.Communications.TX
                 // istanzia enum
                 TXParamsType mytype = new TXParamsType();
                 #region Riempimento checklistbox con descrizioni della enum
-                // Reset before the scan. If no communicator is listed, com_lbl stays empty and
-                // is059 stays false.
+                // Reset before the scan. If no communicator is listed, com_lbl stays empty.
                 com_lbl = "";
-                is059 = false;
                 foreach (string i in TXParamsType.GetDescriptionsList())
                 {
                     // SoftwareVersion is skipped here because GetTxParams adds it unconditionally.
@@ -71,7 +71,7 @@ namespace SirFire3.Controls.Communications.TX
                                 {
                                     com_lbl += Language.GetString("Com059_Belbedex");
                                 }
-                                is059 = true;
+                                com059_lbl = com_lbl;
                                 MyView.TxParams_CLB.Items.Add(com_lbl);
                             }
 
@@ -91,6 +91,7 @@ namespace SirFire3.Controls.Communications.TX
                                 {
                                     com_lbl += Language.GetString("ComIP_Belbedex");
                                 }
+                                comIP_lbl = com_lbl;
                                 MyView.TxParams_CLB.Items.Add(com_lbl);
                             }
                         }
@@ -128,15 +129,12 @@ namespace SirFire3.Controls.Communications.TX
             foreach (string s in MyView.TxParams_CLB.CheckedItems)
             {
                 // Communicator entries carry a composed label instead of the enum description.
-                // ValueFromDescription cannot resolve them, so they are matched against com_lbl
-                // and is059 picks which communicator value to add.
-                if (s.Equals(com_lbl))
-                {
-                    if (is059)
-                        txparams.Add(Communicator.TxParams.CentraleComunicatore059);
-                    else
-                        txparams.Add(Communicator.TxParams.CentraleComunicatore543);
-                } 
+                // ValueFromDescription cannot resolve them, so they are matched against the labels
+                // stored when the list was built.
+                if (s.Equals(com059_lbl))
+                    txparams.Add(Communicator.TxParams.CentraleComunicatore059);
+                else if (s.Equals(comIP_lbl))
+                    txparams.Add(Communicator.TxParams.CentraleComunicatore543);
                 else
                     txparams.Add(TXParamsType.ValueFromDescription(s));
                 FAPLog.App("TxParam : " + s, FAPLog.Type.Debug);

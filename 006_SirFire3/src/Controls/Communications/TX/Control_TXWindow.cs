@@ -77,6 +77,11 @@ namespace SirFire3.Controls.Communications.TX
         private delegate void CentralConnectionChangedCbk(bool c);
         #endregion
 
+        private void OnDeviceConnected(object sender, bool e)
+        {
+            OnCentralConnectionChanged(e);
+        }
+
         /// <summary>
         /// Costruttore. Mostra la finestra. Lancia l'upload se la comunicazione è collegata.
         /// </summary>
@@ -127,7 +132,7 @@ namespace SirFire3.Controls.Communications.TX
 
                 MyView.SplitContainer.Panel1.Controls.Add(TXPanels[CurrPanelIdx]);
 
-                DevIF.DeviceConnected += (s, e) => { OnCentralConnectionChanged(e); };
+                DevIF.DeviceConnected += OnDeviceConnected;
                 // The upload is started by the output controller's Ready event, not directly by
                 // Next.
                 Ctrl_TXConnectionOutput.Ready += (s, e) => { StartUpload(); };
@@ -197,9 +202,10 @@ namespace SirFire3.Controls.Communications.TX
                 case Keys.Escape:
                     OnCancel(null, null);
                     break;
-                // Return behaves exactly like Next, including closing on the last panel.
+                // Return behaves like Next while Next is visible, including closing on the last panel.
                 case Keys.Return:
-                    OnNext_Click(null, null);
+                    if (MyView.Next_Btn.Visible)
+                        OnNext_Click(null, null);
                     break;
             }
         }
@@ -234,6 +240,7 @@ namespace SirFire3.Controls.Communications.TX
         /// <param name="e">Indica se l'upload è riuscito</param>
         private void OnUploadFinished(object sender, bool e)
         {
+            Uploading = false;
             MyView.Next_Btn.Text = Language.GetString("End");
             MyView.Cancel_Btn.Visible = false;
             FAPLog.App("TX Cancel_Btn false 2");
@@ -334,6 +341,9 @@ namespace SirFire3.Controls.Communications.TX
             // Subscribed on every show and removed in Dispose, keeping exactly one handler per
             // showing.
             Communicator.TransferFinished += OnUploadFinished;
+            DevIF.DeviceConnected -= OnDeviceConnected;
+            DevIF.DeviceConnected += OnDeviceConnected;
+            OnCentralConnectionChanged(DevIF.IsConnected);
 
             MyView.SplitContainer.Panel1.Controls.Clear();
             MyView.SplitContainer.Panel1.Controls.Add(TXPanels[CurrPanelIdx]);
@@ -437,13 +447,12 @@ namespace SirFire3.Controls.Communications.TX
             if (FirmwareVersion.GetRevision() < 20)
             {
                 if (isMibeza & largedisplay)
-                    View_TXConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetUploadImageFileNameNew());
+                    View_TXConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetUploadImageFileNameNew());
                 else
-                    View_TXConnectionStart = new Panel_ConnectionStart(SirFireTheme.ActiveTheme.GetUploadImageFileName());
+                    View_TXConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetUploadImageFileName());
             }
             else
             {
-                // From revision 20 on, the existing start panel reloads its image in place.
                 if (largedisplay)
                     View_TXConnectionStart.ReloadImage(SirFireTheme.ActiveTheme.GetUploadImageFileNameNew());
                 else
@@ -463,10 +472,10 @@ namespace SirFire3.Controls.Communications.TX
                 // The window is closed, not disposed (it is shown modally), which is why OnShown can
                 // show it again. Hiding it ended the dialog under Mono but left the main window
                 // disabled.
+                disposedValue = true;
                 MyView.Close();
                 Communicator.TransferFinished -= OnUploadFinished;
-
-                disposedValue = true;
+                DevIF.DeviceConnected -= OnDeviceConnected;
             }
         }
 

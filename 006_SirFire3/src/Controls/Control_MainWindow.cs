@@ -634,9 +634,10 @@ namespace SirFire3.Controls
                     if (dr == DialogResult.Yes
                         || dr == DialogResult.No)
                     {
-                        if (dr == DialogResult.Yes)
+                        if (dr == DialogResult.Yes && !SaveConfiguration(CurrentFileName))
                         {
-                            SaveConfiguration(CurrentFileName);
+                            MainControl_FSM(Event.ASK_CANCEL);
+                            break;
                         }
 
                         // Decido l'evento successivo.
@@ -953,8 +954,11 @@ namespace SirFire3.Controls
                 }
 
                 // Disable New and Open menu options.
-                Window.MenuFile_Nuovo.Enabled = false;
-                Window.MenuFile_Apri.Enabled = false;
+                if (ret)
+                {
+                    Window.MenuFile_Nuovo.Enabled = false;
+                    Window.MenuFile_Apri.Enabled = false;
+                }
             }
             catch
             {
@@ -1045,10 +1049,10 @@ namespace SirFire3.Controls
             (string file, AppEngine.DataTypes.Centrale.Brand_e brand, AppEngine.DataTypes.Centrale.Model_e model, AppEngine.DataTypes.Centrale.Version_e version) = Window.File_New_Dialog();
 
 
-            FAPDataModel.GetInstance().Linee.ResetLinee();
-
             if (file != "")
             {
+                FAPDataModel.GetInstance().Linee.ResetLinee();
+
                 CurrentFileName = file.Trim() + CONST.FileExtention;
 
                 FAPDataModel.New();
@@ -1715,6 +1719,11 @@ namespace SirFire3.Controls
             // Cambio del estado.
             MainControl_FSM(Event.CLOSE);
 
+            if (CurrentState != State.EMPTY)
+            {
+                return;
+            }
+
             // Elimina paneles (los crea y elimina en función del firmware).
             MainWindow_MenuTree.MenuTree_Full();
             
@@ -1785,6 +1794,15 @@ namespace SirFire3.Controls
         {
             // Cambio del estado.
             MainControl_FSM(Event.CLOSE);
+
+            if (CurrentState != State.EMPTY)
+            {
+                if (e is FormClosingEventArgs fce)
+                {
+                    fce.Cancel = true;
+                }
+                return;
+            }
             
             // Cierre global ordenado de la aplicacion (on FormClosing the window is closing already).
             if (!(e is FormClosingEventArgs))
@@ -2077,7 +2095,10 @@ namespace SirFire3.Controls
             {
                 MainControl_FSM(Event.CLOSE);
 
-                Program.Restart();
+                if (CurrentState == State.EMPTY)
+                {
+                    Program.Restart();
+                }
             }
         }
 

@@ -198,7 +198,7 @@ namespace SirFire3.Controls.Panels
                 if (MyView.Lines_CB.SelectedIndex == -1 && found_lines.Count > 0)
                 {
                     //Set selected index to show on start. In this case, associazioni tabelle linee is shown
-                    MyView.Lines_CB.SelectedIndex = 1;
+                    MyView.Lines_CB.SelectedIndex = 0;
                 }
                 if (prev_selected_line != -1)
                 {

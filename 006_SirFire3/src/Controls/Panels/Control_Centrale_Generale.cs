@@ -253,6 +253,10 @@ namespace SirFire3.Controls.Panels
             MyView.CentraleGenerale_CheckBeep_CB.Checked = MyData.Generale.BeepAbilitato;
             MyView.CentraleGenerale_CheckPwd_CB.Checked = MyData.Generale.PasswordAbilitato;
             MyView.Printer_CB.Text = MyData.Generale.StampanteState.GetDescription();
+            // The stored exclusion flags are read before the combo texts change, because the
+            // attached handlers may clear them in the model.
+            bool comEEscluso = MyData.Generale.ComunicatoreEEscluso;
+            bool comJEscluso = MyData.Generale.ComunicatoreJEscluso;
             MyView.IPComm_CB.Text = MyData.Generale.Ip543State.GetDescription();
 
             // The LTE combo text is still the previous value here and is parsed as an
@@ -290,8 +294,10 @@ namespace SirFire3.Controls.Panels
                 MyView.ExcludComJ_lbl.Visible = false;
             }
             
-            MyView.ExcludComE_CB.Checked = MyData.Generale.ComunicatoreEEscluso;
-            MyView.ExcludComJ_CB.Checked = MyData.Generale.ComunicatoreJEscluso;
+            MyData.Generale.ComunicatoreEEscluso = comEEscluso;
+            MyData.Generale.ComunicatoreJEscluso = comJEscluso;
+            MyView.ExcludComE_CB.Checked = comEEscluso;
+            MyView.ExcludComJ_CB.Checked = comJEscluso;
             MyView.CentraleGenerale_Pwd01_TB.Text = MyData.Generale.Pwd01;
             MyView.CentraleGenerale_Pwd02_TB.Text = MyData.Generale.Pwd02;
             MyView.CentraleGenerale_Pwd03_TB.Text = MyData.Generale.Pwd03;

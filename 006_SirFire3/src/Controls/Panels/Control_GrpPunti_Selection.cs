@@ -185,10 +185,9 @@ namespace SirFire3.Controls.Panels
 		{
 			GrpPunti grpPunti;
 
-			if (MyGrpPuntiType == GrpPunti.Tipo_e._01_Antincendio)
+			if (MyGrpPunti.Tipo == GrpPunti.Tipo_e._01_Antincendio)
 			{
-				// The editor is chosen by the type picked in the view but by the mode of the last
-				// shown group, not by MyGrpPuntiMode.
+				// The editor is the one ShowGrpPunti filled: the shown group's type and mode.
 				grpPunti = ControlGrpPuntiA[MyGrpPunti.Modo].GetParamsFromView();
 			}
 			else
@@ -206,9 +205,9 @@ namespace SirFire3.Controls.Panels
 		{
 			if (GrpPuntiTypeSelected != null)
 			{
-				// The type is recovered from the combo's display text, so the text must match a
+				// The type is recovered from the selected item's text, so the text must match a
 				// name known to GrpPuntiTipoType.
-				GrpPuntiTypeSelected(sender, GrpPuntiTipoType.GetGrpPuntiType(((GUI.Controls.ComboBoxNoScrollWheel)sender).Text));
+				GrpPuntiTypeSelected(sender, GrpPuntiTipoType.GetGrpPuntiType(((GUI.Controls.ComboBoxNoScrollWheel)sender).SelectedItem.ToString()));
 			}
 		}
 

@@ -68,7 +68,7 @@ namespace SirFire3.Controls.Panels
 
         /// <summary>
         /// Zone group currently being edited; set only by ShowGrpZone, and GetGrpZone reads its
-        /// Modo, so ShowGrpZone must run before GetGrpZone.
+        /// Tipo and Modo, so ShowGrpZone must run before GetGrpZone.
         /// </summary>
         private GrpZone MyGrpZone;
 
@@ -214,9 +214,9 @@ namespace SirFire3.Controls.Panels
         {
             GrpZone grpZone;
 
-            // Uses the static type but the stored group's Modo, so the editor chosen here can
-            // differ from the one shown if the mode combo was changed without a reload.
-            if (MyGrpZoneType == GrpZone.Tipo_e._01_Antincendio)
+            // Reads the editor ShowGrpZone filled: the shown group's type and mode (the static
+            // type and mode are shared with the zone menu's dialog).
+            if (MyGrpZone.Tipo == GrpZone.Tipo_e._01_Antincendio)
             {
                 grpZone = ControlGrpZoneA[MyGrpZone.Modo].GetParamsFromView();
             }
@@ -239,8 +239,8 @@ namespace SirFire3.Controls.Panels
             if (GrpZoneTypeSelected != null)
             {
                 // Only ComboBoxNoScrollWheel senders are expected; any other sender makes the cast
-                // yield null and Text throw.
-                GrpZoneTypeSelected(sender, GrpZoneTipoType.GetGrpZoneType((sender as  GUI.Controls.ComboBoxNoScrollWheel).Text));
+                // yield null and SelectedItem throw.
+                GrpZoneTypeSelected(sender, GrpZoneTipoType.GetGrpZoneType((sender as  GUI.Controls.ComboBoxNoScrollWheel).SelectedItem.ToString()));
             }
         }
 

@@ -1005,8 +1005,9 @@ namespace SirFire3.Controls.Panels
         void OnLines_CB_SelectedIndexChanged(object sender, EventArgs e)
         {
             // The combo shows 1-based line numbers, so subtracting 1 gives the array index. Text
-            // that is not a number throws here.
-            int line = int.Parse(((ComboBoxNoScrollWheel)sender).Text) - 1;
+            // that is not a number is ignored.
+            int parsed;
+            int line = int.TryParse(((ComboBoxNoScrollWheel)sender).Text, out parsed) ? parsed - 1 : -1;
 
             if (line >= 0 && line < 16)
             {

@@ -158,7 +158,7 @@ namespace SirFire3.Controls.Panels
                         MyData.CodiceFirmware = FirmwareVersion.CodiceFW_e.NonDefinito;
                     }
 
-                    MyView.NomeCommerciale_CB.Text = FirmwareVersion.PuntoFW.GetDescription(param.CodiceFirmware);
+                    MyView.NomeCommerciale_CB.Text = FirmwareVersion.PuntoFW.GetDescription(MyData.CodiceFirmware);
                 }
                 MyView.PuntiForm_Vocale.Checked = param.HaveVocal;
             }
@@ -272,7 +272,8 @@ namespace SirFire3.Controls.Panels
             //tempo di ripristino
             MyData.TempoRipristino = (byte)(MyView.PuntiForm_GruppoC_RestoreTmr_NUD.Value - 60);
             // Nome commerciale
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
             //iom500
             MyData.IsIOM500 = MyView.IOM500.Checked;
             MyData.IsIOM500_First = IsIOM500_First;

@@ -363,6 +363,12 @@ namespace SirFire3.Controls.Panels
                 MyZone[Idx] = Zone.ShallowCopy();
                 ZoneData.Zone[Idx] = Zone.ShallowCopy();
 
+                if (Idx == SelectedZone_IDX)
+                {
+                    ControlZoneSelection.SetZoneType(MyZone[Idx].Tipo);
+                    ControlZoneSelection.ShowZone(MyZone[Idx]);
+                }
+
                 Select(Idx);
             }
         }

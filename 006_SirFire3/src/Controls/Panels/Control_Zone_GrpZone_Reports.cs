@@ -208,7 +208,6 @@ namespace SirFire3.Controls.Panels
             valueArray[index++] = value[i];
                valueArray[index++] = '\r';
                valueArray[index++] = '\n';
-               index++;
          }
          value = new string(valueArray);
          value = value.Remove(index - 2);

@@ -52,13 +52,13 @@ namespace SirFire3
         //###################################################
         public static List<string> GetDescriptionsList()
         {
-            return MyDictionary.Values.ToList<string>();                        
+            return MyDictionary == null ? new List<string>() : MyDictionary.Values.ToList<string>();
         }
 
         //###################################################
         public static List<T> GetValuesList()
         {
-            return MyDictionary.Keys.ToList<T>();
+            return MyDictionary == null ? new List<T>() : MyDictionary.Keys.ToList<T>();
         }
 
         //###################################################

@@ -66,6 +66,8 @@ namespace SirFire3.GUI.Controls
             // full range is restored and the value reset to today.
             if ((MyDateTimePicker.MaxDate != MyMaxDate) || (MyDateTimePicker.MinDate != MyMinDate))
             { //Restore original values
+                if (MyDateTimePicker.MinDate > MyMaxDate)
+                    MyDateTimePicker.MinDate = MyMinDate;
                 MyDateTimePicker.MaxDate = MyMaxDate;
                 MyDateTimePicker.MinDate = MyMinDate;
                 MyDateTimePicker.Value = DateTime.Today;
@@ -81,9 +83,12 @@ namespace SirFire3.GUI.Controls
             internal set
             {
                 // MaxDate is widened before MinDate so the limits never cross while moving away
-                // from a pinned out-of-range date.
+                // from a pinned out-of-range date; a date pinned above the range has MinDate
+                // lowered first.
                 if ((value >= MyMinDate) && (value <= MyMaxDate))
                 {
+                    if (MyDateTimePicker.MinDate > MyMaxDate)
+                        MyDateTimePicker.MinDate = MyMinDate;
                     MyDateTimePicker.MaxDate = MyMaxDate;
                     MyDateTimePicker.MinDate = MyMinDate;
                     MyDateTimePicker.Value = value;
@@ -92,10 +97,17 @@ namespace SirFire3.GUI.Controls
                 else
                 {//Error
                     // Pinning both limits to the bad date lets the picker hold it without
-                    // throwing; the order keeps MinDate <= MaxDate only when the old range lies
-                    // below value, otherwise setting MinDate first may throw.
-                    MyDateTimePicker.MinDate = value;
-                    MyDateTimePicker.MaxDate = value;
+                    // throwing; the order is chosen so MinDate never exceeds MaxDate.
+                    if (value > MyDateTimePicker.MaxDate)
+                    {
+                        MyDateTimePicker.MaxDate = value;
+                        MyDateTimePicker.MinDate = value;
+                    }
+                    else
+                    {
+                        MyDateTimePicker.MinDate = value;
+                        MyDateTimePicker.MaxDate = value;
+                    }
                     MyDateTimePicker.Value = value;
                     SetError();
                 }

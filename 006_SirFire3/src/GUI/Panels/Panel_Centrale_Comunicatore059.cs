@@ -352,25 +352,26 @@ namespace SirFire3.GUI.Panels
         }
 
         /// <summary>
-        /// Draws an open frame in black inside the painted area. Every coordinate comes from
-        /// e.ClipRectangle, so the lines follow whatever region is being repainted.
+        /// Draws an open frame in black inside the control. Every coordinate comes from the
+        /// control's client area, so the frame stays in place on partial repaints.
         /// </summary>
         private void DrawRectangle(object sender, PaintEventArgs e)
         {
             Graphics g = e.Graphics;
             Pen OrangePen = new Pen(Color.Black, 1.0F);
+            Rectangle area = ((Control)sender).ClientRectangle;
 
-            // The left edge runs from y=5 down to two pixels above the bottom. With a 200x100 clip
-            // area it goes from (0,5) to (0,98).
-            g.DrawLine(OrangePen, 0, 5, 0, e.ClipRectangle.Height - 2);
+            // The left edge runs from y=5 down to two pixels above the bottom. With a 200x100
+            // control it goes from (0,5) to (0,98).
+            g.DrawLine(OrangePen, 0, 5, 0, area.Height - 2);
             // The top line is drawn in two pieces, 0 to 10 and 62 to the right edge. The stretch
             // between x=10 and x=62 is never drawn, so that part of the top stays open.
             g.DrawLine(OrangePen, 0, 5, 10, 5);
-            g.DrawLine(OrangePen, 62, 5, e.ClipRectangle.Width - 2, 5);
-            // Right and bottom edges sit two pixels in from the clip size. A 200x100 area puts the
+            g.DrawLine(OrangePen, 62, 5, area.Width - 2, 5);
+            // Right and bottom edges sit two pixels in from the control size. A 200x100 area puts the
             // right edge at x=198 and the bottom at y=98.
-            g.DrawLine(OrangePen, e.ClipRectangle.Width - 2, 5, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2);
-            g.DrawLine(OrangePen, e.ClipRectangle.Width - 2, e.ClipRectangle.Height - 2, 0, e.ClipRectangle.Height - 2);
+            g.DrawLine(OrangePen, area.Width - 2, 5, area.Width - 2, area.Height - 2);
+            g.DrawLine(OrangePen, area.Width - 2, area.Height - 2, 0, area.Height - 2);
         }
 
         private void IOOut3Event2_RD_CheckedChanged(object sender, EventArgs e)

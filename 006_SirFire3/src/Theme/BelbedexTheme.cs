@@ -262,7 +262,7 @@ namespace SirFire3.Theme
             // TabPage and SplitterPanel derive from Panel, and Form and every other control derive
             // from Control. Moving Panel or Control higher would send those controls to the
             // generic overload.
-            if (c is Form) { Apply((c as Form),DefaultSize); }
+            if (c is Form) { Apply((c as Form)); }
             else if (c is NumericUpDown) { Apply((c as NumericUpDown), DefaultSize); }
             else if (c is TrackBar) { Apply((c as TrackBar), DefaultSize); }
             else if (c is ToolStripStatusLabel) { Apply((c as ToolStripStatusLabel), DefaultSize); }

@@ -79,7 +79,7 @@ namespace SirFire3.Theme
                 // Form is tested first so forms go to the form overload, which takes no
                 // DefaultSize argument.
                 if (c is Form)
-                    Apply(c as Form, DefaultSize);
+                    Apply(c as Form);
                 else if (c is NumericUpDown)
                     Apply(c as NumericUpDown, DefaultSize);
                 else if (c is TrackBar)

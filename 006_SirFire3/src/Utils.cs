@@ -443,10 +443,10 @@ namespace SirFire3
                 bcdbytes = new byte[stdArrayLen];
                 if (isLittleEndian)
                 {
-                    // Little-endian packs from the rightmost digit: that digit goes in the high
-                    // nibble and the digit to its left in the low nibble. For example, "12345"
-                    // gives {0x45, 0x23, 0xF1}, which ConvertFromBinaryCodedDecimal reads back as
-                    // "12345".
+                    // Little-endian packs from the rightmost digit: that digit goes in the low
+                    // nibble and the digit to its left in the high nibble. For example, "1234"
+                    // gives {0x34, 0x12}, which ConvertFromBinaryCodedDecimal reads back as
+                    // "1234".
                     int j = bcdArray.Length - 1;
                     for (int i = 0; i < (stdArrayLen); i++)
                     {
@@ -456,7 +456,7 @@ namespace SirFire3
                         j--;
                         if (j >= 0) num0 = byte.Parse(bcdArray[j].ToString());
                         j--;
-                        bcdbytes[i] = (byte)((byte)(num1 << 4) | num0);
+                        bcdbytes[i] = (byte)((byte)(num0 << 4) | num1);
                     }
                 }
                 else

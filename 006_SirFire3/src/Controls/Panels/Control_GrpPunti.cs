@@ -317,6 +317,13 @@ namespace SirFire3.Controls.Panels
                 MyGrpPunti[GrpPunti_IDX] = G.ShallowCopy();
                 DataModel.GrpPunti[GrpPunti_IDX] = G.ShallowCopy();
 
+                // The selection view is read back by StoreParams: it must show the saved group.
+                if (GrpPunti_IDX == SelectedGrpPunti_IDX)
+                {
+                    ControlGrpPuntiSelection.SetGrpPuntiType(G.Tipo);
+                    ControlGrpPuntiSelection.ShowGrpPunti(MyGrpPunti[GrpPunti_IDX]);
+                }
+
                 Select(GrpPunti_IDX);
             }
         }

@@ -184,7 +184,7 @@ namespace SirFire3.Controls.Panels
         {
             if (null != ZoneTypeSelected)
             {
-                ZoneTypeSelected(sender, ZonaTipoType.GetZoneType(((ComboBoxNoScrollWheel)sender).Text));
+                ZoneTypeSelected(sender, ZonaTipoType.GetZoneType(((ComboBoxNoScrollWheel)sender).SelectedItem.ToString()));
             }
         }
 

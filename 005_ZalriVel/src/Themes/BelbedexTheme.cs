@@ -135,9 +135,7 @@ namespace ZalriVel.Themes
                 // styling would win.
                 if (val is Form)
                 {
-                    // Form has no overload that takes the flag, so this calls the Control overload
-                    // and the Form overload that sets the icon is not reached from here.
-                    Apply(val as Form, DefaultSize);
+                    Apply(val as Form);
                 }
                 else if (val is NumericUpDown)
                 {

@@ -75,12 +75,9 @@ namespace SirFire3.Theme
                         Apply(objs[j], DefaultSize);
                     }
                 }
-                // Apply(Form) takes one parameter, so this two-argument call binds to
-                // Apply(Control, bool). A Form reaching here gets the Control styling and
-                // AutoSize, and its icon is not set.
                 if (c is Form)
                 {
-                    Apply((Form)c, DefaultSize);
+                    Apply((Form)c);
                 }
                 else if (c is NumericUpDown)
                 {
@@ -184,8 +181,7 @@ namespace SirFire3.Theme
         }
 
         /// <summary>
-        /// This overload is reached only by a direct call with a Form argument. GetAppIcon builds a
-        /// new Icon on every call.
+        /// GetAppIcon builds a new Icon on every call.
         /// </summary>
         public void Apply(Form c)
         {

@@ -413,7 +413,7 @@ namespace SirFire3.AppEngine.DataModel
                             TypeNameHandling = Newtonsoft.Json.TypeNameHandling.Auto
                         });
                     }
-                    catch (Newtonsoft.Json.JsonSerializationException json_ex)
+                    catch (Newtonsoft.Json.JsonException json_ex)
                     {
                         FAPLog.App(json_ex.ToString());
                         ResetInstance();
@@ -491,11 +491,11 @@ namespace SirFire3.AppEngine.DataModel
                         // its own array of twice the character count.
                         byte[] ByteArrayOUT = new byte[StringOUT.Length];
                         ByteArrayOUT = Encoding.Unicode.GetBytes(StringOUT);
-                        // The stream position is reset to 0, but the stream is not truncated, so a
-                        // longer earlier content on a reused stream would remain after the new
-                        // bytes.
+                        // The stream position is reset to 0 and the stream is then cut to the new
+                        // length.
                         StreamOUT.Seek(0, SeekOrigin.Begin);
                         StreamOUT.Write(ByteArrayOUT, 0, ByteArrayOUT.Length);
+                        StreamOUT.SetLength(ByteArrayOUT.Length);
                     }
                     else
                     {

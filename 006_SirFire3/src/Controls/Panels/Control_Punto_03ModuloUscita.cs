@@ -576,7 +576,8 @@ namespace SirFire3.Controls.Panels
         {
             // The firmware code is taken from the name combo before the switch below, so the
             // fields read back match the firmware now selected.
-            MyData.CodiceFirmware = PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
             MyData.HaveVocal = MyView.PuntiForm_Vocale.Checked;
             MyData.Descrizione = MyView.PointDescription_TB.Text;
             MyData.Escluso = MyView.GrpPuntiForm_Escluso.Checked;

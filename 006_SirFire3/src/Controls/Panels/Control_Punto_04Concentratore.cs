@@ -156,7 +156,8 @@ namespace SirFire3.Controls.Panels
             MyData.TypeC = MyView.PuntiForm_GruppoC_TipoC.Checked;
             // The code is read back from the combo text, so the text must match one of the
             // descriptions in the combo's data source.
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             // The two radio buttons are exclusive, so anything other than Singolo is saved as
             // Multiplo.

@@ -135,7 +135,8 @@ namespace SirFire3.Controls.Panels
             MyData.LedLampeggioFrequente = MyView.PuntiForm_GruppoB_LedLampeggioFrequente.Checked;
             MyData.AzzeraRitardo = MyView.PuntiForm_GruppoC_ResetTimer.Checked;
             MyData.MasterAlarm = MyView.PuntiForm_GruppoC_MasterAlarm.Checked;
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }

@@ -169,7 +169,8 @@ namespace SirFire3.Controls.Panels
             // digit past the first decimal and fits only up to 25.5.
             MyData.Soglia1 = (byte)(MyView.PuntiForm_GruppoE_Soglia1_NUD.Value * 10m);
             MyData.Soglia2 = (byte)(MyView.PuntiForm_GruppoE_Soglia2_NUD.Value * 10m);
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }

@@ -179,7 +179,8 @@ namespace SirFire3.Controls.Panels
             //led lampeggio frequente
             MyData.LedLampeggioFrequente = MyView.PuntiForm_GruppoB_LedLampeggioFrequente.Checked;
             //Nome commerciale
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
             //soglie allarme
             MyData.SoglieAllarme.Value = EnumLocalized<Punto_07RivelatoreLineare.SoglieAllarme_e>.ValueFromDescription(MyView.SoglieAllarme_CB.Text);
             //ritardo segnalazione

@@ -174,7 +174,8 @@ namespace SirFire3.Controls.Panels
             MyData.TempoReset = (byte)MyView.PuntiForm_GruppoC_TempoDiReset_NUD.Value;
             MyData.ResetLocale = MyView.PuntiForm_ResetLocale.Checked;
             // Nome commerciale
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }

@@ -142,7 +142,8 @@ namespace SirFire3.Controls.Panels
 
             // The code is rebuilt from the combo's display text, so that text must match a
             // description the lookup knows.
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }

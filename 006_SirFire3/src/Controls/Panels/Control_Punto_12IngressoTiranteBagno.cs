@@ -114,7 +114,8 @@ namespace SirFire3.Controls.Panels
 			MyData.LedLampeggioFrequente = MyView.PuntiForm_GruppoB_LedLampeggioFrequente.Checked;
 			// The device model is read back by matching the combo's display text, so the
 			// descriptions from GetPunto12Description must map one-to-one onto firmware codes.
-			MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+			if (FirmwareVersion.GetRevision() >= 20)
+				MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 			return MyData;
 		}
 
@@ -306,7 +307,8 @@ namespace SirFire3.Controls.Panels
             // displayed values above 25.5 wrap, and any digit beyond tenths is truncated.
             MyData.Soglia1 = (byte)(MyView.PuntiForm_GruppoE_Soglia1_NUD.Value * 10);
             MyData.Soglia2 = (byte)(MyView.PuntiForm_GruppoE_Soglia2_NUD.Value * 10);
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }
@@ -486,7 +488,8 @@ namespace SirFire3.Controls.Panels
             }
             // The reset time is truncated to a byte, as with the weight.
             MyData.TempoReset = (byte)MyView.PuntiForm_GruppoC_TempoDiReset_NUD.Value;
-            MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
+            if (FirmwareVersion.GetRevision() >= 20)
+                MyData.CodiceFirmware = FirmwareVersion.PuntoFW.GetValueFromDescription(MyView.NomeCommerciale_CB.Text);
 
             return MyData;
         }

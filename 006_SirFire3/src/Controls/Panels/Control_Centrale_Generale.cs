@@ -260,7 +260,7 @@ namespace SirFire3.Controls.Panels
             MyView.IPComm_CB.Text = MyData.Generale.Ip543State.GetDescription();
 
             // The LTE combo text is still the previous value here and is parsed as an
-            // Ip543State_e. Its result is overwritten by the block after line 232, so only the LTE
+            // Ip543State_e. Its result is overwritten by the LTE block below, so only the LTE
             // state decides whether the exclusion controls are visible.
             if (EnumLocalized<Ip543State_e>.ValueFromDescription(MyView.LTEComm_CB.Text) == Ip543State_e.Presente)
             {

@@ -111,6 +111,14 @@ namespace Tests
             try
             {
                 string db = AccessDataModelTestDb.NewDatabase(folder);
+                // Scuola's MAC with ':' separators, which MACValid accepts as well as '-'.
+                WorkspaceDB ws = new WorkspaceDB();
+                ws.OpenDatabase(AccessDataModelTestDb.Jet(db));
+                ws.FromAccess();
+                Comunicazione lan = ws.Root[0].Configurations[0].Centrale[0].Comunicazione[0];
+                lan.LAN_MACADDR = "00:11:22:33:44:55";
+                Assert.True(ws.UpdateComunicazione(lan));
+                ws.Close();
                 string target = Path.Combine(folder, "progetti");
                 Directory.CreateDirectory(target);
                 List<string> texts = new List<string>();
@@ -150,8 +158,44 @@ namespace Tests
                 Assert.Equal("Edificio A", m.GrpZone.GrpZone[4].Descrizione);
                 Assert.Equal("Portineria", m.PannelliRemoti.PannelliRemoti[0].Descrizione);
                 Assert.Equal(new byte[] { 192, 168, 1, 10 }, m.Centrale.ParametriComunicazione.IP);
+                Assert.Equal(new byte[] { 0, 0x11, 0x22, 0x33, 0x44, 0x55 }, m.Centrale.ParametriComunicazione.MAC);
                 Assert.Equal(new[] { "06/05/24 - 10:20:00", "06/05/24 - 10:21:00", "06/05/24 - 10:22:00" }, SirFire3.AppEngine.Engine.Chronological.Cronologico.Generale.Select(e => e.Timestamp));
                 Assert.Equal("Allarme zona 1", SirFire3.AppEngine.Engine.Chronological.Cronologico.EventDecode(1, new byte[] { 1, 0, 0, 0 }));
+            }
+            finally
+            {
+                Directory.Delete(folder, true);
+            }
+        }
+
+        [Fact]
+        public void ConfigurationNamedWithSlashFailsTheConversionAndTheConverterGoesOn()
+        {
+            string folder = AccessDataModelTestDb.NewFolder();
+            try
+            {
+                // The first configuration's name holds '/', which no file name may hold; the
+                // second converts.
+                string db = Path.Combine(folder, "Impianti.mdb");
+                WorkspaceDB ws = new WorkspaceDB();
+                ws.OpenDatabase(AccessDataModelTestDb.Jet(db));
+                AccessDataModelTestDb.AddConfiguration(ws, AccessDataModelTestDb.AddProject(ws, "Scuola"), "Scuola A/B", 0);
+                AccessDataModelTestDb.AddConfiguration(ws, AccessDataModelTestDb.AddProject(ws, "Ospedale"), "Ospedale", 0);
+                ws.Close();
+                string target = Path.Combine(folder, "progetti");
+                Directory.CreateDirectory(target);
+                List<string> texts = new List<string>();
+
+                Put(Load(db, InternalMsg.ConversionType_e.ACCESS_2_JSON));
+                Assert.Equal(MsgInt_Result.OpResult_e.OP_FILE_READ_OK, WaitResult(texts, 60));
+                Put(Convert(target, InternalMsg.ConversionType_e.ACCESS_2_JSON));
+                Assert.Equal(MsgInt_Result.OpResult_e.OP_CONV_FAIL, WaitResult(texts, 60));
+                Assert.Contains("Conversion error!", texts);
+                Assert.Equal(new[] { "Ospedale_06-05-24" + CONST.outputFileExtension }, Directory.GetFiles(target).Select(Path.GetFileName));
+
+                // The worker still answers.
+                Put(Load(db, InternalMsg.ConversionType_e.ACCESS_2_JSON));
+                Assert.Equal(MsgInt_Result.OpResult_e.OP_FILE_READ_OK, WaitResult(texts, 60));
             }
             finally
             {

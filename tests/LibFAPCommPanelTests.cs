@@ -84,6 +84,14 @@ namespace Tests
             assoR.SetBytes(new byte[] { 7, 0, 26, 26 }, 0);
             Assert.True(com.SendCommandGetAnswer(assoR, out ans));
             Assert.Equal(block, ans.data);
+
+            // A dynamic-length write built as TXCommandWorker builds the UNI11224 dates: it grows to
+            // exactly the bytes set, the year last.
+            var mntW = new _4B_MaintenanceUNI11224_Write();
+            mntW.SetByte(1, 0); mntW.SetByte(5, 1); mntW.SetByte(3, 2);
+            mntW.SetBytes(new byte[] { 0xE8, 0x07 }, 3);
+            Assert.Equal(new byte[] { 1, 5, 3, 0xE8, 0x07 }, mntW.Params);
+            Assert.True(com.SendCommandGetAnswer(mntW, out ans));
         }
 
         [Fact]

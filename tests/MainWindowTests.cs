@@ -35,6 +35,23 @@ namespace Tests
             return Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + CONST.FileExtention);
         }
 
+        /// <summary>
+        /// The user answers every MessageBox shown (Mono's MessageBoxForm) with the given button.
+        /// </summary>
+        static Timer AnswerMessageBoxes(DialogResult answer)
+        {
+            Timer user = new Timer { Interval = 100 };
+            user.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    box.DialogResult = answer;
+                }
+            };
+            user.Start();
+            return user;
+        }
+
         [Fact]
         public void SavedProjectOpensWithTheSameData()
         {
@@ -44,6 +61,21 @@ namespace Tests
             using (Control_MainWindow main = new Control_MainWindow(window))
             {
                 FirmwareVersion.SetRevision(FirmwareVersion.Revision_type.Rev25);
+                MethodInfo open = typeof(Control_MainWindow).GetMethod("OpenConfiguration", BindingFlags.NonPublic | BindingFlags.Instance);
+                string file = TempFile();
+
+                // A project of the other brand does not open (the user closes "CannotOpenFile"): New and Open stay enabled.
+                FAPDataModel.New();
+                FAPDataModel.GetInstance().Configurazione.Data.Brand =
+                    Configurazione.GetBrand(Settings.Brand) == Centrale.Brand_e.BELBEDEX ? Centrale.Brand_e.MIBEZA : Centrale.Brand_e.BELBEDEX;
+                Assert.True(main.SaveConfiguration(file, true));
+                using (AnswerMessageBoxes(DialogResult.OK))
+                {
+                    Assert.False((bool)open.Invoke(main, new object[] { file }));
+                }
+                Assert.All(new[] { "MenuFile_Nuovo", "MenuFile_Apri" }, menu =>
+                    Assert.True(((ToolStripItem)typeof(MainWindow).GetField(menu, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(window)).Enabled, menu + " disabled though nothing opened"));
+
                 FAPDataModel.New();
                 FAPDataModel model = FAPDataModel.GetInstance();
                 // as File > New: the brand of the program, a model, the revision chosen
@@ -54,16 +86,42 @@ namespace Tests
                 model.Zone.Zone[3].Descrizione = "Cucina";
                 FAPDataModel.NotifyDataModelUpdated();   // the pages show the model, as after File > Open
 
-                string file = TempFile();
                 Assert.True(main.SaveConfiguration(file, true));
 
                 FAPDataModel.New();
-                Assert.True((bool)typeof(Control_MainWindow).GetMethod("OpenConfiguration", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { file }));
+                Assert.True((bool)open.Invoke(main, new object[] { file }));
                 Assert.Equal("Impianto di prova", FAPDataModel.GetInstance().Centrale.Generale.Descrizione);
                 Assert.Equal("Cucina", FAPDataModel.GetInstance().Zone.Zone[3].Descrizione);
                 File.Delete(file);
             }
             // The window's handlers of the models' static events stay attached: detach them for the other tests.
+            typeof(FAPDataModel).GetField("DataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(ChronoDataModel).GetField("ChronoDataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            typeof(Control_FAPConfigParam).GetField("Dirty", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+        }
+
+        [Fact]
+        public void ClosingADirtyProject_WhoseSaveFails_KeepsItOpen()
+        {
+            new SirFire3.Theme.SirFireTheme(Settings.Brand);
+            Settings.Debug = true;
+            using (MainWindow window = new MainWindow())
+            using (Control_MainWindow main = new Control_MainWindow(window))
+            {
+                FAPDataModel.New();
+                // A modified project whose folder is gone: the window's X, "save?" Yes, the save fails.
+                typeof(Control_MainWindow).GetField("CurrentFileName", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .SetValue(main, Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "Impianto" + CONST.FileExtention));
+                FieldInfo state = typeof(Control_MainWindow).GetField("CurrentState", BindingFlags.NonPublic | BindingFlags.Instance);
+                state.SetValue(main, Enum.Parse(state.FieldType, "DIRTY"));
+                FormClosingEventArgs closing = new FormClosingEventArgs(CloseReason.UserClosing, false);
+                using (AnswerMessageBoxes(DialogResult.Yes))
+                {
+                    typeof(Control_MainWindow).GetMethod("OnApplicationExit", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(main, new object[] { window, closing });
+                }
+                Assert.True(closing.Cancel, "the window closes and the work is lost");
+                Assert.Equal("DIRTY", state.GetValue(main).ToString());
+            }
             typeof(FAPDataModel).GetField("DataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(ChronoDataModel).GetField("ChronoDataModelUpdated", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             typeof(Control_FAPConfigParam).GetField("Dirty", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);

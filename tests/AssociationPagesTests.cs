@@ -188,6 +188,10 @@ namespace Tests
             Panel_Associazioni_Punti_Zone view = Page<Panel_Associazioni_Punti_Zone>("Control_Associazioni_Punti_Zone", out Control_FAPConfigParam page);
             Punti_Associazioni_UserControl[] cells = Cells<Punti_Associazioni_UserControl>(page, "Punto_UC");
             Assert.Equal(new[] { 1, 3 }, view.Lines_CB.Items.Cast<int>());
+            // The default zone (480) ticks the lines whose devices are still in it, not the
+            // lines of absent points.
+            view.TabAssociaPtiZone_SelezionaZona_NUD.Value = 480;
+            Assert.Equal(new[] { 0, 2 }, Enumerable.Range(0, 16).Where(l => view.LineeAssociate[l].Checked));
 
             view.TabAssociaPtiZone_SelezionaZona_NUD.Value = 7;
             Assert.Equal("Piano terra", view.ZoneForm_ZonaNumero_TB.Text);

@@ -160,6 +160,27 @@ namespace Tests
             Assert.Equal(presente, view.IPComm_CB.Text);
         }
 
+        /// <summary>
+        /// A project opened after the page showed the IP communicator: showing it again fires the
+        /// combo's handler, which must not clear the project's E and J exclusions.
+        /// </summary>
+        [Fact]
+        public void Generale_ExclusionsOfAProjectLoadedAfterTheIPCommunicator_AreShownAndKept()
+        {
+            Panel_Centrale_Generale view = Page<Panel_Centrale_Generale>("Control_Centrale_Generale", out Control_FAPConfigParam page);
+            view.IPComm_CB.Text = EnumLocalized<Ip543State_e>.DescriptionFromValue(Ip543State_e.Presente);
+            FAPDataModel.New();
+            Centrale_Generale g = FAPDataModel.GetInstance().Centrale.Generale;
+            g.GSMLTEState.Value = GSMLTEState_e.Presente;
+            g.ComunicatoreEEscluso = true;
+            g.ComunicatoreJEscluso = true;
+
+            page.RestoreParams();
+            Assert.True(view.ExcludComE_CB.Checked);
+            Assert.True(view.ExcludComJ_CB.Checked);
+            Assert.True(g.ComunicatoreEEscluso && g.ComunicatoreJEscluso);
+        }
+
         [Fact]
         public void Generale_NewDescriptionMarksVoiceNamesToSend_Comunicatore059ShowsIt()
         {
@@ -224,6 +245,23 @@ namespace Tests
             Assert.True(view.DataInstallazione_TP.Enabled);
             Assert.Equal(DateTime.Today, view.DataInstallazione_TP.Value.Date);
             Assert.Equal(12, view.ManutenzioneIntrvallo_NUD.Value);
+        }
+
+        /// <summary>
+        /// A panel can send a date after the picker's range: it is shown as an error, and the
+        /// "today" button leaves it.
+        /// </summary>
+        [Fact]
+        public void Manutenzione_DateAfterTheRange_IsShownAsErrorAndLeftByToday()
+        {
+            Centrale_Manutenzione m = FAPDataModel.GetInstance().Centrale.Manutenzione;
+            m.AdeguamentoUNI11224 = true;
+            m.DataInstallazione = new DateTime(2100, 3, 1);
+            Panel_Centrale_Manutenzione view = Page<Panel_Centrale_Manutenzione>("Control_Centrale_Manutenzione", out _);
+            Assert.Equal(new DateTime(2100, 3, 1), view.DataInstallazione_TP.Value);
+
+            Click(view.Manutenzione_DataOggiI_Btn);
+            Assert.Equal(DateTime.Today, view.DataInstallazione_TP.Value);
         }
 
         [Fact]

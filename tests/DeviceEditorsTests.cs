@@ -205,6 +205,16 @@ namespace Tests
         }
 
         [Fact]
+        public void SteadyInput_ModelCodeOnALineWithoutModule115_IsShownAndStoredAsUndefined()
+        {
+            Punto_09IngressoStabile p = new Punto_09IngressoStabile(7) { Linea = 1, CodiceFirmware = CodiceFW_e.Cod_126 };
+            Panel_Punto_09IngressoStabile view = Show<Panel_Punto_09IngressoStabile>(p);
+
+            Assert.Equal(FirmwareVersion.PuntoFW.GetDescription(CodiceFW_e.NonDefinito), view.NomeCommerciale_CB.Text);
+            Assert.Equal(CodiceFW_e.NonDefinito, Read().CodiceFirmware);
+        }
+
+        [Fact]
         public void PulseInput_StoresItsResetTime()
         {
             Panel_Punto_10IngressoImpulsivo view = Show<Panel_Punto_10IngressoImpulsivo>(new Punto_10IngressoImpulsivo(8) { Linea = 0 });

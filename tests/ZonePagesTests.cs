@@ -308,11 +308,16 @@ namespace Tests
             Assert.Equal(8, tx[2 * 3].Params[7]);
         }
 
+        /// <summary>
+        /// A zone, point group or zone group saved from a device or zone menu's dialog while it is
+        /// selected on its own page: the page's next save keeps the edit.
+        /// </summary>
         [Fact]
-        public void GrpZone_EditedFromAZoneMenu_IsKeptBySave()
+        public void ZoneAndGroups_EditedFromAMenu_AreKeptBySave()
         {
             Page<Panel_GrpZone>("Control_GrpZone", out Control_FAPConfigParam page);
-            Page<Panel_Zone>("Control_Zone", out _);
+            Page<Panel_Zone>("Control_Zone", out Control_FAPConfigParam zonePage);
+            Page<Panel_GrpPunti>("Control_GrpPunti", out Control_FAPConfigParam grpPuntiPage);
             // The menu's dialog, given number 4, shows that group on the zone-group page too.
             Control_GrpZone.Select(3);
             GrpZone edit = new GrpZone_01Antincendio(4) { Modo = GrpZone.Modo_e.MultiploConsenso, Descrizione = "ZG Quattro", Escluso = true };
@@ -322,6 +327,46 @@ namespace Tests
             GrpZone saved = FAPDataModel.GetInstance().GrpZone.GrpZone[3];
             Assert.Equal("ZG Quattro", saved.Descrizione);
             Assert.True(saved.Escluso);
+
+            Control_Zone.Select(6);
+            Control_Zone.SaveZone(new Zona_01Antincendio(7) { Descrizione = "Zona Sette", Esclusa = true });
+            zonePage.StoreParams();
+            Zona zona = FAPDataModel.GetInstance().Zone.Zone[6];
+            Assert.Equal("Zona Sette", zona.Descrizione);
+            Assert.True(zona.Esclusa);
+
+            Control_GrpPunti.Select(3);
+            Control_GrpPunti.SaveGrpPunti(new GrpPunti_01Antincendio(4) { Modo = GrpPunti.Modo_e.MultiploConsenso, Descrizione = "GP Quattro", Escluso = true });
+            grpPuntiPage.StoreParams();
+            GrpPunti grpPunti = FAPDataModel.GetInstance().GrpPunti.GrpPunti[3];
+            Assert.Equal("GP Quattro", grpPunti.Descrizione);
+            Assert.True(grpPunti.Escluso);
+        }
+
+        /// <summary>
+        /// After File > Open (the pages only show the selected group again) a technical group in
+        /// mode Alarm1 is stored as it is.
+        /// </summary>
+        [Fact]
+        public void TechnicalAlarm1Groups_ShownAfterOpen_AreStoredUnchanged()
+        {
+            Page<Panel_GrpPunti>("Control_GrpPunti", out Control_FAPConfigParam grpPuntiPage);
+            Page<Panel_GrpZone>("Control_GrpZone", out Control_FAPConfigParam grpZonePage);
+            FAPDataModel model = FAPDataModel.GetInstance();
+            model.GrpPunti.GrpPunti[0] = new GrpPunti_02Tecnologico(1) { Modo = GrpPunti.Modo_e.Alarm1, Descrizione = "Allagamento" };
+            model.GrpZone.GrpZone[0] = new GrpZone_02Tecnologico(1) { Modo = GrpZone.Modo_e.Alarm1, Descrizione = "Gas" };
+
+            grpPuntiPage.RestoreParams();
+            grpPuntiPage.StoreParams();
+            grpZonePage.RestoreParams();
+            grpZonePage.StoreParams();
+
+            GrpPunti g = Assert.IsType<GrpPunti_02Tecnologico>(model.GrpPunti.GrpPunti[0]);
+            Assert.Equal(GrpPunti.Modo_e.Alarm1, g.Modo);
+            Assert.Equal("Allagamento", g.Descrizione);
+            GrpZone z = Assert.IsType<GrpZone_02Tecnologico>(model.GrpZone.GrpZone[0]);
+            Assert.Equal(GrpZone.Modo_e.Alarm1, z.Modo);
+            Assert.Equal("Gas", z.Descrizione);
         }
 
         [Fact]

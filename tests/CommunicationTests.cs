@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using System.Text;
 using System.Threading.Tasks;
+using System.Windows.Forms;
 using LibFAPComm.Physical;
 using SirFire3;
 using SirFire3.AppEngine;
@@ -13,6 +14,8 @@ using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.AppEngine.Engine.Chronological;
 using SirFire3.Conf;
+using SirFire3.Controls.Communications.TX;
+using SirFire3.GUI.Communications.TX;
 using SirFire3.Lang;
 using SirFire3.Theme;
 using Xunit;
@@ -153,6 +156,14 @@ namespace Tests
             dm.Centrale.LineeVideo.Riposo[0] = "Benvenuti";
             dm.Linee.Linee[1].Aperta = true;
             dm.Punti.Punti[1, 4] = new Punto_01RivelatoreFumo(5) { Linea = 1, Zona = 7, Descrizione = "Corridoio 1" };
+            dm.Punti.Punti[1, 9] = new Punto_14IngressoStabileConSirena(10) { Linea = 1, Zona = 7, MasterAlarm = true, UscitaReset = true, TipoC = true };
+            // 52 output modules in zone 7: their timings come back in two full blocks of 26.
+            for (int i = 0; i < 52; i++)
+            {
+                Punto_03ModuloUscita m = new Punto_03ModuloUscita(i + 1) { Linea = 0 };
+                m.Zone.Add(7, Punto_03ModuloUscita.AttivazionteTemporizzata_e.T1_ON, Punto_03ModuloUscita.AttivazionteTemporizzata_e.T2_ON);
+                dm.Punti.Punti[0, i] = m;
+            }
             dm.Zone.Zone[7].Descrizione = "Magazzino";
             dm.Zone.Zone[7].Modo = Zona.Modo_e.SingoloConsenso;
             dm.GrpPunti.GrpPunti[3].Descrizione = "Scale";
@@ -188,6 +199,12 @@ namespace Tests
             Assert.Equal(7, p.Zona);
             Assert.Equal("Corridoio 1", p.Descrizione);
             Assert.IsType<Punto_00NonPresente>(dm.Punti.Punti[1, 5]);
+            Punto_14IngressoStabileConSirena sirena = Assert.IsType<Punto_14IngressoStabileConSirena>(dm.Punti.Punti[1, 9]);
+            Assert.True(sirena.MasterAlarm);
+            Assert.True(sirena.UscitaReset);
+            Assert.True(sirena.TipoC);
+            Assert.Equal((Punto_03ModuloUscita.AttivazionteTemporizzata_e.T1_ON, Punto_03ModuloUscita.AttivazionteTemporizzata_e.T2_ON),
+                Assert.IsType<Punto_03ModuloUscita>(dm.Punti.Punti[0, 51]).Zone[7]);
             Assert.Equal("Magazzino", dm.Zone.Zone[7].Descrizione);
             Assert.Equal(Zona.Modo_e.SingoloConsenso, dm.Zone.Zone[7].Modo);
             Assert.Equal("Scale", dm.GrpPunti.GrpPunti[3].Descrizione);
@@ -266,6 +283,75 @@ namespace Tests
                 Assert.True(Run(com.IPInfoTaskStart));
             });
             Assert.Equal(info.Split('\n'), com.GetComIPInfo());
+        }
+
+        /// <summary>
+        /// The language change (code 0x24): the communicator answers with its progress, done/total
+        /// in bytes 2 and 3; done == total ends the update and the model takes the language.
+        /// </summary>
+        [Fact]
+        public void IPCommunicatorLanguageUpdateCompletedIsStored()
+        {
+            FAPDataModel dm = NewProject();
+            Communicator.IndexLanguageToUpdate = 2;
+            WithPanelHolding(new Dictionary<string, byte[]> { { "B1:25", new byte[] { 0x24, 0x00, 3, 3, 0, 0 } } }, () =>
+            {
+                Assert.True(com.Connect());
+                Assert.True(Run(com.UpdateLangTaskStart));
+            });
+            Assert.Equal(2, dm.Centrale.ComGsmLTE.LTELanguage);
+        }
+
+        /// <summary>
+        /// The send window: Return on the summary, whose checks keep Next hidden (the project's brand
+        /// is not the program's), leaves the wizard there: no unchecked upload.
+        /// </summary>
+        [Fact]
+        public void SendWindowReturnWithNextHiddenStaysOnTheSummary()
+        {
+            FAPDataModel dm = NewProject();
+            dm.Configurazione.Data.Brand = Configurazione.GetBrand(Settings.Brand) == Centrale.Brand_e.MIBEZA ? Centrale.Brand_e.BELBEDEX : Centrale.Brand_e.MIBEZA;
+            TXWindow window = new TXWindow();
+            Control_TXWindow tx = new Control_TXWindow(window, false, false);
+            try
+            {
+                window.Show();
+                window.Next_Btn.PerformClick();
+                Assert.IsType<Panel_ConnectionSummary>(window.SplitContainer.Panel1.Controls[0]);
+                Assert.False(window.Next_Btn.Visible);
+
+                // KeyPreview: the window gets the key first.
+                typeof(Control).GetMethod("OnKeyDown", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(window, new object[] { new KeyEventArgs(Keys.Return) });
+                Assert.IsType<Panel_ConnectionSummary>(window.SplitContainer.Panel1.Controls[0]);
+            }
+            finally
+            {
+                // An upload started here would run on into the next job.
+                if (Field(com, "UploadTask") is Task upload)
+                {
+                    com.UploadStop();
+                    upload.Wait();
+                }
+                tx.Dispose();
+            }
+        }
+
+        /// <summary>
+        /// The partial send list with both communicators in the project: each checked one is sent.
+        /// </summary>
+        [Fact]
+        public void SendParamsListHoldsBothCommunicators()
+        {
+            FAPDataModel dm = NewProject();
+            dm.Centrale.Generale.Ip543State.Value = Centrale_Generale.Ip543State_e.Presente;
+            dm.Centrale.Generale.GSMLTEState.Value = Centrale_Generale.GSMLTEState_e.Presente;
+            using (TXParamsWindow view = new TXParamsWindow())
+            {
+                object ctrl = Activator.CreateInstance(typeof(Control_TXWindow).Assembly.GetType("SirFire3.Controls.Communications.TX.Control_TXParamsWindow", true), view);
+                List<Communicator.TxParams> sent = (List<Communicator.TxParams>)ctrl.GetType().GetMethod("GetTxParams").Invoke(ctrl, null);
+                Assert.Contains(Communicator.TxParams.CentraleComunicatore543, sent);
+                Assert.Contains(Communicator.TxParams.CentraleComunicatore059, sent);
+            }
         }
     }
 }

@@ -1,10 +1,14 @@
 using System;
 using System.IO;
+using System.Reflection;
 using System.Text;
+using MigraDocCore.DocumentObjectModel;
+using MigraDocCore.DocumentObjectModel.IO;
 using SirFire3;
 using SirFire3.AppEngine.DataModel;
 using SirFire3.AppEngine.DataTypes;
 using SirFire3.AppEngine.Report;
+using SirFire3.AppEngine.Report.Reports;
 using SirFire3.Conf;
 using SirFire3.Lang;
 using SirFire3.Theme;
@@ -84,6 +88,18 @@ namespace Tests
                     Directory.Delete(Settings.ApplicationData, true);
                 }
             }
+        }
+
+        /// <summary>
+        /// The 4G communicator's report names the crypto depth chosen (read in the report's
+        /// document, as DDL text).
+        /// </summary>
+        [Fact]
+        public void ReportIP059NamesTheCryptoDepth()
+        {
+            FAPDataModel.GetInstance().Centrale.ComGsmLTE.LTEConfiguration.CryptoType.Value = CentraleGsmLTEConfig.CryptoDepthType_e.Key_64;
+            Document doc = (Document)typeof(Report_Com059).GetMethod("FillReport", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(new Report_Com059(), null);
+            Assert.Contains(Language.GetString("CryptoType_64"), DdlWriter.WriteToString(doc));
         }
     }
 }

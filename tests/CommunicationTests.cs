@@ -317,7 +317,16 @@ namespace Tests
             {
                 window.Show();
                 window.Next_Btn.PerformClick();
-                Assert.IsType<Panel_ConnectionSummary>(window.SplitContainer.Panel1.Controls[0]);
+                Panel_ConnectionSummary summary = Assert.IsType<Panel_ConnectionSummary>(window.SplitContainer.Panel1.Controls[0]);
+                // The summary reads the panel asynchronously; its last check warns of the brand.
+                // Waiting for it keeps its reading (and the target revision it sets) in this test.
+                DateTime end = DateTime.Now.AddSeconds(20);
+                while (summary.Warning.Text != Language.GetString("Warning_BrandIncompatibile") && DateTime.Now < end)
+                {
+                    Application.DoEvents();
+                    System.Threading.Thread.Sleep(10);
+                }
+                Assert.Equal(Language.GetString("Warning_BrandIncompatibile"), summary.Warning.Text);
                 Assert.False(window.Next_Btn.Visible);
 
                 // KeyPreview: the window gets the key first.

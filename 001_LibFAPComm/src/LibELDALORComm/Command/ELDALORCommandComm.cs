@@ -303,7 +303,8 @@ namespace LibFAPComm.Command
             {
                 this.eldalorCommandAnswerData = ansData;
                 IsPending = false;
-                // Released once per pending call; the waiting thread takes Mtx2 after it is freed to read the answer.
+                // Released once per pending call; the waiting thread takes Mtx2 after it is freed
+                // to read the answer.
                 Sem.Release();
             }
             Mtx2.ReleaseMutex();

@@ -211,7 +211,8 @@ namespace LibFAPComm.IPComunicator
                             do
                             {
                                 ans = new Command.FAPCommandAnswerData();
-                                // This inner wait has no attempt limit; it ends when the deadline passes.
+                                // This inner wait has no attempt limit; it ends when the
+                                // deadline passes.
                                 while (!IsCOM2PCFull() && !ComIPTimeoutElapsed)
                                     System.Threading.Thread.Sleep(SleepTime);
                                 if (ComIPTimeoutElapsed == false && ComIF.SendCommandGetAnswer(cmd, out ans))

@@ -209,8 +209,9 @@ namespace SirFire3.AppEngine.DataModel
                 try
                 {
                     // TypeNameHandling.All makes the file name the types to create;
-                    // DataModelBinder limits those to the application's own types, primitives, enums, a few
-                    // value types, arrays, and value tuples and generic collections of allowed types.
+                    // DataModelBinder limits those to the application's own types, primitives,
+                    // enums, a few value types, arrays, and value tuples and generic collections
+                    // of allowed types.
                     _instance = JsonConvert.DeserializeObject<FAPDataModel>(s, new JsonSerializerSettings { TypeNameHandling = TypeNameHandling.All, SerializationBinder = new DataModelBinder() });
                     // A file written by a newer program version is rejected; an older or equal
                     // version is accepted and stamped with the current version number below.

@@ -224,6 +224,16 @@ namespace Tests
                 Assert.Equal("Reparto", ws.GetZone(zone.ID).Descrizione);
                 Assert.Null(ws.GetZone(zone.ID + 1000));
                 ws.Close();
+
+                // Nor are the projects: they come with their configurations, the restore point
+                // only when asked for, and each configuration once however often they are asked.
+                ws = new WorkspaceDB();
+                ws.OpenDatabase(AccessDataModelTestDb.Jet(db));
+                Assert.Equal(new[] { 1, 1 }, ws.GetProjectsAndConfigurations(false).Select(p => p.Configurations.Count));
+                Configurations scuola = ws.GetProjectsAndConfigurations()[0].Configurations[0];
+                Assert.Equal("Impianto Scuola", ws.GetCentrale(scuola).NomeImpianto);
+                Assert.Equal(new[] { 2, 1 }, ws.GetProjectsAndConfigurations().Select(p => p.Configurations.Count));
+                ws.Close();
             }
             finally
             {

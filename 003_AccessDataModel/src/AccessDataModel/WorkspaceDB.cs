@@ -486,13 +486,13 @@ namespace AccessDataModel
             if (_Configurations == null || _Configurations.Count==0)
                 _Configurations = (List<Configurations>)Dapper.SimpleCRUD.GetList<Configurations>(DbCrud);
             
-            // Linking runs only when both lists are empty, so the loops run zero times and no
-            // configurations are attached here. Callers get the projects with whatever
-            // configurations were already linked.
-            if(_Projects != null && _Projects.Count == 0 && _Configurations != null && _Configurations.Count == 0)
+            // Each call links the projects again from the cached configurations, so a project's
+            // list holds each configuration once and follows WithRestorePoint.
+            if(_Projects != null && _Projects.Count > 0 && _Configurations != null && _Configurations.Count > 0)
             {
                 for (int pro = 0; pro < _Projects.Count; pro++)
                 {
+                    _Projects[pro].Configurations.Clear();
                     for (int conf = 0; conf < _Configurations.Count; conf++)
                     {
                         if(WithRestorePoint)

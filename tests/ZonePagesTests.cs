@@ -99,6 +99,8 @@ namespace Tests
             SaveAndOpen();
 
             Zona_02Tecnologica z = Assert.IsType<Zona_02Tecnologica>(FAPDataModel.GetInstance().Zone.Zone[14]);
+            // The zone selected when the page was built keeps its own number.
+            Assert.Equal(1, FAPDataModel.GetInstance().Zone.Zone[0].ID);
             Assert.Equal(Zona.Modo_e.MultiploConsensoConReset, z.Modo);
             Assert.Equal("Centrale termica", z.Descrizione);
             Assert.Equal(3, z.Peso);
@@ -224,6 +226,7 @@ namespace Tests
             SaveAndOpen();
 
             GrpPunti g = Assert.IsType<GrpPunti_01Antincendio>(FAPDataModel.GetInstance().GrpPunti.GrpPunti[2]);
+            Assert.Equal(1, FAPDataModel.GetInstance().GrpPunti.GrpPunti[0].ID);
             Assert.Equal(GrpPunti.Modo_e.MultiploConsensoConTimer, g.Modo);
             Assert.Equal("Scale est", g.Descrizione);
             Assert.Equal(4, g.Peso);
@@ -290,6 +293,7 @@ namespace Tests
             SaveAndOpen();
 
             Data_GrpZone data = FAPDataModel.GetInstance().GrpZone;
+            Assert.Equal(1, data.GrpZone[0].ID);
             Assert.IsType<GrpZone_02Tecnologico>(data.GrpZone[1]);
             Assert.Equal(GrpZone.Modo_e.Alarm1, data.GrpZone[1].Modo);
             Assert.Equal("Allagamento", data.GrpZone[1].Descrizione);

@@ -143,9 +143,10 @@ namespace SirFire3.Controls.Panels
             }
 
             // Both indices are reset to 0 after the loop left them at 239, so the Select(0) below
-            // sees no change of group.
+            // sees no change of group; the panel, left on group 240 by the loop, shows group 1.
             PrevSelectedGrpPunti_IDX = 0;
             SelectedGrpPunti_IDX = 0;
+            ControlGrpPuntiSelection.ShowGrpPunti(MyGrpPunti[0]);
 
             GrpPuntiUCToTable(Page_e.First);
 
@@ -629,7 +630,7 @@ namespace SirFire3.Controls.Panels
             }
 
             Update_Table();
-            ControlGrpPuntiSelection.ShowGrpPunti(MyGrpPunti[0]);
+            ControlGrpPuntiSelection.ShowGrpPunti(MyGrpPunti[SelectedGrpPunti_IDX]);
             Select(0);
         }
 

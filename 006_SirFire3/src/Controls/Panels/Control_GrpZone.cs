@@ -135,9 +135,11 @@ namespace SirFire3.Controls.Panels
 				SetGrpZoneMode(GrpZone.Modo_e.MultiploConsenso);
 			}
 			// Both indices are reset so the first Select call treats group 0 as unchanged and does
-			// not write the selection panel back into another group.
+			// not write the selection panel back into another group; the panel, left on group 240
+			// by the loop, shows group 1.
 			PrevSelectedGrpZone_IDX = 0;
 			SelectedGrpZone_IDX = 0;
+			ControlGrpZoneSelection.ShowGrpZone(MyGrpZone[0]);
 			GrpZoneUCToTable(Page_e.First);
 			MyView.ShowFirstGroup_Btn.Click += delegate
 			{
@@ -593,7 +595,7 @@ namespace SirFire3.Controls.Panels
 			}
 			while (num2 < 240);
 			Update_Table();
-			ControlGrpZoneSelection.ShowGrpZone(MyGrpZone[0]);
+			ControlGrpZoneSelection.ShowGrpZone(MyGrpZone[SelectedGrpZone_IDX]);
 			Select(0);
 		}
 

@@ -174,8 +174,9 @@ namespace SirFire3.Controls.Panels
 
             // Prepare health table
             PrevSelectedZone_IDX = 0;
-            // Reset after the default loops, which left the index at 479.
+            // Reset after the default loops, which left the index at 479 and the panel on zone 480.
             SelectedZone_IDX = 0;
+            ControlZoneSelection.ShowZone(MyZone[0]);
             // Runs while CurrentPage is PAGE_E_MAX. This fills the grid with page one and colours
             // its button.
             ZoneUCToTable(Page_e.First);

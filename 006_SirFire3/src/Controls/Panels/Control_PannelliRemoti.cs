@@ -157,8 +157,9 @@ namespace SirFire3.Controls.Panels
                 {
                     MyView.PannelliForm_PanelSpeedLabel.Visible = true;
                     MyView.PannelliForm_PanelSpeedCbx.Visible = true;
-                    MyView.PannelliForm_PanelSpeedCbx.SelectedIndex = (UART2_Speed == 1) ? 1 : 0;
+                    // Type first: selecting it runs OnPaneltypeChanged, which resets the speed.
                     MyView.PannelliForm_PanelTypeCbx.SelectedIndex = 0;  // double rs485
+                    MyView.PannelliForm_PanelSpeedCbx.SelectedIndex = (UART2_Speed == 1) ? 1 : 0;
                 }
             }
             if (Settings.DefaultLables)

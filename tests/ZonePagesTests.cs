@@ -173,12 +173,12 @@ namespace Tests
             Assert.Equal(new byte[] { 4, 0, 0, 1, 6 }, new[] { cmd[0], cmd[1], cmd[2], cmd[3], cmd[4] });
             Assert.Equal(4, cmd[9]);
 
-            // The closed dialog stays in the main window's save and load lists.
+            // The closed dialog has left the main window's lists.
             FieldInfo saves = typeof(Control_MainWindow).GetField("SaveCbks", BindingFlags.NonPublic | BindingFlags.Static);
             bool registered = false;
             foreach (Delegate d in (IEnumerable)saves.GetValue(null))
                 registered |= d.Target == timings;
-            Assert.True(registered);
+            Assert.False(registered);
             zona.T2_Allarme1 = 9;
             timings.StoreParams();
             timings.RestoreParams();

@@ -263,6 +263,18 @@ namespace SirFire3.Controls
             }
         } // AddToRestoreList( RestoreParameter cbk )
 
+        /// <summary>
+        /// Removes every handler of a closed panel from the callback lists.
+        /// </summary>
+        /// <param name="panel">Closed panel</param>
+        static public void RemoveFromLists(Control_FAPConfigParam panel)
+        {
+            InitCbks.RemoveWhere(cbk => cbk.Target == panel);
+            LoadCbks.RemoveWhere(cbk => cbk.Target == panel);
+            SaveCbks.RemoveWhere(cbk => cbk.Target == panel);
+            RestoreCbks.RemoveWhere(cbk => cbk.Target == panel);
+        }
+
 
         /// <summary>
         /// Saves a configuration to a file.

@@ -64,8 +64,8 @@ namespace SirFire3.Controls.Panels
                 });
                 ApplyLanguage();
                 ApplyTheme(MyView);
-                // The dialog also registers with the main window's load and save lists. Nothing
-                // unregisters it, so RestoreParams and StoreParams return at once after it is closed.
+                // The dialog also registers with the main window's load and save lists; Dispose
+                // removes it from every list again.
                 Control_MainWindow.AddToLoadList(new LoadParameter(RestoreParams));
                 Control_MainWindow.AddToSaveList(new SaveParameter(StoreParams));
             }
@@ -163,6 +163,7 @@ namespace SirFire3.Controls.Panels
 
         public void Dispose()
         {
+            Control_MainWindow.RemoveFromLists(this);
             ((IDisposable) MyView).Dispose();
         }
 

@@ -161,8 +161,10 @@ namespace SirFire3.Controls.Communications.RX
 				if (disposing)
 				{
 				}
-				MyView.Close();
+				// Closing the form raises FormClosed, which calls Close again; the flag is set
+				// first so that repeat does nothing.
 				disposedValue = true;
+				MyView.Close();
 			}
 		}
 

@@ -281,9 +281,9 @@ namespace SirFire3.Controls.Communications.TX
 				{
 				}
 
-				MyView.Close();
-
 				disposedValue = true;
+
+				MyView.Close();
 			}
 		}
 

@@ -218,6 +218,8 @@ namespace Tests
                 m.Centrale.Generale.Indirizzo = 7;
                 m.Linee.SetLineNumber(2);
                 m.Centrale.Generale.NumeroLinee = 2;
+                m.Centrale.Generale.StampanteState.Value = Centrale_Generale.StampanteState_e.Presente;
+                m.Centrale.Modem.ModemState = Centrale_Modem.ModemState_e.ModemExcluded;
                 Punto_03ModuloUscita mu = new Punto_03ModuloUscita(2) { Linea = 0, Descrizione = "Sirena", TempoHoldOff = 7 };
                 mu.Zone.Add(0);
                 mu.Zone.Add(5);
@@ -261,6 +263,7 @@ namespace Tests
                 Assert.Equal("Ospedale", centr.NomeImpianto);
                 Assert.Equal(7, centr.Address);
                 Assert.Equal(2, centr.MAX_LINEE);
+                Assert.Equal(new[] { true, false, true, true }, new[] { centr.PrnPresente, centr.PrnEsclusa, centr.MdmPresente, centr.MdmEscluso });
                 Assert.Equal(16, centr.Linee.Count);
                 Assert.True(centr.Linee[1].Presente);
                 Assert.False(centr.Linee[2].Presente);
